@@ -1,0 +1,15 @@
+using System.Data.Entity.Migrations;
+
+namespace WELTETOR.OBJECT.Configuration_DB
+{
+    public class DatabaseConfiguration : DbMigrationsConfiguration<DatabaseContext>
+    {
+        public DatabaseConfiguration()
+        {
+            // Schema changes only happen through explicit migration classes, never inferred from
+            // model changes.
+            AutomaticMigrationsEnabled = false;
+            MigrationsDirectory = "Migrations";
+        }
+    }
+}
