@@ -11,6 +11,11 @@ namespace WELTETOR.DB
     /// </summary>
     class Global_paramsDB
     {
+        /// <summary>
+        /// Description of the global_params row (ID 2) that MigrationDB adds once.
+        /// </summary>
+        public const string IS_OLD_JOBS_UPDATED_description = "IS_OLD_JOBS_UPDATED";
+
         public static List<Global_params> get_all_global_param()
         {
             List<Global_params> all_global_params=new List<Global_params>();

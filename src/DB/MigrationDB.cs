@@ -9,10 +9,9 @@ namespace WELTETOR.DB
   {
     private static SQLiteConnection sqLiteConnection;
     /// <summary>
-    /// The database file is always db.db inside Config.DB_SourceFile, and the password in this
-    /// string must match the one the file was encrypted with, or Open fails.
+    /// The database file is always db.db inside Config.DB_SourceFile; it is not encrypted.
     /// </summary>
-    private static String ConnectionString = "Data Source="+ Config.DB_SourceFile + "\\db.db; Password= <DB_PASSWORD>;Version=3;";
+    private static String ConnectionString = "Data Source="+ Config.DB_SourceFile + "\\db.db;Version=3;";
 
 
     public static void Connect()

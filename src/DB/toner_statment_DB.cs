@@ -1,8 +1,5 @@
 using WELTETOR.OBJECT;
 using WELTETOR.OBJECT.Configuration_DB;
-using WELTETOR.OBJECT.PO_Proc;
-using WELTETOR.OBJECT.PO_Proc.PO_JOB;
-using WELTETOR.OBJECT.Purchase_Proc;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -11,7 +11,7 @@ namespace WELTETOR.DB
             try
             {
                  DatabaseContext dbContext = new DatabaseContext(); 
-                using (var cnn = new SQLiteConnection("Data Source=" + OBJECT.Config.DB_SourceFile + "\\db.db; Password= DB_PASSWORD_PLACEHOLDER;Version=3;"))
+                using (var cnn = new SQLiteConnection("Data Source=" + OBJECT.Config.DB_SourceFile + "\\db.db;Version=3;"))
                 {
                     cnn.Open();
                     using (var cmd = cnn.CreateCommand())

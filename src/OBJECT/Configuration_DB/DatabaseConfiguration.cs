@@ -2,7 +2,7 @@ using System.Data.Entity.Migrations;
 
 namespace WELTETOR.OBJECT.Configuration_DB
 {
-    public class DatabaseConfiguration : DbMigrationsConfiguration<DatabaseContext>
+    internal class DatabaseConfiguration : DbMigrationsConfiguration<DatabaseContext>
     {
         public DatabaseConfiguration()
         {

@@ -15,7 +15,6 @@ namespace WELTETOR.OBJECT.Configuration_DB
             ConnectionString = new SQLiteConnectionStringBuilder()
             {
                 DataSource = location_db,
-                Password = "DB_PASSWORD_PLACEHOLDER",
                 ForeignKeys = true,
 
             }.ConnectionString
@@ -41,41 +40,41 @@ namespace WELTETOR.OBJECT.Configuration_DB
         /// Each set below maps to a table named after its entity class, not after the property.
         /// </summary>
         public DbSet<WELTETOR.OBJECT.Object_Tables_DB.User> Users { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.Kit> Kit { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.Kit_Details> KitDetails { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.Category> Category { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.Supplier> Supplier { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.Unit_Sundry> Unit_Sundry { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.Company> Company { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.Global_params> Global_params { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.Status> Status { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.Toner_basic_unit> Toner_basic_unit { get; set; }
+        public DbSet<WELTETOR.OBJECT.Kit> Kit { get; set; }
+        public DbSet<WELTETOR.OBJECT.Kit_Details> KitDetails { get; set; }
+        public DbSet<WELTETOR.OBJECT.Category> Category { get; set; }
+        public DbSet<WELTETOR.OBJECT.Supplier> Supplier { get; set; }
+        public DbSet<WELTETOR.OBJECT.Unit_Sundry> Unit_Sundry { get; set; }
+        public DbSet<WELTETOR.OBJECT.Company> Company { get; set; }
+        public DbSet<WELTETOR.OBJECT.Global_params> Global_params { get; set; }
+        public DbSet<WELTETOR.OBJECT.Status> Status { get; set; }
+        public DbSet<WELTETOR.OBJECT.Toner_basic_unit> Toner_basic_unit { get; set; }
         /// <summary>
         /// The job property name matches its class, but job_detail differs from job_details;
         /// queries use the property name.
         /// </summary>
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.job> job { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.job_details> job_detail { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.transaction_serial> transaction_serial { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.Unit_Toner> Unit_Toner { get; set; }
+        public DbSet<WELTETOR.OBJECT.job> job { get; set; }
+        public DbSet<WELTETOR.OBJECT.job_details> job_detail { get; set; }
+        public DbSet<WELTETOR.OBJECT.transaction_serial> transaction_serial { get; set; }
+        public DbSet<WELTETOR.OBJECT.Unit_Toner> Unit_Toner { get; set; }
         public DbSet<WELTETOR.OBJECT.Object_Tables_DB.Type_Add_Sundry> Type_Add_Sundry { get; set; }
         public DbSet<WELTETOR.OBJECT.Object_Tables_DB.Add_Sundries_To_Job> Add_Sundries_To_Job { get; set; }
         public DbSet<WELTETOR.OBJECT.Object_Tables_DB.Transaction_Type> Transaction_Type { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.currency> Currency { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.customer> Customer { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.Level> Level { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.access_rights> access_rights { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.access_rights_assignment> access_rights_assignment { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.item> item { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.transaction_stock_details> transaction_stock_details { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.item_stock_history> item_stock_history { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.item_purchase> item_purchase { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.item_purchase_details> item_purchase_details { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.item_current_stock> item_current_stock { get; set; }
+        public DbSet<WELTETOR.OBJECT.currency> Currency { get; set; }
+        public DbSet<WELTETOR.OBJECT.customer> Customer { get; set; }
+        public DbSet<WELTETOR.OBJECT.Level> Level { get; set; }
+        public DbSet<WELTETOR.OBJECT.access_rights> access_rights { get; set; }
+        public DbSet<WELTETOR.OBJECT.access_rights_assignment> access_rights_assignment { get; set; }
+        public DbSet<WELTETOR.OBJECT.item> item { get; set; }
+        public DbSet<WELTETOR.OBJECT.transaction_stock_details> transaction_stock_details { get; set; }
+        public DbSet<WELTETOR.OBJECT.item_stock_history> item_stock_history { get; set; }
+        public DbSet<WELTETOR.OBJECT.item_purchase> item_purchase { get; set; }
+        public DbSet<WELTETOR.OBJECT.item_purchase_details> item_purchase_details { get; set; }
+        public DbSet<WELTETOR.OBJECT.item_current_stock> item_current_stock { get; set; }
         
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.pricelist_item> pricelist_item { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.pricelist_item_details> pricelist_item_details { get; set; }
-        public DbSet<WELTETOR.OBJECT.Object_Tables_DB.transaction_item_stock_header> transaction_item_stock_header { get; set; }
+        public DbSet<WELTETOR.OBJECT.pricelist_item> pricelist_item { get; set; }
+        public DbSet<WELTETOR.OBJECT.pricelist_item_details> pricelist_item_details { get; set; }
+        public DbSet<WELTETOR.OBJECT.transaction_item_stock_header> transaction_item_stock_header { get; set; }
 
         /// <summary>
         /// The property is named language, while the entity class and table are languages.

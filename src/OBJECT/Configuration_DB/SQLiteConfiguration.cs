@@ -16,6 +16,20 @@ namespace WELTETOR.OBJECT.Configuration_DB
             // Entity Framework services come from the EF6 factory but are keyed to the plain
             // provider name.
             SetProviderServices("System.Data.SQLite", (System.Data.Entity.Core.Common.DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(System.Data.Entity.Core.Common.DbProviderServices)));
+            // This System.Data.SQLite build does not tell EF which factory made a connection.
+            SetProviderFactoryResolver(new ProviderFactoryResolver());
+        }
+
+        class ProviderFactoryResolver : System.Data.Entity.Infrastructure.IDbProviderFactoryResolver
+        {
+            public System.Data.Common.DbProviderFactory ResolveProviderFactory(System.Data.Common.DbConnection connection)
+            {
+                if (connection is SQLiteConnection)
+                    return SQLiteFactory.Instance;
+                if (connection is System.Data.Entity.Core.EntityClient.EntityConnection)
+                    return System.Data.Entity.Core.EntityClient.EntityProviderFactory.Instance;
+                return null;
+            }
         }
     }
 }

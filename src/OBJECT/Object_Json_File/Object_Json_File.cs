@@ -1,4 +1,3 @@
-using WELTETOR.DAL;
 
 namespace WELTETOR.OBJECT.Object_Json_File
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Reflection.Emit;
 using System.Text;
-using WELTETOR.DAL;
 
 namespace WELTETOR.OBJECT.Object_Json_File
 {

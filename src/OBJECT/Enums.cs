@@ -1,0 +1,19 @@
+namespace WELTETOR.OBJECT
+{
+    /// <summary>
+    /// Item types as stored in item.type and the stock tables.
+    /// </summary>
+    public enum item_type { Toner = 1, Accessories = 2 }
+
+    /// <summary>
+    /// The Status table's IDs: Delivery_Completed is an order that is delivered in part.
+    /// </summary>
+    public enum purchase_status { Ordered = 1, Delivery_Completed = 2, Delivered = 3 }
+
+    /// <summary>
+    /// Transaction_Type IDs of the mixed toner and sundry delivery.
+    /// </summary>
+    public enum TransactionType { Delivery = 22, deliveryDelete = 23 }
+
+    public enum StockStatus { Stock_Added = 1 }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace WELTETOR.OBJECT.Object_Tables_DB
+{
+    /// <summary>
+    /// How many times the program has been opened after a login; only the first row is used.
+    /// </summary>
+    public class check_times_open_app
+    {
+        [Key]
+        public Int64 ID { get; set; }
+        public Int64 count { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace WELTETOR.OBJECT.Object_Tables_DB
+{
+    /// <summary>
+    /// A user interface language: code is the culture name, file the translation file name.
+    /// </summary>
+    public class languages
+    {
+        [Key]
+        public Int64 ID { get; set; }
+        public string code { get; set; }
+        public string file { get; set; }
+        public bool right_to_left { get; set; }
+
+        public override string ToString()
+        {
+            return code;
+        }
+    }
+}
