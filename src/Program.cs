@@ -8,6 +8,7 @@ using WELTETOR.OBJECT;
 using System.IO;
 using System.Data.SQLite;
 using WELTETOR.OBJECT.Object_Json_File;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 using Newtonsoft.Json;
 using System.Runtime;
 using System.Dynamic;
@@ -30,7 +31,7 @@ namespace WELTETOR
 
                 if (!File.Exists(Config.DB_SourceFile + "\\db.db"))
             {              
-                SQLiteConnection m_dbConnection = new SQLiteConnection("Data Source=" + Config.DB_SourceFile + "\\db.db" + @";Password=<db-password>;Version=3;");
+                SQLiteConnection m_dbConnection = new SQLiteConnection("Data Source=" + Config.DB_SourceFile + "\\db.db" + @";Version=3;");
 
                 m_dbConnection.Open();
                 m_dbConnection.Close();

@@ -194,7 +194,7 @@ namespace WELTETOR.GUI
             DevExpress.UserSkins.BonusSkins.Register();
             #endregion
             string icon_path = Config.Folder_path + "\\icon\\";
-            pictureEdit1.Image = Image.FromFile(icon_path + icon._lock);
+            pictureEdit1.Image = Image.FromStream(System.IO.File.OpenRead(icon_path + icon._lock));
 
 
             List<Toner_basic_unit> list_toner_unit = new List<Toner_basic_unit>();
