@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
 
 namespace WELTETOR.OBJECT
 {
@@ -28,10 +26,5 @@ namespace WELTETOR.OBJECT
         public bool is_active { get; set; }
         public string date_added { get; set; }
         public Int64 added_by { get; set; }
-
-        public override string ToString()
-        {
-            return company_name;
-        }
     }
 }

@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
 
 namespace WELTETOR.OBJECT
 {
@@ -17,10 +15,5 @@ namespace WELTETOR.OBJECT
         public bool is_active { get; set; }
         public Int64 added_by { get; set; }
         public string date_added { get; set; }
-
-        public override string ToString()
-        {
-            return description;
-        }
     }
 }

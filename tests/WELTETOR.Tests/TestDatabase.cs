@@ -19,7 +19,6 @@ namespace WELTETOR.Tests
         {
             Environment.CurrentDirectory = Folder;
             string file = Path.Combine(Folder, "db.db");
-            SQLiteConnection.ClearAllPools();
             File.Delete(file);
             using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + file))
             {
