@@ -41,6 +41,7 @@ namespace WELTETOR.Tests
             Assert.Equal(2, GlobalData.list_params.Find(x => x.ID == 1).value);
             Assert.False(login.Visible);
             Main main = Application.OpenForms.OfType<Main>().Single();
+            Assert.Contains(DB.Global_paramsDB.get_all_global_param(), x => x.description == DB.Global_paramsDB.IS_OLD_JOBS_UPDATED_description);
 
             string close = TestDatabase.Answer(DialogResult.Yes, () => main.Close());
             // Application.Exit leaves a quit message that would end the next test's first message box.
