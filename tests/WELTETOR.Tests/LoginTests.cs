@@ -17,7 +17,7 @@ namespace WELTETOR.Tests
         private static LoginForm ShowLogin(string user_name, string password)
         {
             LoginForm login = new LoginForm();
-            login.Show();
+            Assert.Null(TestDatabase.Answer(DialogResult.OK, () => login.Show()));
             login.Controls["UserNameText"].Text = user_name;
             login.Controls["buttonEdit_password"].Text = password;
             return login;

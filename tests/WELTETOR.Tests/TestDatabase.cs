@@ -30,7 +30,8 @@ namespace WELTETOR.Tests
 
         /// <summary>
         /// Runs the action and clicks the button of the given answer on the message box that it
-        /// shows; returns that message's text, or null when none was shown.
+        /// shows (or closes a box without that answer); returns that message's text, or null when
+        /// none was shown.
         /// </summary>
         public static string Answer(DialogResult answer, Action action)
         {
@@ -39,12 +40,15 @@ namespace WELTETOR.Tests
             timer.Tick += (sender, e) =>
             {
                 Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                SimpleButton button = box == null ? null : box.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.DialogResult == answer);
-                if (button == null)
+                if (box == null)
                     return;
                 timer.Stop();
                 text = box.Controls.OfType<Label>().First().Text;
-                button.PerformClick();
+                SimpleButton button = box.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.DialogResult == answer);
+                if (button != null)
+                    button.PerformClick();
+                else
+                    box.Close();
             };
             timer.Start();
             action();
