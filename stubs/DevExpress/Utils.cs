@@ -16,8 +16,6 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseImage { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseForeColor { get; set; }
-        public bool UseTextOptions { get; set; }
     }
 
     public class AppearanceObject
@@ -27,7 +25,6 @@ namespace DevExpress.Utils
         public Font Font { get; set; }
         public Image Image { get; set; }
         public Color BackColor { get; set; }
-        public Color ForeColor { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
     }
 

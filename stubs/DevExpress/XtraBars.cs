@@ -14,20 +14,17 @@ namespace DevExpress.XtraBars
     public enum BarDockStyle { None, Top, Bottom, Left, Right, Standalone }
     public enum BarLinkUserDefines { None, PaintStyle, Caption, Width }
     public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link)
+        public ItemClickEventArgs(BarItem item)
         {
             Item = item;
-            Link = link;
         }
 
         public BarItem Item { get; }
-        public BarItemLink Link { get; }
     }
 
     public class BarItemLink
@@ -40,22 +37,14 @@ namespace DevExpress.XtraBars
         public BarItem Item { get; }
     }
 
-    public class BarItemImageOptions
-    {
-        public Image Image { get; set; }
-        public Image LargeImage { get; set; }
-    }
-
     public class BarItem : Component
     {
         internal readonly List<Button> buttons = new List<Button>();
         private string caption;
         private bool enabled = true;
-        private BarItemVisibility visibility;
 
         public int Id { get; set; }
         public string Name { get; set; }
-        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public event ItemClickEventHandler ItemClick;
 
         public string Caption
@@ -70,16 +59,10 @@ namespace DevExpress.XtraBars
             set { enabled = value; buttons.ForEach(b => b.Enabled = value); }
         }
 
-        public BarItemVisibility Visibility
-        {
-            get { return visibility; }
-            set { visibility = value; buttons.ForEach(b => b.Visible = value != BarItemVisibility.Never); }
-        }
-
         public void PerformClick()
         {
             if (enabled)
-                ItemClick?.Invoke(this, new ItemClickEventArgs(this, new BarItemLink(this)));
+                ItemClick?.Invoke(this, new ItemClickEventArgs(this));
         }
     }
 
@@ -124,40 +107,28 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl Ribbon { get; set; }
     }
 
-    public class RibbonPageGroupItemLinkCollection : Collection<BarItemLink>
+    public class RibbonPageGroupItemLinkCollection : RibbonCollection<BarItemLink>
     {
-        internal Action changed;
-
         public BarItemLink Add(BarItem item)
         {
             BarItemLink link = new BarItemLink(item);
             Add(link);
             return link;
         }
-
-        protected override void InsertItem(int index, BarItemLink item)
-        {
-            base.InsertItem(index, item);
-            changed?.Invoke();
-        }
     }
 
     public class RibbonPageGroup : Component
     {
-        public RibbonPageGroup() { }
         public RibbonPageGroup(string text) { Text = text; }
 
-        public string Name { get; set; }
         public string Text { get; set; }
         public RibbonPageGroupItemLinkCollection ItemLinks { get; } = new RibbonPageGroupItemLinkCollection();
     }
 
     public class RibbonPage : Component
     {
-        public RibbonPage() { }
         public RibbonPage(string text) { Text = text; }
 
-        public string Name { get; set; }
         public string Text { get; set; }
         public RibbonPageGroupCollection Groups { get; } = new RibbonPageGroupCollection();
     }
@@ -199,18 +170,29 @@ namespace DevExpress.XtraBars.Ribbon
             Controls.Add(tabs);
             Pages.added = page =>
             {
-                page.Groups.added = group => { group.ItemLinks.changed = Rebuild; Rebuild(); };
+                page.Groups.added = group => { group.ItemLinks.added = link => Rebuild(); Rebuild(); };
                 foreach (RibbonPageGroup group in page.Groups)
-                    group.ItemLinks.changed = Rebuild;
+                    group.ItemLinks.added = link => Rebuild();
                 Rebuild();
             };
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Rebuild();
         }
 
         public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
         public RibbonBarItems Items { get; } = new RibbonBarItems();
 
+        /// <summary>
+        /// Builds the tabs again once the control exists; additions before that wait for it.
+        /// </summary>
         private void Rebuild()
         {
+            if (!IsHandleCreated)
+                return;
             foreach (BarItem item in Items)
                 item.buttons.Clear();
             tabs.TabPages.Clear();
@@ -225,7 +207,7 @@ namespace DevExpress.XtraBars.Ribbon
                     foreach (BarItemLink link in group.ItemLinks)
                     {
                         BarItem item = link.Item;
-                        Button button = new Button { Text = item.Caption, AutoSize = true, Enabled = item.Enabled, Visible = item.Visibility != BarItemVisibility.Never };
+                        Button button = new Button { Text = item.Caption, AutoSize = true, Enabled = item.Enabled };
                         button.Click += (sender, e) => item.PerformClick();
                         item.buttons.Add(button);
                         links.Controls.Add(button);

@@ -133,21 +133,6 @@ namespace DevExpress.XtraEditors
     /// </summary>
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text)
-        {
-            return Show(text, "", MessageBoxButtons.OK, MessageBoxIcon.None);
-        }
-
-        public static DialogResult Show(string text, string caption)
-        {
-            return Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.None);
-        }
-
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
-        {
-            return Show(text, caption, buttons, MessageBoxIcon.None);
-        }
-
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             return Show(new XtraMessageBoxArgs { Text = text, Caption = caption, Buttons = Answers(buttons) });
@@ -211,7 +196,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButton
     {
-        public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
 
         public ButtonPredefines Kind { get; set; }
