@@ -11,8 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using WELTETOR.DB;
-using WELTETOR.Json_File;
-using WELTETOR.Object_static_data;
 using WELTETOR.OBJECT;
 using Newtonsoft.Json;
 using WELTETOR.OBJECT.Object_Tables_DB;

@@ -6,6 +6,7 @@ using WELTETOR.OBJECT;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

@@ -12,6 +12,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using WELTETOR.OBJECT;
 using DevExpress.XtraEditors;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 namespace WELTETOR.GUI {
     public class CurrencyForm : DevExpress.XtraBars.Ribbon.RibbonForm {
         private DevExpress.XtraBars.Ribbon.RibbonControl ribbon;

@@ -5,6 +5,7 @@ using WELTETOR.OBJECT;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using WELTETOR.DB;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

@@ -4,6 +4,7 @@ using WELTETOR.OBJECT;
 using WELTETOR.OBJECT.Object_Json_File;
 using System;
 using System.Windows.Forms;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using WELTETOR.DB;
 using WELTETOR.OBJECT;
 using System.Data;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

@@ -17,6 +17,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
 using WELTETOR.OBJECT;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

@@ -7,14 +7,13 @@ using System.Windows.Forms;
 using WELTETOR.DB;
 using WELTETOR.OBJECT;
 using DevExpress.XtraEditors.DXErrorProvider;
-using WELTETOR.GUI.PrintHandler;
 using System.Drawing.Printing;
 using DevExpress.XtraEditors;
-using WELTETOR.OBJECT.Printer.Command;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraSplashScreen;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 
 namespace WELTETOR.GUI

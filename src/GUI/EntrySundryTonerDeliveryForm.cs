@@ -13,6 +13,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using WELTETOR.DB;
 using WELTETOR.OBJECT;
 using WELTETOR.OBJECT.Configuration_DB;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using WELTETOR.DB;
 using WELTETOR.OBJECT;
 using WELTETOR.OBJECT.Configuration_DB;
-using WELTETOR.OBJECT.Configuration_DB.Configuration;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Views.Grid;
@@ -16,6 +15,7 @@ using DevExpress.XtraGrid.Views.Base;
 using System.Data.Entity;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

@@ -12,8 +12,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 using WELTETOR.OBJECT.Configuration_DB;
-using WELTETOR.OBJECT.Language;
 using WELTETOR.DB;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

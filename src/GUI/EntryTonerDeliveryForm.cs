@@ -8,7 +8,6 @@ using WELTETOR.DB;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using WELTETOR.OBJECT;
-using WELTETOR.GUI.Recycle;
 using DevExpress.XtraEditors.Repository;
 using WELTETOR.OBJECT.Configuration_DB;
 using System.Data;
@@ -16,7 +15,6 @@ using System.Data.Entity;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using DevExpress.XtraReports.UI;
-using WELTETOR.GUI.Reports;
 
 
 

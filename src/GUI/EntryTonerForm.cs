@@ -9,6 +9,7 @@ using WELTETOR.DB;
 using Newtonsoft.Json;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

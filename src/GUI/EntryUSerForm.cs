@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 
 namespace WELTETOR.GUI

@@ -4,6 +4,7 @@ using WELTETOR.DB;
 using WELTETOR.OBJECT;
 using System;
 using System.Windows.Forms;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 namespace WELTETOR.GUI
 {
     public partial class EntryUnitTonerForm : DevExpress.XtraBars.Ribbon.RibbonForm

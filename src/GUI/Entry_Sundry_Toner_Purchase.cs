@@ -13,6 +13,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using WELTETOR.DB;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 namespace WELTETOR.GUI
 {
     public partial class Entry_Sundry_Toner_Purchase : DevExpress.XtraBars.Ribbon.RibbonForm

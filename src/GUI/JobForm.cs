@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using WELTETOR.OBJECT.Object_Tables_DB;
 using WELTETOR.DB;
 using WELTETOR.OBJECT;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

@@ -10,6 +10,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraReports.UI;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 namespace WELTETOR.GUI
 {
     public partial class Sundry_Cost_Tracking_Form : DevExpress.XtraBars.Ribbon.RibbonForm

@@ -15,6 +15,7 @@ using System.Data;
 using WELTETOR.Reports;
 using WELTETOR.OBJECT;
 using WELTETOR.DB;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

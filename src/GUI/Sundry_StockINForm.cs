@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using WELTETOR.DB;
 using WELTETOR.OBJECT;
 using WELTETOR.OBJECT.Configuration_DB;
-using WELTETOR.OBJECT.Reports;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -15,6 +15,7 @@ using Microsoft.Office.Interop.Excel;
 using DallaVan.Reports;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraSplashScreen;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

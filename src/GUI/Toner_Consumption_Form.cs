@@ -14,6 +14,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraWaitForm;
 using DallaVan.Reports;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 namespace WELTETOR.GUI
 {
     /// <summary>

@@ -15,6 +15,7 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraSplashScreen;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

@@ -13,6 +13,7 @@ using System.Data;
 using System.Windows.Forms;
 using WELTETOR.DB;
 using WELTETOR.OBJECT;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

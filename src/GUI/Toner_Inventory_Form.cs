@@ -9,6 +9,7 @@ using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using WELTETOR.DB;
 using WELTETOR.OBJECT;
+using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
 namespace WELTETOR.GUI
 {

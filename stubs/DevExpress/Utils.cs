@@ -11,6 +11,17 @@ namespace DevExpress.Utils
 
     public enum ScrollUIMode { Default, Desktop, Touch, Fluent }
 
+    public enum HorzAlignment { Default, Near, Center, Far }
+
+    public enum VertAlignment { Default, Top, Center, Bottom }
+
+    public enum Locations { Default, Top, Left, Bottom, Right }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+    }
+
     public class AppearanceOptions
     {
         public bool UseFont { get; set; }
@@ -25,6 +36,7 @@ namespace DevExpress.Utils
         public Font Font { get; set; }
         public Image Image { get; set; }
         public Color BackColor { get; set; }
+        public TextOptions TextOptions { get; } = new TextOptions();
         public AppearanceOptions Options { get; } = new AppearanceOptions();
     }
 

@@ -57,9 +57,26 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
+    /// The editors' common base: a text box whose EditValue is its text; an error text is kept.
+    /// </summary>
+    public class BaseEdit : TextBox
+    {
+        public static Image DefaultErrorIcon { get; } = SystemIcons.Error.ToBitmap();
+
+        public string ErrorText { get; set; }
+        public Image ErrorIcon { get; set; }
+
+        public virtual object EditValue
+        {
+            get { return Text; }
+            set { Text = value == null ? "" : value.ToString(); }
+        }
+    }
+
+    /// <summary>
     /// A text box; EditValue is its text.
     /// </summary>
-    public class TextEdit : TextBox
+    public class TextEdit : BaseEdit
     {
         protected readonly RepositoryItem repositoryItem;
 
@@ -75,12 +92,6 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)repositoryItem; } }
-
-        public object EditValue
-        {
-            get { return Text; }
-            set { Text = value == null ? "" : value.ToString(); }
-        }
     }
 
     public class ButtonEdit : TextEdit
