@@ -243,6 +243,14 @@ namespace DevExpress.XtraEditors.Repository
 
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>
+        /// A new editor of this kind with these settings, as a grid cell or a bar item shows it.
+        /// </summary>
+        public virtual BaseEdit CreateEditor()
+        {
+            return new TextEdit();
+        }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
