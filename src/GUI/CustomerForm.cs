@@ -468,7 +468,7 @@ namespace WELTETOR.GUI
             if (table.Rows.Count > 0)
             {
 
-                SeltaNoSMS.Reports.Docshow fs = new SeltaNoSMS.Reports.Docshow(sss);
+                Docshow fs = new Docshow(sss);
                 fs.Show();
             }
 

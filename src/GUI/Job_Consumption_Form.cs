@@ -425,7 +425,7 @@ namespace WELTETOR.GUI
             report.CreateDocument(true);
             if (dt_cost.Rows.Count > 0)
             {
-                SeltaNoSMS.Reports.Docshow viewbill = new SeltaNoSMS.Reports.Docshow(report);
+                Docshow viewbill = new Docshow(report);
                 viewbill.Show();
             }
         }

@@ -423,7 +423,7 @@ namespace WELTETOR.GUI {
                 // message.
                 if ( dt.Rows.Count > 0 ) {
                     report.CreateDocument ( true );
-                    DallaVan.Reports.Docshow printTool = new DallaVan.Reports.Docshow ( report );
+                    Docshow printTool = new Docshow ( report );
                     printTool.Show ();
                 }
             }

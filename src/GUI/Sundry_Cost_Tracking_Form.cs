@@ -274,7 +274,7 @@ namespace WELTETOR.GUI
             // window.
             if (dt.Rows.Count > 0)
             {
-                SeltaNoSMS.Reports.Docshow form = new SeltaNoSMS.Reports.Docshow(xtraReport);
+                Docshow form = new Docshow(xtraReport);
                 form.Show();
             }
         }

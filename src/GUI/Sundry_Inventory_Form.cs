@@ -10,7 +10,6 @@ using System.Data.Linq;
 using System.Drawing.Printing;
 using DevExpress.XtraReports;
 using DevExpress.XtraBars;
-using SeltaNoSMS.Reports;
 using System.Data;
 using WELTETOR.Reports;
 using WELTETOR.OBJECT;

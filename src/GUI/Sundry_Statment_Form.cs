@@ -266,7 +266,7 @@ namespace WELTETOR.GUI
                 // if at least one row was added.
                 if (db.Rows.Count > 0)
                 {
-                    DallaVan.Reports.Docshow showResult = new DallaVan.Reports.Docshow(report);
+                    Docshow showResult = new Docshow(report);
                     showResult.ShowDialog();
                 }
             }

@@ -12,7 +12,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using Microsoft.Office.Interop.Excel;
-using DallaVan.Reports;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraSplashScreen;
 using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;

@@ -12,7 +12,6 @@ using WELTETOR.DB;
 using WELTETOR.OBJECT.Object_Tables_DB;
 using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 
-using DallaVan.Reports;
 
 namespace WELTETOR.GUI
 {

@@ -8,7 +8,6 @@ using DevExpress.XtraPrinting;
 using WELTETOR.DB;
 using WELTETOR.OBJECT;
 using WELTETOR.Reports;
-using DallaVan.Reports;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using DevExpress.XtraReports.UI;

@@ -278,7 +278,7 @@ namespace WELTETOR.GUI
             // document is built but never shown.
             if (list_data.Rows.Count > 0)
             {
-                OliveProSMS.Reports.Docshow doc = new OliveProSMS.Reports.Docshow(_report);
+                Docshow doc = new Docshow(_report);
                 doc.Show();
             }
         }

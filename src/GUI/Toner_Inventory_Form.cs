@@ -228,7 +228,7 @@ namespace WELTETOR.GUI
             // table.
             if (dt.Rows.Count > 0)
             {
-                SeltaNoSMS.Reports.Docshow doc_show = new SeltaNoSMS.Reports.Docshow(report);
+                Docshow doc_show = new Docshow(report);
                 doc_show.Show();
             }
         }

@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using WELTETOR.DB;
 using WELTETOR.OBJECT;
-using SeltaNoSMS.Reports;
 using System;
 using System.Collections.Generic;
 using System.Data;
