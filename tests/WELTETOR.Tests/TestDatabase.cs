@@ -1,15 +1,20 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using WELTETOR.GUI;
 
 namespace WELTETOR.Tests
 {
     /// <summary>
     /// A fresh db.db from the shipped schema in the folder that the tests' App.config points at,
-    /// and answers to the program's message boxes.
+    /// answers to the program's message boxes and dialogs, and the way to the screens.
     /// </summary>
     static class TestDatabase
     {
@@ -17,6 +22,10 @@ namespace WELTETOR.Tests
 
         public static void Create()
         {
+            // Windows that an earlier test left open go, without their closing questions.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Application.DoEvents();
             Environment.CurrentDirectory = Folder;
             string file = Path.Combine(Folder, "db.db");
             File.Delete(file);
@@ -31,30 +40,93 @@ namespace WELTETOR.Tests
         /// <summary>
         /// Runs the action and clicks the button of the given answer on the message box that it
         /// shows (or closes a box without that answer); returns that message's text, or null when
-        /// none was shown.
+        /// none was shown. Windows open before the action are not its box.
         /// </summary>
         public static string Answer(DialogResult answer, Action action)
         {
             string text = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
+            Dialog<Form>(box =>
             {
-                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                if (box == null)
-                    return;
-                timer.Stop();
                 text = box.Controls.OfType<Label>().First().Text;
                 SimpleButton button = box.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.DialogResult == answer);
                 if (button != null)
                     button.PerformClick();
                 else
                     box.Close();
+            }, action);
+            return text;
+        }
+
+        /// <summary>
+        /// Runs the action and, once it shows a new modal window of type T, runs inside on that
+        /// window, then closes the window if inside left it open.
+        /// </summary>
+        public static void Dialog<T>(Action<T> inside, Action action) where T : Form
+        {
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            ExceptionDispatchInfo error = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Modal && !before.Contains(f));
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                try
+                {
+                    inside(dialog);
+                }
+                catch (Exception ex)
+                {
+                    error = ExceptionDispatchInfo.Capture(ex);
+                }
+                if (!dialog.IsDisposed && dialog.Visible)
+                    dialog.Close();
             };
             timer.Start();
             action();
             timer.Stop();
             timer.Dispose();
-            return text;
+            error?.Throw();
+        }
+
+        /// <summary>
+        /// Logs in through LoginForm, answering No to the first login's unit question, and
+        /// returns the main window it opens.
+        /// </summary>
+        public static Main LogIn(string user_name = "admin", string password = "admin")
+        {
+            LoginForm login = new LoginForm();
+            Answer(DialogResult.OK, () => login.Show());
+            login.Controls["UserNameText"].Text = user_name;
+            login.Controls["buttonEdit_password"].Text = password;
+            Answer(DialogResult.No, () => ((Button)login.Controls["simpleButton_enter"]).PerformClick());
+            return Application.OpenForms.OfType<Main>().Last();
+        }
+
+        /// <summary>
+        /// Clicks the main window's ribbon item of that menu key and returns the screen it opened.
+        /// </summary>
+        public static T Open<T>(Main main, string key) where T : Form
+        {
+            main.Ribbon.Items.First(i => i.Name == key).PerformClick();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        /// <summary>
+        /// A field of a screen (its controls and bar items are private) by name.
+        /// </summary>
+        public static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>
+        /// Clicks a screen's bar item by its field name.
+        /// </summary>
+        public static void Click(object form, string item)
+        {
+            Field<BarItem>(form, item).PerformClick();
         }
     }
 }
