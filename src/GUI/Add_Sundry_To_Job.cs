@@ -15,7 +15,6 @@ using WELTETOR.OBJECT;
 using Newtonsoft.Json;
 using WELTETOR.OBJECT.Object_Tables_DB;
 using WELTETOR.OBJECT.Object_Json_File;
-using DevExpress.XtraBars.Helpers;
 
 namespace WELTETOR.GUI
 {

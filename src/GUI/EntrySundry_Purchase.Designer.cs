@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraLayout.Customization;
 
 namespace WELTETOR.GUI
 {

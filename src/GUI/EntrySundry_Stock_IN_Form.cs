@@ -15,8 +15,6 @@ using DevExpress.XtraGrid.Layout;
 using DevExpress.XtraEditors.Repository;
 using WELTETOR.OBJECT;
 using DevExpress.Utils;
-using DevExpress.XtraBars.Docking;
-using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Views.BandedGrid;

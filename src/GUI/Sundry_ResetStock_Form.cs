@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using DevExpress.XtraPrinting;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
