@@ -53,4 +53,9 @@ namespace DevExpress.UserSkins
     {
         public static void Register() { }
     }
+
+    public static class OfficeSkins
+    {
+        public static void Register() { }
+    }
 }
