@@ -2,8 +2,9 @@
 // DevExpress.XtraBars.Ribbon.Gallery, DevExpress.XtraBars.Helpers): a ribbon is a strip of group
 // boxes (with tabs when it has more than one page); a group shows a button per item, large ones in
 // a column of their own and small ones stacked in rows; a click on the button raises the item's
-// ItemClick. An edit item shows its caption and the editor that its repository item creates.
-// Docked bars (Bar) are kept but not shown; skins in the skin gallery are only names.
+// ItemClick. An edit item shows its caption and the editor that its repository item creates. The
+// ribbon's buttons and editors are not tab stops. Docked bars (Bar) are kept but not shown; skins
+// in the skin gallery are only names.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -189,7 +190,7 @@ namespace DevExpress.XtraBars
 
         internal virtual Control CreateView()
         {
-            Button button = new Button { FlatStyle = FlatStyle.Flat, UseVisualStyleBackColor = false };
+            Button button = new Button { FlatStyle = FlatStyle.Flat, UseVisualStyleBackColor = false, TabStop = false };
             button.FlatAppearance.BorderSize = 0;
             button.FlatAppearance.MouseOverBackColor = Color.FromArgb(205, 228, 252);
             button.Click += (sender, e) => PerformClick();
@@ -303,6 +304,7 @@ namespace DevExpress.XtraBars
                 editor = Edit.CreateEditor();
                 editor.Width = editWidth;
                 editor.Margin = new Padding(0, 1, 0, 0);
+                editor.TabStop = false;
                 if (editValue != null)
                     editor.EditValue = editValue;
                 panel.Controls.Add(editor);
@@ -718,6 +720,12 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public RibbonControl Ribbon { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            e.Graphics.DrawLine(SystemPens.ControlDark, 0, 0, Width, 0);
+        }
     }
 }
 
