@@ -41,12 +41,18 @@ namespace DevExpress.XtraBars
 
     public class BarItemLink
     {
-        internal BarItemLink(BarItem item)
+        internal BarItemLink(BarItem item, bool beginGroup)
         {
             Item = item;
+            BeginGroup = beginGroup;
         }
 
         public BarItem Item { get; }
+
+        /// <summary>
+        /// Whether the item starts a new column in its ribbon group.
+        /// </summary>
+        internal bool BeginGroup { get; }
     }
 
     /// <summary>
@@ -471,7 +477,12 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public BarItemLink Add(BarItem item)
         {
-            BarItemLink link = new BarItemLink(item);
+            return Add(item, false);
+        }
+
+        public BarItemLink Add(BarItem item, bool beginGroup)
+        {
+            BarItemLink link = new BarItemLink(item, beginGroup);
             Add(link);
             return link;
         }
@@ -694,7 +705,7 @@ namespace DevExpress.XtraBars.Ribbon
                     columns.Controls.Add(item.View);
                     continue;
                 }
-                if (column == null || column.Controls.Count == rows)
+                if (column == null || column.Controls.Count == rows || link.BeginGroup)
                 {
                     column = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, Margin = new Padding(1) };
                     columns.Controls.Add(column);
