@@ -122,7 +122,7 @@ namespace DevExpress.XtraLayout
     public class LayoutControl : Panel, ISupportInitialize
     {
         private const int Indent = 10;
-        private const int Padding = 2;
+        private const int Inset = 2;
         private bool arranging;
 
         public LayoutControl()
@@ -192,12 +192,12 @@ namespace DevExpress.XtraLayout
                 Label label = controlItem.label;
                 label.Visible = caption && item.Visibility == LayoutVisibility.Always;
                 label.Text = item.Text;
-                label.Bounds = new Rectangle(left + Padding, top + Padding, width, Math.Min(height - 2 * Padding, 21));
+                label.Bounds = new Rectangle(left + Inset, top + Inset, width, Math.Min(height - 2 * Inset, 21));
                 Control control = controlItem.Control;
                 if (control != null)
                 {
-                    int x = left + Padding + (caption ? width + item.TextToControlDistance : 0);
-                    control.Bounds = new Rectangle(x, top + Padding, Math.Max(right - Padding - x, 10), Math.Max(height - 2 * Padding, 10));
+                    int x = left + Inset + (caption ? width + item.TextToControlDistance : 0);
+                    control.Bounds = new Rectangle(x, top + Inset, Math.Max(right - Inset - x, 10), Math.Max(height - 2 * Inset, 10));
                 }
             }
             AutoScrollMinSize = new Size(0, bottom + Indent);
