@@ -251,7 +251,7 @@ namespace DevExpress.XtraBars
     {
         internal override bool Large
         {
-            get { return (RibbonStyle & RibbonItemStyles.Large) != 0 || RibbonStyle == RibbonItemStyles.Default && ImageOptions.LargeImage != null; }
+            get { return RibbonStyle == RibbonItemStyles.Large || ImageOptions.LargeImage != null; }
         }
     }
 
@@ -411,13 +411,12 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
 namespace DevExpress.XtraBars.Ribbon
 {
     public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
-    public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
+    public enum RibbonQuickAccessToolbarLocation { Default, Hidden }
     public enum RibbonVisibility { Auto, Visible, Hidden }
     public enum RibbonPageGroupItemsLayout { Default, OneRow, TwoRows, ThreeRows }
-    public enum RibbonPageGroupState { Auto, Expanded, Collapsed }
+    public enum RibbonPageGroupState { Auto, Expanded }
 
-    [Flags]
-    public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2 }
+    public enum RibbonItemStyles { Default, Large }
 
     public class RibbonGallery
     {
