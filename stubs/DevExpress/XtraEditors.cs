@@ -286,7 +286,7 @@ namespace DevExpress.XtraEditors
                 KeyPreview = true;
                 BackColor = SystemColors.ControlDark;
                 Padding = new Padding(1);
-                ClientSize = new Size(Math.Max(content.Width, owner.Width) + 2, content.Height + 2);
+                ClientSize = new Size(content.Width + 2, content.Height + 2);
                 content.Dock = DockStyle.Fill;
                 Controls.Add(content);
                 Rectangle screen = Screen.FromControl(owner).WorkingArea;
@@ -332,14 +332,14 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// A date: EditValue is a DateTime or null; typed text is read as a date, and the popup is a
-    /// month calendar.
+    /// A date: EditValue is a DateTime or null, shown as a short date; typed text is read as a
+    /// date, and the popup shows a month to choose a day from.
     /// </summary>
     public class DateEdit : PopupBaseEdit
     {
         private object value;
         private bool showing;
-        private MonthCalendar calendar;
+        private MonthView month;
 
         protected override RepositoryItem CreateRepositoryItem()
         {
@@ -359,7 +359,7 @@ namespace DevExpress.XtraEditors
                 bool changed = !Equals(date, this.value);
                 this.value = date;
                 showing = true;
-                Text = Data.ListData.Format(date);
+                Text = date == null ? "" : ((DateTime)date).ToShortDateString();
                 showing = false;
                 if (changed)
                     OnEditValueChanged();
@@ -396,24 +396,103 @@ namespace DevExpress.XtraEditors
 
         internal override Control CreatePopupContent(string search)
         {
-            calendar = new MonthCalendar { MaxSelectionCount = 1 };
-            if (value is DateTime date)
-                calendar.SetDate(date);
-            calendar.DateSelected += (sender, e) => Pick(e.Start.Date);
-            return calendar;
+            month = new MonthView { Day = value is DateTime date ? date.Date : DateTime.Today };
+            month.Chosen = day => Pick(day);
+            return month;
         }
 
         internal override void OnPopupShown()
         {
-            calendar.Focus();
+            month.Focus();
         }
 
         internal override void OnPopupKey(Keys key)
         {
             if (key == Keys.Enter)
-                Pick(calendar.SelectionStart.Date);
+                Pick(month.Day);
             else
                 ClosePopup();
+        }
+
+        /// <summary>
+        /// A month of days (Mono's MonthCalendar does not draw here): the arrows in the title
+        /// change the month, a click on a day chooses it; arrow and page keys move the day.
+        /// </summary>
+        private class MonthView : Control
+        {
+            private const int Cell = 26, Title = 22, Top = 42;
+            private const TextFormatFlags Centered = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter;
+            internal DateTime Day;
+            internal Action<DateTime> Chosen;
+
+            public MonthView()
+            {
+                Size = new Size(Cell * 7, Top + Cell * 6);
+                BackColor = SystemColors.Window;
+                DoubleBuffered = true;
+            }
+
+            private DateTime First
+            {
+                get
+                {
+                    DateTime first = new DateTime(Day.Year, Day.Month, 1);
+                    return first.AddDays(-(int)first.DayOfWeek);
+                }
+            }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                Graphics g = e.Graphics;
+                TextRenderer.DrawText(g, "<", Font, new Rectangle(0, 0, Cell, Title), ForeColor, Centered);
+                TextRenderer.DrawText(g, Day.ToString("MMMM yyyy"), Font, new Rectangle(Cell, 0, Width - 2 * Cell, Title), ForeColor, Centered);
+                TextRenderer.DrawText(g, ">", Font, new Rectangle(Width - Cell, 0, Cell, Title), ForeColor, Centered);
+                for (int i = 0; i < 7; i++)
+                    TextRenderer.DrawText(g, System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortestDayNames[i], Font, new Rectangle(i * Cell, Title, Cell, Top - Title), SystemColors.GrayText, Centered);
+                for (int i = 0; i < 42; i++)
+                {
+                    DateTime day = First.AddDays(i);
+                    Rectangle cell = new Rectangle(i % 7 * Cell, Top + i / 7 * Cell, Cell, Cell);
+                    if (day == Day)
+                        g.FillRectangle(SystemBrushes.Highlight, cell);
+                    Color color = day == Day ? SystemColors.HighlightText : day.Month == Day.Month ? ForeColor : SystemColors.GrayText;
+                    TextRenderer.DrawText(g, day.Day.ToString(), Font, cell, color, Centered);
+                }
+            }
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                base.OnMouseDown(e);
+                if (e.Y < Title && (e.X < Cell || e.X >= Width - Cell))
+                    Move(0, e.X < Cell ? -1 : 1);
+                else if (e.Y >= Top)
+                    Chosen(First.AddDays((e.Y - Top) / Cell * 7 + e.X / Cell));
+            }
+
+            protected override bool IsInputKey(Keys keyData)
+            {
+                return true;
+            }
+
+            protected override void OnKeyDown(KeyEventArgs e)
+            {
+                base.OnKeyDown(e);
+                switch (e.KeyCode)
+                {
+                    case Keys.Left: Move(-1, 0); break;
+                    case Keys.Right: Move(1, 0); break;
+                    case Keys.Up: Move(-7, 0); break;
+                    case Keys.Down: Move(7, 0); break;
+                    case Keys.PageUp: Move(0, -1); break;
+                    case Keys.PageDown: Move(0, 1); break;
+                }
+            }
+
+            private void Move(int days, int months)
+            {
+                Day = Day.AddDays(days).AddMonths(months);
+                Invalidate();
+            }
         }
     }
 
@@ -526,6 +605,7 @@ namespace DevExpress.XtraEditors
 
         public CheckEdit()
         {
+            Multiline = true;
             BorderStyle = BorderStyle.None;
             ReadOnly = true;
             TabStop = false;
@@ -997,6 +1077,13 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
         public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+
+        internal override string GetDisplayText(object value)
+        {
+            if (value is string text && DateTime.TryParse(text, out DateTime parsed))
+                value = parsed;
+            return value is DateTime date ? date.ToShortDateString() : base.GetDisplayText(value);
+        }
 
         public override BaseEdit CreateEditor()
         {

@@ -552,6 +552,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
+            {
+                fields = ListData.Fields(list);
+                return;
+            }
             if (busy)
                 return;
             if (e.ListChangedType == ListChangedType.ItemChanged)
@@ -1380,9 +1385,18 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!CanEdit(focusedColumn) || !IsCheckColumn(focusedColumn))
                 return;
             CancelEventArgs e = new CancelEventArgs();
-            ShowingEditor?.Invoke(this, e);
+            showing = true;
+            try
+            {
+                ShowingEditor?.Invoke(this, e);
+            }
+            finally
+            {
+                showing = false;
+            }
             if (e.Cancel)
                 return;
+            Focus();
             bool value = !RepositoryItemCheckEdit.ToBool(GetRowCellValue(focusedRow, focusedColumn));
             CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(focusedRow, focusedColumn, value));
             SetRowCellValue(focusedRow, focusedColumn, value);
@@ -2084,18 +2098,15 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         }
 
         /// <summary>
-        /// A key on the grid: the view's KeyDown (not for keys that closed an editor), then
-        /// the grid's ProcessGridKey, then moving or editing as the key says.
+        /// A key on the grid: the grid's ProcessGridKey, then the view's KeyDown (not for keys
+        /// that closed an editor), then moving or editing as the key says; a handler that
+        /// handles the key ends it.
         /// </summary>
         internal void ProcessKey(KeyEventArgs e, bool raiseKeyDown)
         {
-            if (raiseKeyDown)
-            {
-                view.OnKeyDown(e);
-                if (e.Handled)
-                    return;
-            }
             grid.OnProcessGridKey(e);
+            if (!e.Handled && raiseKeyDown && view != null)
+                view.OnKeyDown(e);
             if (e.Handled || view == null)
                 return;
             switch (e.KeyCode)
