@@ -123,11 +123,11 @@ namespace DevExpress.XtraGrid
         internal void HideDetails()
         {
             foreach (TabPage page in detailTabs.TabPages)
-                foreach (Control grid in page.Controls)
-                {
-                    ((GridControl)grid).MainView = null;
-                    grid.Dispose();
-                }
+            {
+                GridControl grid = (GridControl)page.Controls[0];
+                grid.MainView = null;
+                page.Dispose();
+            }
             detailTabs.TabPages.Clear();
             detailTabs.Visible = splitter.Visible = false;
         }
@@ -155,7 +155,6 @@ namespace DevExpress.XtraGrid.Columns
         internal int width;
         internal int order;
 
-        public string Name { get; set; }
         public string FieldName { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public Utils.AppearanceObject AppearanceCell { get; } = new Utils.AppearanceObject();
@@ -194,12 +193,6 @@ namespace DevExpress.XtraGrid.Columns
             get { return view == null ? -1 : view.visibleColumns.IndexOf(this); }
             set { view?.SetVisibleIndex(this, value); }
         }
-
-        public int Width
-        {
-            get { return width; }
-            set { width = value; view?.LayoutChanged(); }
-        }
     }
 
     public class GridColumnCollection : IEnumerable<GridColumn>
@@ -212,8 +205,8 @@ namespace DevExpress.XtraGrid.Columns
             this.view = view;
         }
 
-        public int Count { get { return columns.Count; } }
-        public GridColumn this[int index] { get { return columns[index]; } }
+        internal int Count { get { return columns.Count; } }
+        internal GridColumn this[int index] { get { return columns[index]; } }
 
         /// <summary>
         /// The column of a field, null when there is none.
@@ -234,7 +227,7 @@ namespace DevExpress.XtraGrid.Columns
         /// </summary>
         public GridColumn AddField(string fieldName)
         {
-            GridColumn column = new GridColumn { FieldName = fieldName, Name = "col" + fieldName };
+            GridColumn column = new GridColumn { FieldName = fieldName };
             Add(column);
             added = true;
             view.LayoutChanged();
@@ -531,7 +524,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 Columns.Clear();
                 foreach (string name in names)
-                    Columns.Add(new GridColumn { FieldName = name, Name = "col" + name });
+                    Columns.Add(new GridColumn { FieldName = name });
                 focusedColumn = null;
                 ColumnChanged?.Invoke(this, EventArgs.Empty);
             }
@@ -955,13 +948,20 @@ namespace DevExpress.XtraGrid.Views.Base
                 MoveTo(Math.Max(0, Math.Min(this.rows.Count - 1, focusedRow + rows)), focusedColumn);
         }
 
-        internal void MoveColumnBy(int step, bool wrap)
+        /// <summary>
+        /// Moves to the next or previous shown column (with wrap, on to the next or previous
+        /// row); false at the end.
+        /// </summary>
+        internal bool MoveColumnBy(int step, bool wrap)
         {
             int index = visibleColumns.IndexOf(focusedColumn) + step;
             if (index >= 0 && index < visibleColumns.Count)
                 MoveTo(focusedRow, visibleColumns[index]);
             else if (wrap && visibleColumns.Count > 0 && focusedRow + step >= 0 && focusedRow + step < rows.Count)
                 MoveTo(focusedRow + step, visibleColumns[step > 0 ? 0 : visibleColumns.Count - 1]);
+            else
+                return false;
+            return true;
         }
 
         internal void FocusRowWhere(Predicate<object> match)
@@ -1837,7 +1837,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
                 if (!(shown.Tag is GridColumn column))
                     continue;
                 int width = TextRenderer.MeasureText(shown.HeaderText, ColumnHeadersDefaultCellStyle.Font ?? Font).Width + 24;
-                int rows = Math.Min(RowCount, 500);
+                int rows = Math.Min(RowCount, 200);
                 for (int i = 0; i < rows; i++)
                     width = Math.Max(width, TextRenderer.MeasureText(view.GetDisplayText(i, column), Font).Width + 10);
                 column.width = Math.Min(width, 400);
@@ -2121,7 +2121,8 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
                     view.ShowEditor();
                     break;
                 case Keys.Tab:
-                    view.MoveColumnBy(e.Shift ? -1 : 1, true);
+                    if (!view.MoveColumnBy(e.Shift ? -1 : 1, true))
+                        grid.Parent?.SelectNextControl(grid, !e.Shift, true, true, true);
                     break;
                 case Keys.Left:
                 case Keys.Right:
