@@ -219,7 +219,7 @@ namespace DevExpress.XtraEditors
             OnPopupShown();
         }
 
-        public void ClosePopup()
+        internal void ClosePopup()
         {
             if (popup == null)
                 return;
@@ -228,7 +228,7 @@ namespace DevExpress.XtraEditors
             closing.Close();
             closing.Dispose();
             OnPopupClosed();
-            if (CanFocus)
+            if (CanFocus && !Disposing)
                 Focus();
         }
 
@@ -420,14 +420,14 @@ namespace DevExpress.XtraEditors
         /// </summary>
         private class MonthView : Control
         {
-            private const int Cell = 26, Title = 22, Top = 42;
+            private const int Cell = 26, Title = 22, DaysTop = 42;
             private const TextFormatFlags Centered = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter;
             internal DateTime Day;
             internal Action<DateTime> Chosen;
 
             public MonthView()
             {
-                Size = new Size(Cell * 7, Top + Cell * 6);
+                Size = new Size(Cell * 7, DaysTop + Cell * 6);
                 BackColor = SystemColors.Window;
                 DoubleBuffered = true;
             }
@@ -448,11 +448,11 @@ namespace DevExpress.XtraEditors
                 TextRenderer.DrawText(g, Day.ToString("MMMM yyyy"), Font, new Rectangle(Cell, 0, Width - 2 * Cell, Title), ForeColor, Centered);
                 TextRenderer.DrawText(g, ">", Font, new Rectangle(Width - Cell, 0, Cell, Title), ForeColor, Centered);
                 for (int i = 0; i < 7; i++)
-                    TextRenderer.DrawText(g, System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortestDayNames[i], Font, new Rectangle(i * Cell, Title, Cell, Top - Title), SystemColors.GrayText, Centered);
+                    TextRenderer.DrawText(g, System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortestDayNames[i], Font, new Rectangle(i * Cell, Title, Cell, DaysTop - Title), SystemColors.GrayText, Centered);
                 for (int i = 0; i < 42; i++)
                 {
                     DateTime day = First.AddDays(i);
-                    Rectangle cell = new Rectangle(i % 7 * Cell, Top + i / 7 * Cell, Cell, Cell);
+                    Rectangle cell = new Rectangle(i % 7 * Cell, DaysTop + i / 7 * Cell, Cell, Cell);
                     if (day == Day)
                         g.FillRectangle(SystemBrushes.Highlight, cell);
                     Color color = day == Day ? SystemColors.HighlightText : day.Month == Day.Month ? ForeColor : SystemColors.GrayText;
@@ -464,9 +464,9 @@ namespace DevExpress.XtraEditors
             {
                 base.OnMouseDown(e);
                 if (e.Y < Title && (e.X < Cell || e.X >= Width - Cell))
-                    Move(0, e.X < Cell ? -1 : 1);
-                else if (e.Y >= Top)
-                    Chosen(First.AddDays((e.Y - Top) / Cell * 7 + e.X / Cell));
+                    Step(0, e.X < Cell ? -1 : 1);
+                else if (e.Y >= DaysTop)
+                    Chosen(First.AddDays((e.Y - DaysTop) / Cell * 7 + e.X / Cell));
             }
 
             protected override bool IsInputKey(Keys keyData)
@@ -479,16 +479,16 @@ namespace DevExpress.XtraEditors
                 base.OnKeyDown(e);
                 switch (e.KeyCode)
                 {
-                    case Keys.Left: Move(-1, 0); break;
-                    case Keys.Right: Move(1, 0); break;
-                    case Keys.Up: Move(-7, 0); break;
-                    case Keys.Down: Move(7, 0); break;
-                    case Keys.PageUp: Move(0, -1); break;
-                    case Keys.PageDown: Move(0, 1); break;
+                    case Keys.Left: Step(-1, 0); break;
+                    case Keys.Right: Step(1, 0); break;
+                    case Keys.Up: Step(-7, 0); break;
+                    case Keys.Down: Step(7, 0); break;
+                    case Keys.PageUp: Step(0, -1); break;
+                    case Keys.PageDown: Step(0, 1); break;
                 }
             }
 
-            private void Move(int days, int months)
+            private void Step(int days, int months)
             {
                 Day = Day.AddDays(days).AddMonths(months);
                 Invalidate();
@@ -497,8 +497,8 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// A text box with a list of items to choose from; EditValue is the chosen item (or the typed
-    /// text).
+    /// A text box with a list of items to choose from; EditValue is the chosen item, or the item
+    /// whose text is typed, or else the typed text.
     /// </summary>
     public class ComboBoxEdit : PopupBaseEdit
     {
@@ -513,8 +513,6 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)properties; } }
 
-        public event EventHandler SelectedIndexChanged;
-
         internal override bool TextIsValue { get { return false; } }
 
         public override object EditValue
@@ -522,7 +520,6 @@ namespace DevExpress.XtraEditors
             get { return value; }
             set
             {
-                int before = SelectedIndex;
                 bool changed = !Equals(value, this.value);
                 this.value = value;
                 showing = true;
@@ -530,21 +527,12 @@ namespace DevExpress.XtraEditors
                 showing = false;
                 if (changed)
                     OnEditValueChanged();
-                if (SelectedIndex != before)
-                    SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
         public int SelectedIndex
         {
-            get
-            {
-                int index = value == null ? -1 : Properties.Items.IndexOf(value);
-                for (int i = 0; index < 0 && value is string && i < Properties.Items.Count; i++)
-                    if (Properties.Items[i]?.ToString() == (string)value)
-                        index = i;
-                return index;
-            }
+            get { return value == null ? -1 : Properties.Items.IndexOf(value); }
             set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
         }
 
@@ -559,11 +547,11 @@ namespace DevExpress.XtraEditors
             base.OnTextChanged(e);
             if (!showing)
             {
-                int before = SelectedIndex;
                 value = Text;
+                foreach (object item in Properties.Items)
+                    if (item != null && item.ToString() == Text)
+                        value = item;
                 OnEditValueChanged();
-                if (SelectedIndex != before)
-                    SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -609,11 +597,7 @@ namespace DevExpress.XtraEditors
             BorderStyle = BorderStyle.None;
             ReadOnly = true;
             TabStop = false;
-            box.CheckedChanged += (sender, e) =>
-            {
-                OnEditValueChanged();
-                CheckedChanged?.Invoke(this, EventArgs.Empty);
-            };
+            box.CheckedChanged += (sender, e) => OnEditValueChanged();
             Controls.Add(box);
         }
 
@@ -623,8 +607,6 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)properties; } }
-
-        public event EventHandler CheckedChanged;
 
         internal override bool TextIsValue { get { return false; } }
 
