@@ -1923,14 +1923,23 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
                 editor.SelectAll();
         }
 
+        /// <summary>
+        /// Takes a closed editor away. When the focus is on its way elsewhere, the editor goes
+        /// only after that (removing it meanwhile leaves Mono's focus nowhere).
+        /// </summary>
         internal void RemoveEditor(BaseEdit editor, bool refocus)
         {
-            bool focused = refocus && editor.ContainsFocus;
+            RefreshRow(view?.FocusedRowHandle ?? -1);
+            if (!refocus)
+            {
+                BeginInvoke(new Action(editor.Dispose));
+                return;
+            }
+            bool focused = editor.ContainsFocus;
             Controls.Remove(editor);
             if (focused && CanFocus)
                 Focus();
             BeginInvoke(new Action(editor.Dispose));
-            RefreshRow(view?.FocusedRowHandle ?? -1);
         }
 
         /// <summary>
