@@ -2170,4 +2170,3 @@ namespace DevExpress.XtraGrid.Columns.Serializer { internal class NamespaceMarke
 namespace DevExpress.XtraGrid.Views.BandedGrid { internal class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.Layout { internal class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { internal class NamespaceMarker { } }
-namespace DevExpress.XtraEditors.ButtonPanel { internal class NamespaceMarker { } }
