@@ -7,17 +7,13 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using WELTETOR.DB;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Columns.Serializer;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Layout;
 using DevExpress.XtraEditors.Repository;
 using WELTETOR.OBJECT;
 using DevExpress.Utils;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace WELTETOR.GUI
@@ -384,7 +380,7 @@ namespace WELTETOR.GUI
 
             try
             {
-                Configuration_DB.DatabaseContext db = new Configuration_DB.DatabaseContext();
+                OBJECT.Configuration_DB.DatabaseContext db = new OBJECT.Configuration_DB.DatabaseContext();
 
                 // A label value other than "0" means an existing entry is being replaced. Its rows
                 // are deleted through the same context, and a new header is written that points

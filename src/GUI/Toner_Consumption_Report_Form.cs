@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraSplashScreen;
 using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
 

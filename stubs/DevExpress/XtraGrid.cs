@@ -2163,10 +2163,3 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         }
     }
 }
-
-// The screens name these namespaces in using directives; a namespace exists only with a type in it.
-namespace DevExpress.XtraGrid.Layout { internal class NamespaceMarker { } }
-namespace DevExpress.XtraGrid.Columns.Serializer { internal class NamespaceMarker { } }
-namespace DevExpress.XtraGrid.Views.BandedGrid { internal class NamespaceMarker { } }
-namespace DevExpress.XtraGrid.Views.Layout { internal class NamespaceMarker { } }
-namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { internal class NamespaceMarker { } }
