@@ -16,4 +16,9 @@ namespace WELTETOR.OBJECT
     public enum TransactionType { Delivery = 22, deliveryDelete = 23 }
 
     public enum StockStatus { Stock_Added = 1 }
+
+    /// <summary>
+    /// Transaction_Type IDs of the toner and sundry stock-out lists.
+    /// </summary>
+    public enum transaction_type { Toner_stock_Out = 9, GOODS_OUT_SUNDRY = 11 }
 }
