@@ -1,7 +1,9 @@
 using DevExpress.XtraGrid.Views.Base;
 using WELTETOR.DB;
 using WELTETOR.OBJECT;
+using WELTETOR.OBJECT.Configuration_DB;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -50,7 +52,36 @@ namespace WELTETOR.GUI
 
         public void load_stock_in()
         {
-            
+            // Every active toner stock-in (type 5), whatever its date or supplier.
+            List<transaction_item_stock_header> list = item_stock_in_DB.get_all_stock_in(0, 0, false, 0, type: 5);
+            if (list == null) return;
+            gridControl_category.DataSource = list;
+            gridView_category.Columns["ID"].Visible = false;
+            gridView_category.Columns["transaction_code"].Caption = "Transaction Code";
+            gridView_category.Columns["transaction_type"].Visible = false;
+            gridView_category.Columns["is_active"].Visible = false;
+            gridView_category.Columns["supplier_id"].Caption = "Supplier";
+            gridView_category.Columns["date_added"].Visible = false;
+            gridView_category.Columns["added_by"].Caption = "Last Action By";
+            gridView_category.Columns["date_show"].Caption = "Date";
+            gridView_category.Columns["related_transaction"].Visible = false;
+            gridView_category.Columns["status"].Visible = false;
+            gridView_category.Columns["type"].Visible = false;
+            gridView_category.Columns["date"].Visible = false;
+
+            DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit added_by = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            added_by.DataSource = UserDB.get_all_user();
+            added_by.DisplayMember = "user_code";
+            added_by.ValueMember = "ID";
+            gridView_category.Columns["added_by"].ColumnEdit = added_by;
+
+            DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit supplier = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            supplier.DataSource = SupplierDB.get_all_supplier(1);
+            supplier.DisplayMember = "company_name";
+            supplier.ValueMember = "ID";
+            gridView_category.Columns["supplier_id"].ColumnEdit = supplier;
+            gridView_category.OptionsBehavior.Editable = false;
+            gridView_category.BestFitColumns();
         }
 
         private void barButtonItem_refresh_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -73,14 +104,15 @@ namespace WELTETOR.GUI
 
                 // Only the first selected row is used. With no row selected the index throws, and
                 // the catch below ends the click without any message.
-                long id_category = (long)gridView_category.GetRowCellValue(selectedRowHandles[0], gridView_category.Columns["ID"]);
+                long id_stock_in = (long)gridView_category.GetRowCellValue(selectedRowHandles[0], gridView_category.Columns["ID"]);
 
-                long id = CategoryDB.delete_category(id_category);
+                // Posts the reversal of the stock-in and deactivates it.
+                long id = item_stock_in_DB.delete_stock_in_toner(id_stock_in, new DatabaseContext(), true);
                 // A positive value from the delete call counts as success. Zero or less shows the
                 // retry message instead.
                 if (id > 0)
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show("Category deleted successfully ...", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Stock In deleted successfully ...", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // Reload so the grid no longer shows the removed row.
                     load_stock_in();
                 }
@@ -97,17 +129,12 @@ namespace WELTETOR.GUI
         private void barButtonItem2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try {
-                Category c = new Category();
                 Int32[] selectedRowHandles = gridView_category.GetSelectedRows();
-                c.ID = (long)gridView_category.GetRowCellValue(selectedRowHandles[0], gridView_category.Columns["ID"]);
-                c.description = (string)gridView_category.GetRowCellValue(selectedRowHandles[0], gridView_category.Columns["description"]);
-                // The date goes to the entry form as a dd/MM/yyyy string, so it must match the
-                // format that form reads.
-                c.date_added = ((DateTime)gridView_category.GetRowCellValue(selectedRowHandles[0], gridView_category.Columns["date_added"])).ToString("dd/MM/yyyy");
-                c.is_active = (bool)gridView_category.GetRowCellValue(selectedRowHandles[0], gridView_category.Columns["is_active"]);
+                long id = (long)gridView_category.GetRowCellValue(selectedRowHandles[0], gridView_category.Columns["ID"]);
 
-                EntryCategoryForm frm = new EntryCategoryForm();
-                frm.edit_category = c;
+                // The entry form gets the stored header and opens in edit mode.
+                EntryToner_Stock_IN_Form frm = new EntryToner_Stock_IN_Form();
+                frm.transaction = item_stock_in_DB.get_transaction_id(id);
                 // ShowDialog blocks until the entry form closes. The reload below then runs
                 // whether or not anything was saved.
                 frm.ShowDialog();
