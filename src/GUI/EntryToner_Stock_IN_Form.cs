@@ -472,13 +472,17 @@ namespace WELTETOR.GUI
                     }
                 }
 
-                // Return codes: a positive value comes from save_stock_in_toner, -3 means no valid
-                // rows were found, and -2 means an exception was thrown while building or saving.
-                // Callers only act on values above 0.
+                // Return codes: the new header's ID once save_stock_in_toner succeeds, -3 means no
+                // valid rows were found, and -2 means an exception was thrown while building or
+                // saving. Callers only act on values above 0.
                 if (trans_stock.list.Count > 0)
                 {
                     res = item_stock_in_DB.save_stock_in_toner(trans_stock, transaction_db_context, true);
-                    label_kit_id.Text = res.ToString();
+                    if (res > 0)
+                    {
+                        res = trans_stock.ID;
+                        label_kit_id.Text = res.ToString();
+                    }
                 }
                 else
                     res = -3;

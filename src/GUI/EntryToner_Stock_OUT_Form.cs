@@ -438,7 +438,11 @@ namespace WELTETOR.GUI
                 // survived the filters, and -2 means an exception was thrown anywhere above.
                 // Callers only act on values above 0.
                 if (header.list.Count > 0)
+                {
                     next_id = item_stock_out_DB.save_stock_out_toner(header, dbcontext, true); // save the stock out
+                    if (next_id > 0)
+                        next_id = header.ID;
+                }
                 else
                     next_id = -3; // no values added to details - order error
             }
