@@ -286,10 +286,8 @@ namespace WELTETOR.GUI
 
                     {
                         
-                        // This is the same object as stock_out_header, not a copy; every field
-                        // below is overwritten, so the stock-out save must finish before this line
-                        // or it would see stock-in values.
-                        transaction_item_stock_header stock_in_header = stock_out_header;
+                        // A header of its own: the stock-out header is already tracked by db_con.
+                        transaction_item_stock_header stock_in_header = new transaction_item_stock_header();
                         stock_in_header.ID = Convert.ToInt64(System.DateTime.Now.ToString("yyMMddHHmmssff") + random_generator.Next(smallest_random, largest_random).ToString());
                         stock_in_header.added_by = GlobalData.user.ID;
                         stock_in_header.date_added = System.DateTime.Now.ToString("dd/MM/yyyy");
