@@ -3,7 +3,8 @@ using System;
 namespace WELTETOR.OBJECT
 {
     /// <summary>
-    /// A row of the toner shortage list; amounts in liters and quarts.
+    /// A row of the toner shortage list; amounts in liters and quarts, price and total filled by
+    /// Toner_Shortage_Order_Form from the supplier's price list.
     /// </summary>
     public class toner_shortage_order
     {
@@ -17,5 +18,7 @@ namespace WELTETOR.OBJECT
         public decimal suggestion_max_amount_quarts { get; set; }
         public decimal orderd_amount_liter { get; set; }
         public decimal orderd_amount_quarts { get; set; }
+        public decimal price { get; set; }
+        public decimal total { get; set; }
     }
 }
