@@ -41,6 +41,13 @@ namespace WELTETOR.GUI
         /// </summary>
         private static readonly Dictionary<string, Func<Form>> screens = new Dictionary<string, Func<Form>>
         {
+            { "toner_in", () => new StockINForm() },
+            { "toner_out", () => new Toner_StockOutForm() },
+            { "sundry_in", () => new Sundry_StockINForm() },
+            { "sundry_out", () => new Sundry_StockOutForm() },
+            { "toner_shortage_order", () => new Toner_Shortage_Order_Form() },
+            { "toner_reset_stock", () => new Toner_ResetStock_Form() },
+            { "sundry_reset_stock", () => new Sundry_ResetStock_Form() },
         };
 
         private readonly RibbonControl ribbon = new RibbonControl();
