@@ -64,6 +64,7 @@ namespace WELTETOR.GUI
             gridView_category.Columns["date_added"].Visible = false;
             gridView_category.Columns["added_by"].Caption = "Last Action By";
             gridView_category.Columns["date_show"].Caption = "Date";
+            gridView_category.Columns["reason"].Caption = "Reason";
             gridView_category.Columns["related_transaction"].Visible = false;
             gridView_category.Columns["status"].Visible = false;
             gridView_category.Columns["type"].Visible = false;
