@@ -41,6 +41,11 @@ namespace WELTETOR.GUI
         /// </summary>
         private static readonly Dictionary<string, Func<Form>> screens = new Dictionary<string, Func<Form>>
         {
+            { "toner", () => new TonerForm() },
+            { "sundry", () => new SundryForm() },
+            { "kits", () => new KitForm() },
+            { "sundry_pricelist", () => new EntryPricelistForm() },
+            { "toner_pricelist", () => new TonerPricelistForm() },
         };
 
         private readonly RibbonControl ribbon = new RibbonControl();

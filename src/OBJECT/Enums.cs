@@ -16,4 +16,9 @@ namespace WELTETOR.OBJECT
     public enum TransactionType { Delivery = 22, deliveryDelete = 23 }
 
     public enum StockStatus { Stock_Added = 1 }
+
+    /// <summary>
+    /// Item and price-list types as stored in item.type and pricelist_item.type.
+    /// </summary>
+    public enum type_description { toner = 1, sundry = 2 }
 }
