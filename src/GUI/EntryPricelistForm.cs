@@ -422,7 +422,7 @@ namespace WELTETOR.GUI
                     // it is already selected, so this does not recurse.
                     comboBox_supplier.SelectedValue = pricelist_sundry_list[0].supplier_id;
                     label_kit_id.Text = pricelist_sundry_list[0].ID.ToString();
-                    dateEdit_date.EditValue = Convert.ToDateTime(pricelist_sundry_list[0].date);
+                    dateEdit_date.EditValue = DateTime.ParseExact(pricelist_sundry_list[0].date, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     DataTable dt2 = pricelist_item_DB.get_all_price_list_supplier(supplier_id, (int)type_description.sundry );
                     if (dt2 != null && dt2.Rows.Count > 0) { load_grid_control(dt2); }
                     else { load_grid_control(null); }

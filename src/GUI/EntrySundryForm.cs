@@ -301,7 +301,7 @@ namespace WELTETOR.GUI
                 }
                 else if (temp.ID == -2)
                 {
-                    XtraMessageBox.Show(Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "entry_sundry_delete_message_used"), Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "message_error_header"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    XtraMessageBox.Show(Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "entry_sundry_error_message_code_used"), Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "message_error_header"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return temp.ID;
                 }
                 else
@@ -540,8 +540,9 @@ namespace WELTETOR.GUI
                 {
                     try
                     {
-                        bool base_uom = Convert.ToBoolean(gridView_units.GetRowCellValue(i, "base_uom").ToString());
-                        decimal amount_in_piece = Convert.ToDecimal(gridView_units.GetRowCellValue(i, "amount_in_piece").ToString());
+                        // Blank cells (a row still being typed, the empty new row) count as not base and 0.
+                        bool base_uom = gridView_units.GetRowCellValue(i, "base_uom").ToString() != "" && Convert.ToBoolean(gridView_units.GetRowCellValue(i, "base_uom").ToString());
+                        decimal amount_in_piece = Convert.ToDecimal(gridView_units.GetRowCellValue(i, "amount_in_piece").ToString() == "" ? "0" : gridView_units.GetRowCellValue(i, "amount_in_piece").ToString());
                         string description = Convert.ToString(gridView_units.GetRowCellValue(i, "description").ToString());
                         if (base_uom == true && amount_in_piece > 0 && description.ToString().Trim() != "")
                             count++;

@@ -253,7 +253,7 @@ namespace WELTETOR.GUI
             {
                 XtraMessageBox.Show(Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "error_message_min_large_max"), Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "message_error_header"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                return category_obj.ID;
+                return 0;
             }
             // The result of save_item is read as three cases: a positive value is the saved item's
             // ID, -2 means the code is already in use, and anything else is a general error.

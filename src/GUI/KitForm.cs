@@ -142,8 +142,8 @@ namespace WELTETOR.GUI
                             try
                             {
                                 long result = KitDB.delete_kit(Convert.ToInt64(selectedID));
-                                // A result greater than zero is read as success; zero or less
-                                // shows the error message and keeps the grid as it is.
+                                // A result greater than zero is read as success; -2 (a job uses the
+                                // kit) and any other result show an error and keep the grid as it is.
                                 if (result > 0)
                                 {
                                     DevExpress.XtraEditors.XtraMessageBox.Show(Utilities.translate(Translate_List_Object.input.file, "kit_confirmation_delete_message"), Utilities.translate(Translate_List_Object.input.file, "success_message_header"),
@@ -152,7 +152,7 @@ namespace WELTETOR.GUI
                                 }
                                 else
                                 {
-                                    DevExpress.XtraEditors.XtraMessageBox.Show(Utilities.translate(Translate_List_Object.input.file, "massege_error"), Utilities.translate(Translate_List_Object.input.file, "message_error_header"),
+                                    DevExpress.XtraEditors.XtraMessageBox.Show(Utilities.translate(Translate_List_Object.input.file, result == -2 ? "kit_delete_message_used" : "massege_error"), Utilities.translate(Translate_List_Object.input.file, "message_error_header"),
                                 System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                                 }
                             }
