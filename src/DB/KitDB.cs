@@ -74,7 +74,7 @@ namespace WELTETOR.DB
                 Kit result = db.Kit.Where(r => r.ID == id && r.is_active == true).FirstOrDefault();
                 // Any active Add_Sundries_To_Job row pointing at this kit blocks the delete.
                 WELTETOR.OBJECT.Object_Tables_DB.Add_Sundries_To_Job check_job = db.Add_Sundries_To_Job.Where(r => r.sundry_kit_ID == id
-                      && r.is_active == true).FirstOrDefault();
+                      && r.Type_Add_Sundry == 2 && r.is_active == true).FirstOrDefault();
                 if (result != null && check_job == null)
                 {
                     result.is_active = false;
@@ -231,7 +231,7 @@ namespace WELTETOR.DB
             try
             {
                 WELTETOR.OBJECT.Configuration_DB.DatabaseContext db = new WELTETOR.OBJECT.Configuration_DB.DatabaseContext();
-                WELTETOR.OBJECT.Object_Tables_DB.Add_Sundries_To_Job retuned = db.Add_Sundries_To_Job.Where(r => r.sundry_kit_ID == kit_id && r.is_active == true).FirstOrDefault();
+                WELTETOR.OBJECT.Object_Tables_DB.Add_Sundries_To_Job retuned = db.Add_Sundries_To_Job.Where(r => r.sundry_kit_ID == kit_id && r.Type_Add_Sundry == 2 && r.is_active == true).FirstOrDefault();
                 if (retuned != null)
                 {
                     return false;

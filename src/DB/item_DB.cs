@@ -91,7 +91,7 @@ namespace WELTETOR.DB
                 List<long> list_pricelist_details_id = list_pricelist_details.Select(e => e.pricelist_item_id).ToList();
                 pricelist_item pricelist_details = db.pricelist_item.Where(r => r.is_active == true && list_pricelist_details_id.Contains(r.ID)).FirstOrDefault();
 
-                Add_Sundries_To_Job add_sundry_details = db.Add_Sundries_To_Job.Where(r => r.is_active == true && r.sundry_kit_ID == id).FirstOrDefault();
+                Add_Sundries_To_Job add_sundry_details = db.Add_Sundries_To_Job.Where(r => r.is_active == true && r.sundry_kit_ID == id && r.Type_Add_Sundry == 1).FirstOrDefault();
                 // One purchase query per detail line; the loop stops at the first active purchase
                 // header found.
                 foreach (var item_details in list_item_detail)
