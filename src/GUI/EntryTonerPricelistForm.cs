@@ -354,6 +354,8 @@ namespace WELTETOR.GUI
                     gridView_price_list.SetRowCellValue(row, "item_code", toner.code);
                     gridView_price_list.SetRowCellValue(row, "price", price);
                 }
+                // The last row stays the grid's pending new row until the focus leaves the grid.
+                gridView_price_list.Focus();
                 wb.Close();
             }
             catch (Exception) { }

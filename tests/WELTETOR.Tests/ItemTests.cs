@@ -698,6 +698,35 @@ namespace WELTETOR.Tests
         }
 
         [Fact]
+        public void Toner_price_list_entry_imports_a_workbook_over_the_suppliers_list()
+        {
+            Category red = AddCategory("Red", 1);
+            item t1 = AddItem("T-1", 1, red.ID);
+            item t2 = AddItem("T-2", 1, red.ID);
+            long paints = AddSupplier("Paints", 1);
+            AddPriceList(paints, 1, t1, 1L, 12.5m);
+            string file = Path.Combine(Folder, "toner_prices.xls");
+            Excel._Workbook book = new Excel.Application().Workbooks.Add(null);
+            Excel._Worksheet sheet = (Excel._Worksheet)book.Worksheets[1];
+            object[,] rows = { { "Code", "Unit", "Price" }, { "T-1", "Liter", 13 }, { null, "Liter", 5 }, { "T-9", "Liter", 1 }, { "T-2", "Liter", 8 } };
+            for (int r = 0; r < rows.GetLength(0); r++)
+                for (int c = 0; c < 3; c++)
+                    sheet.Cells[r + 1, c + 1] = rows[r, c];
+            book.SaveAs(file, Excel.XlFileFormat.xlWorkbookNormal, null, null, null, null, Excel.XlSaveAsAccessMode.xlNoChange, null, null, null, null, null);
+            TonerPricelistForm lists = Open<TonerPricelistForm>(LogIn(), "toner_pricelist");
+
+            List<string> texts = new List<string>();
+            Modals(() => Click(lists, "barButtonItem_edit"), entry =>
+            {
+                Modals(() => Click(entry, "barButtonItem_import"), OpenFile(file), Box(DialogResult.OK, texts));
+                Modals(() => Click(entry, "barButtonItem_save_close"), Box(DialogResult.OK, texts));
+            });
+
+            Assert.Equal(new[] { "Some toners were already in the list. Their prices were updated.", "The price list was saved successfully." }, texts);
+            Assert.Equal("T-1/1/13 T-2/1/8", Prices(paints, 1));
+        }
+
+        [Fact]
         public void Toner_price_list_filters_by_category_and_its_export_reads_back()
         {
             Category red = AddCategory("Red", 1);
