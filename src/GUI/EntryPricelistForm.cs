@@ -601,10 +601,9 @@ namespace WELTETOR.GUI
                 decimal  price = 0;
                 for (int i = 0; i < ((DataTable)gridControl_price_list.DataSource).Rows.Count; i++)
                 {
-                    // ToString never returns null here, so every row, empty ones included, has its
-                    // price changed; a blank price throws in Convert and the catch stops the loop
-                    // at that row.
-                    if (gridView_price_list.GetRowCellValue(i, "item_id").ToString() != null)
+                    // Empty rows (an import leaves some) are skipped, as a blank price would throw
+                    // in Convert and the catch would stop the loop at that row.
+                    if (gridView_price_list.GetRowCellValue(i, "item_id").ToString() != "")
                     {
                         price = Convert.ToDecimal(gridView_price_list.GetRowCellValue(i, "price"));
                         // Fixed mode adds or subtracts the amount; percent mode scales it, e.g.

@@ -624,7 +624,7 @@ namespace WELTETOR.Tests
         }
 
         [Fact]
-        public void Sundry_price_list_imports_a_workbook_skipping_a_row_with_no_code()
+        public void Sundry_price_list_imports_a_workbook_skipping_a_row_with_no_code_and_bulk_raises_every_line()
         {
             Category tape = AddCategory("Tape", 2);
             item masking = AddItem("MT-1", 2, tape.ID, "Piece", "Box");
@@ -650,10 +650,17 @@ namespace WELTETOR.Tests
             Modals(() => Click(prices, "barButtonItem_import"), Box(DialogResult.OK, texts));
             ChooseSupplier(prices, paints);
             Modals(() => Click(prices, "barButtonItem_import"), OpenFile(file), Box(DialogResult.OK, texts));
+            // A mouse click on the ribbon takes the focus out of the grid, which posts its new row.
+            Field<Control>(prices, "dateEdit_date").Focus();
+            Modals(() => Click(prices, "barButtonItem_bulk"), bulk =>
+            {
+                Type(bulk, "textEdit_amount", "1");
+                Click(bulk, "barButtonItem_save_close");
+            });
             Modals(() => Click(prices, "barButtonItem_save"), Box(DialogResult.OK, texts));
 
             Assert.Equal(new[] { "Please select a supplier first.", "Some sundries were already in the list. Their prices were updated.", "The price list was saved successfully." }, texts);
-            Assert.Equal("MT-1/" + Unit(masking, "Piece").ID + "/1.5 MT-1/" + Unit(masking, "Box").ID + "/25 PP-1/" + Unit(paper, "Sheet").ID + "/3", Prices(paints, 2));
+            Assert.Equal("MT-1/" + Unit(masking, "Piece").ID + "/2.5 MT-1/" + Unit(masking, "Box").ID + "/26 PP-1/" + Unit(paper, "Sheet").ID + "/4", Prices(paints, 2));
         }
 
         [Fact]
