@@ -195,7 +195,7 @@ namespace WELTETOR.GUI
             this.Name = "BulkPriceListForm";
             this.Ribbon = this.ribbon;
             this.ShowIcon = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Bulk Edit Prices";
             this.Load += new System.EventHandler(this.BulkPriceListForm_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.BulkPriceListForm_KeyDown);
