@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using WELTETOR.DB;
 using WELTETOR.OBJECT;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraSplashScreen;
 using Object_Json_File = WELTETOR.OBJECT.Object_Json_File;
@@ -20,7 +19,6 @@ namespace WELTETOR.GUI
     public class EntryTonerPricelistForm : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         public OBJECT.Supplier supplier = new Supplier();
-        DXValidationProvider dxValidationProvider1 = new DXValidationProvider();
         List<OBJECT.item> list_toner = new List<OBJECT.item>();
 
         public EntryTonerPricelistForm()
@@ -252,7 +250,6 @@ namespace WELTETOR.GUI
 
         private void save(bool close)
         {
-            if (!dxValidationProvider1.Validate()) { return; }
             long id = save_pricelist();
             if (id > 0)
             {

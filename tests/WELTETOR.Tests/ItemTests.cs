@@ -751,6 +751,7 @@ namespace WELTETOR.Tests
             Field<DevExpress.XtraBars.BarEditItem>(lists, "barEditItem_category").EditValue = "";
             Click(lists, "barButtonItem_search");
 
+            // The user browses to the folder: Mono's dialog opens on a preset SelectedPath.
             XtraFolderBrowserDialog folder = Field<XtraFolderBrowserDialog>(lists, "xtraFolderBrowserDialog1");
             Field<FolderBrowserDialog>(folder, "dialog").SelectedPath = Folder;
             List<string> texts = new List<string>();
