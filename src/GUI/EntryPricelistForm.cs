@@ -422,7 +422,7 @@ namespace WELTETOR.GUI
                     // it is already selected, so this does not recurse.
                     comboBox_supplier.SelectedValue = pricelist_sundry_list[0].supplier_id;
                     label_kit_id.Text = pricelist_sundry_list[0].ID.ToString();
-                    dateEdit_date.EditValue = Convert.ToDateTime(pricelist_sundry_list[0].date);
+                    dateEdit_date.EditValue = DateTime.ParseExact(pricelist_sundry_list[0].date, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     DataTable dt2 = pricelist_item_DB.get_all_price_list_supplier(supplier_id, (int)type_description.sundry );
                     if (dt2 != null && dt2.Rows.Count > 0) { load_grid_control(dt2); }
                     else { load_grid_control(null); }
@@ -601,10 +601,9 @@ namespace WELTETOR.GUI
                 decimal  price = 0;
                 for (int i = 0; i < ((DataTable)gridControl_price_list.DataSource).Rows.Count; i++)
                 {
-                    // ToString never returns null here, so every row, empty ones included, has its
-                    // price changed; a blank price throws in Convert and the catch stops the loop
-                    // at that row.
-                    if (gridView_price_list.GetRowCellValue(i, "item_id").ToString() != null)
+                    // Empty rows (an import leaves some) are skipped, as a blank price would throw
+                    // in Convert and the catch would stop the loop at that row.
+                    if (gridView_price_list.GetRowCellValue(i, "item_id").ToString() != "")
                     {
                         price = Convert.ToDecimal(gridView_price_list.GetRowCellValue(i, "price"));
                         // Fixed mode adds or subtracts the amount; percent mode scales it, e.g.

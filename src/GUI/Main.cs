@@ -48,6 +48,11 @@ namespace WELTETOR.GUI
             { "toner_shortage_order", () => new Toner_Shortage_Order_Form() },
             { "toner_reset_stock", () => new Toner_ResetStock_Form() },
             { "sundry_reset_stock", () => new Sundry_ResetStock_Form() },
+            { "toner", () => new TonerForm() },
+            { "sundry", () => new SundryForm() },
+            { "kits", () => new KitForm() },
+            { "sundry_pricelist", () => new EntryPricelistForm() },
+            { "toner_pricelist", () => new TonerPricelistForm() },
         };
 
         private readonly RibbonControl ribbon = new RibbonControl();

@@ -21,4 +21,9 @@ namespace WELTETOR.OBJECT
     /// Transaction_Type IDs of the toner and sundry stock-out lists.
     /// </summary>
     public enum transaction_type { Toner_stock_Out = 9, GOODS_OUT_SUNDRY = 11 }
+
+    /// <summary>
+    /// Item and price-list types as stored in item.type and pricelist_item.type.
+    /// </summary>
+    public enum type_description { toner = 1, sundry = 2 }
 }
