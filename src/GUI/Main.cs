@@ -24,7 +24,7 @@ namespace WELTETOR.GUI
             new[] { "jobs", "jobs", "jobs" },
             new[] { "purchase_order", "purchase_order", "purchase_order" },
             new[] { "delivery_order", "delivery_order", "delivery_order" },
-            new[] { "stock_in_out", "stock_in_out", "sundry_toner_purchase", "sundry_toner_delivery", "toner_in", "toner_out", "sundry_in", "sundry_out" },
+            new[] { "stock_in_out", "stock_in_out", "sundry_toner_purchase", "toner_in", "toner_out", "sundry_in", "sundry_out" },
             new[] { "reports", "reports", "toner_consumption" },
             new[] { "reports", "current_stock", "toner_current_stock", "sundry_current_stock" },
             new[] { "reports", "shortage_order", "toner_shortage_order" },
@@ -41,6 +41,9 @@ namespace WELTETOR.GUI
         /// </summary>
         private static readonly Dictionary<string, Func<Form>> screens = new Dictionary<string, Func<Form>>
         {
+            { "purchase_order", () => new Toner_PurchaseForm() },
+            { "delivery_order", () => new Toner_DeliveryForm() },
+            { "sundry_toner_purchase", () => new Sundry_Toner_PurchaseForm() },
         };
 
         private readonly RibbonControl ribbon = new RibbonControl();

@@ -16,4 +16,9 @@ namespace WELTETOR.OBJECT
     public enum TransactionType { Delivery = 22, deliveryDelete = 23 }
 
     public enum StockStatus { Stock_Added = 1 }
+
+    /// <summary>
+    /// Order statuses under which Sundry_Toner_PurchaseForm opens a delivery (Status table IDs).
+    /// </summary>
+    public enum app_status_value { open_order = 1, partially_delivered = 2 }
 }
