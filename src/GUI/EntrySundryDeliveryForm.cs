@@ -451,9 +451,7 @@ namespace WELTETOR.GUI
                 if (comboBox_supplier.SelectedIndex != -1)
                     stock.supplier_id = (long)comboBox_supplier.SelectedValue;
 
-                // The same transaction type 14 is used to generate the code and is set on the
-                // header. Keep both in step.
-                stock.transaction_code = item_delivery_DB.generate_trasnaction_code(14);
+                // save_delivery gives the header the code of this transaction type.
                 stock.transaction_type = 14;
 
                 stock.status = 1;

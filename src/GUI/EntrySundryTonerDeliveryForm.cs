@@ -481,9 +481,7 @@ namespace WELTETOR.GUI
                 d.date_added = DateTime.Now.ToString("dd/MM/yyyy");
 
                 if (comboBox_supplier.SelectedIndex != -1) d.supplier_id = (long)comboBox_supplier.SelectedValue;
-                // The transaction code is generated for the same type number that is stored in
-                // transaction_type on the next line.
-                d.transaction_code = WELTETOR.DB.Delivery_Toner_Sundry_DB.generate_trasnaction_code(22);
+                // Delivery_Toner_Sundry_DB.save_delivery gives the header its transaction code.
                 d.transaction_type = 22;
                 d.status = 1;
                 d.reason = "Delivery Order" + purchase_order.ID.ToString();

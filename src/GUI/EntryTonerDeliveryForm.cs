@@ -400,9 +400,7 @@ namespace WELTETOR.GUI
                 t.date_added = DateTime.Now.ToString("dd/MM/yyyy");
                 if (comboBox_supplier.SelectedIndex != -1)
                     t.supplier_id = (long)comboBox_supplier.SelectedValue;
-                t.transaction_code = item_delivery_DB.generate_trasnaction_code(2);
-                // Type 2 is passed to generate_trasnaction_code above as well. Keep the two in
-                // step.
+                // save_delivery_toner gives the header its transaction code.
                 t.transaction_type = 2;
                 t.status = 1;
                 // The reason text and related_transaction tie this stock transaction back to the

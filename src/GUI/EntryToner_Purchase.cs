@@ -435,7 +435,7 @@ namespace WELTETOR.GUI
                 {
                     // Lines stored for this order are fetched so that any line no longer in the
                     // grid can be marked inactive rather than left active.
-                    List<item_purchase_details> list_item_purchase_db = item_purchase_DB.get_all_item_purchase_list_details_id(toner_purchase_edit.ID);
+                    List<item_purchase_details> list_item_purchase_db = item_purchase_DB.get_all_item_purchase_list_details_id(Convert.ToInt64(label_kit_id.Text));
                     List<item_purchase_details> list_item_purchase = new List<item_purchase_details>();
                     for (int i = 0; i < (gridControl_purchase.DataSource as DataTable).Rows.Count; i++)
                     {

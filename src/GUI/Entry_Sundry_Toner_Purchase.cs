@@ -526,7 +526,7 @@ namespace WELTETOR.GUI
                     // order whose stored lines must be reconciled with the grid.
                     if (label_kit_id.Text != "0")
                     {
-                        List<item_purchase_details> list_details_db = WELTETOR.DB.item_purchase_DB.get_all_item_purchase_list_details_id(toner_purchase_edit.ID);
+                        List<item_purchase_details> list_details_db = WELTETOR.DB.item_purchase_DB.get_all_item_purchase_list_details_id(Convert.ToInt64(label_kit_id.Text));
                         List<item_purchase_details> list_details_grid = new List<item_purchase_details>();
                         for (int i = 0; i < (gridControl_purchase.DataSource as DataTable).Rows.Count; i++)
                         {

@@ -350,8 +350,8 @@ namespace WELTETOR.GUI
 
         private void barButtonItem5_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // Delivery is gated by the "delivery_toner" right code, or by user ID 500.
-            var right = GlobalData.list_access_right.Find(x => x.access_rights_code == "delivery_toner");
+            // Delivery is gated by the "delivery_sundry" right code, or by user ID 500.
+            var right = GlobalData.list_access_right.Find(x => x.access_rights_code == "delivery_sundry");
             if (right != null || GlobalData.user.ID == 500)
             {
                 try
@@ -444,9 +444,7 @@ namespace WELTETOR.GUI
                         row[2] = list_status.Find(x => x.ID == data_after_filter[i].status).description;
                         row[3] = data_after_filter[i].total;
                         row[4] = Utilities.ConvertToDateTime(data_after_filter[i].expected_delivery);
-                        // Unlike the two dates above, delivery_date is stored as read, without
-                        // Utilities.ConvertToDateTime.
-                        row[5] = data_after_filter[i].delivery_date;
+                        row[5] = Utilities.ConvertToDateTime(data_after_filter[i].delivery_date);
                         data.Rows.Add(row);
                     }
 

@@ -54,7 +54,7 @@ namespace WELTETOR.GUI
         public void load_supplier()
         {
             List<Supplier> list = new List<Supplier>();
-            list = SupplierDB.get_all_supplier(2);
+            list = SupplierDB.get_all_supplier(1);
             foreach (Supplier var in list)
             {
                 this.repositoryItemComboBox1.Items.Add(var);
@@ -369,7 +369,7 @@ namespace WELTETOR.GUI
                         dr[2] = list_status.Find(x=>x.ID == data_after_filter[i].status).description;
                         dr[3] = data_after_filter[i].total;
                         dr[4] = Utilities.ConvertToDateTime(data_after_filter[i].expected_delivery);
-                        dr[5] = data_after_filter[i].delivery_date;
+                        dr[5] = Utilities.ConvertToDateTime(data_after_filter[i].delivery_date);
                         dt.Rows.Add(dr);
                     }
                 }
