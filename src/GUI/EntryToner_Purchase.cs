@@ -685,7 +685,7 @@ namespace WELTETOR.GUI
                                  ID = r.Field<long>("ID"),
                                  price = Convert.ToDecimal(r.Field<decimal>("price")),
                                  item_id = r.Field<long>("item_id"),
-                                 date_added = Convert.ToDateTime(r.Field<string>("date_added")).ToString("dd/MM/yyyy"),
+                                 date_added = Convert.ToDateTime(r.Field<string>("date_added"), new System.Globalization.CultureInfo("en-GB")).ToString("dd/MM/yyyy"),
                                  unit_id = r.Field<long>("unit_id"),
                                  pricelist_item_id = r.Field<long>("pricelist_item_id"),
                                  added_by = r.Field<long>("added_by")
