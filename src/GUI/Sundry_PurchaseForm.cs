@@ -81,13 +81,14 @@ namespace WELTETOR.GUI
             DateTime to;to = new DateTime();
             bool withdate = false;
             // A null or empty editor value falls back to DateTime.Now without .Date, so that bound
-            // keeps the time of day, while a picked date is cut to midnight.
+            // keeps the time of day; the range runs from the start of the from day to the end of
+            // the to day.
             if (barEditItem_frm_date.EditValue != null && barEditItem_frm_date.EditValue.ToString() != "")
                 frm = Convert.ToDateTime(barEditItem_frm_date.EditValue).Date;
             else
                 frm = DateTime.Now;
             if (barEditItem_to_date.EditValue != null && barEditItem_to_date.EditValue.ToString() != "")
-                to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date;
+                to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date.AddDays(1).AddSeconds(-1);
             else
                 to = DateTime.Now;
             // With no supplier picked, a freshly constructed Supplier is used and its default ID
@@ -350,8 +351,8 @@ namespace WELTETOR.GUI
 
         private void barButtonItem5_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // Delivery is gated by the "delivery_toner" right code, or by user ID 500.
-            var right = GlobalData.list_access_right.Find(x => x.access_rights_code == "delivery_toner");
+            // Delivery is gated by the "delivery_sundry" right code, or by user ID 500.
+            var right = GlobalData.list_access_right.Find(x => x.access_rights_code == "delivery_sundry");
             if (right != null || GlobalData.user.ID == 500)
             {
                 try
@@ -444,9 +445,7 @@ namespace WELTETOR.GUI
                         row[2] = list_status.Find(x => x.ID == data_after_filter[i].status).description;
                         row[3] = data_after_filter[i].total;
                         row[4] = Utilities.ConvertToDateTime(data_after_filter[i].expected_delivery);
-                        // Unlike the two dates above, delivery_date is stored as read, without
-                        // Utilities.ConvertToDateTime.
-                        row[5] = data_after_filter[i].delivery_date;
+                        row[5] = Utilities.ConvertToDateTime(data_after_filter[i].delivery_date);
                         data.Rows.Add(row);
                     }
 

@@ -26,4 +26,9 @@ namespace WELTETOR.OBJECT
     /// Item and price-list types as stored in item.type and pricelist_item.type.
     /// </summary>
     public enum type_description { toner = 1, sundry = 2 }
+
+    /// <summary>
+    /// Order statuses under which Sundry_Toner_PurchaseForm opens a delivery (Status table IDs).
+    /// </summary>
+    public enum app_status_value { open_order = 1, partially_delivered = 2 }
 }
