@@ -81,14 +81,13 @@ namespace WELTETOR.GUI
             DateTime to;to = new DateTime();
             bool withdate = false;
             // A null or empty editor value falls back to DateTime.Now without .Date, so that bound
-            // keeps the time of day; the range runs from the start of the from day to the end of
-            // the to day.
+            // keeps the time of day, while a picked date is cut to midnight.
             if (barEditItem_frm_date.EditValue != null && barEditItem_frm_date.EditValue.ToString() != "")
                 frm = Convert.ToDateTime(barEditItem_frm_date.EditValue).Date;
             else
                 frm = DateTime.Now;
             if (barEditItem_to_date.EditValue != null && barEditItem_to_date.EditValue.ToString() != "")
-                to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date.AddDays(1).AddSeconds(-1);
+                to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date;
             else
                 to = DateTime.Now;
             // With no supplier picked, a freshly constructed Supplier is used and its default ID

@@ -81,8 +81,8 @@ namespace WELTETOR.GUI
             load_supplier();
             //load the list od the status
             list_status = StatusDB.get_all_status();
-            // The default range is the last 30 days up to now. load_purchase_data runs it from the
-            // start of the from day to the end of the to day.
+            // The default range is the last 30 days up to now. load_purchase_data trims both ends
+            // to midnight.
             barEditItem_frm_date.EditValue = DateTime.Now.AddDays(-30);
             barEditItem_to_date.EditValue = DateTime.Now;
             // The with-date flag starts on, so the first load is filtered by the date range.
@@ -194,9 +194,8 @@ namespace WELTETOR.GUI
             DateTime toDate = new DateTime();
             bool with_date = false;
 
-            // An empty or missing date falls back to now, with the time of day kept. A picked
-            // from-date starts at midnight and a picked to-date ends at 23:59:59. Example: a
-            // from-date of 3 March 14:20 becomes 3 March 00:00.
+            // An empty or missing date falls back to now, with the time of day kept. A picked date
+            // is cut to midnight. Example: a from-date of 3 March 14:20 becomes 3 March 00:00.
             if (barEditItem_frm_date.EditValue != null && barEditItem_frm_date.EditValue.ToString() != "")
             {
                 frmDate = Convert.ToDateTime(barEditItem_frm_date.EditValue).Date;
@@ -208,7 +207,7 @@ namespace WELTETOR.GUI
 
             if (barEditItem_to_date.EditValue != null && barEditItem_to_date.EditValue.ToString() != "")
             {
-                toDate = Convert.ToDateTime(barEditItem_to_date.EditValue).Date.AddDays(1).AddSeconds(-1);
+                toDate = Convert.ToDateTime(barEditItem_to_date.EditValue).Date;
             }
             else
             {

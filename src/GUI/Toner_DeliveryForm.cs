@@ -117,7 +117,7 @@ namespace WELTETOR.GUI
                 from = DateTime.Now;
 
             if (barEditItem_to_date.EditValue != null && barEditItem_to_date.EditValue.ToString() != "")
-                to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date.AddDays(1).AddSeconds(-1);
+                to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date;
             else
                 to = DateTime.Now;
 

@@ -35,11 +35,12 @@ namespace WELTETOR.OBJECT
         }
 
         /// <summary>
-        /// Seconds from 1970-01-01 to the given local date and time; ConvertToDateTime reverses it.
+        /// Seconds from 1970-01-01 to the start of the given local day (the screens filter with
+        /// both ends inclusive at midnight); ConvertToDateTime reverses it.
         /// </summary>
         public static long ConvertToTimestamp(DateTime date)
         {
-            return (long)(date - epoch).TotalSeconds;
+            return (long)(date.Date - epoch).TotalSeconds;
         }
 
         /// <summary>
