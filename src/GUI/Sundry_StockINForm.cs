@@ -86,13 +86,13 @@ namespace WELTETOR.GUI
             DateTime to_date = new DateTime();
             bool withdate = false;
 
-            // An empty or missing date falls back to now; the range runs from the start of the
-            // from day to the end of the to day.
+            // An empty or missing date falls back to now, and .Date drops the time so the range
+            // starts at midnight.
             if (barEditItem_frm_date.EditValue != null && barEditItem_frm_date.EditValue.ToString() != "")
                     frm_date = Convert.ToDateTime(barEditItem_frm_date.EditValue).Date;
             else frm_date = DateTime.Now;
             if (barEditItem_to_date.EditValue != null && barEditItem_to_date.EditValue.ToString() != "")
-                to_date = Convert.ToDateTime(barEditItem_to_date.EditValue).Date.AddDays(1).AddSeconds(-1);
+                to_date = Convert.ToDateTime(barEditItem_to_date.EditValue).Date;
             else to_date = DateTime.Now;
             // If no supplier is chosen, the query gets the ID of a freshly constructed Supplier.
             if (barEditItem_supplier.EditValue != null && barEditItem_supplier.EditValue.ToString() != "")

@@ -80,7 +80,7 @@ namespace WELTETOR.GUI
 
             if (barEditItem_to_date.EditValue != null && barEditItem_to_date.EditValue.ToString() != "")
             {
-                date_to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date.AddDays(1).AddSeconds(-1);
+                date_to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date;
             }
             else
             {
@@ -92,8 +92,9 @@ namespace WELTETOR.GUI
             }
 
             with_date = Convert.ToBoolean(barEditItem_withdate.EditValue);
-            // Dates go to the data layer as timestamps: the start of the from day and the end of
-            // the to day. A missing bound falls back to DateTime.Now with its time of day kept.
+            // Dates go to the data layer as timestamps of midnight, because both bounds were cut
+            // to .Date above. A missing bound falls back to DateTime.Now with its time of day
+            // kept.
             _list = item_stock_out_DB.get_all_stock_out(Utilities.ConvertToTimestamp(date_from), Utilities.ConvertToTimestamp(date_to), with_date, supplier.ID, (int)transaction_type.GOODS_OUT_SUNDRY);
 
             if (_list != null)

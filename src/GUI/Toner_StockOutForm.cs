@@ -84,8 +84,8 @@ namespace WELTETOR.GUI
 
 
                 // An empty or null date box falls back to now rather than failing; the chosen
-                // range runs from the start of the from day to the end of the to day, but the
-                // fallback keeps the current time of day.
+                // dates are cut to midnight with .Date, but the fallback keeps the current time of
+                // day.
                 if (barEditItem_frm_date.EditValue != null && barEditItem_frm_date.EditValue.ToString() != "")
                 {
                     d_loaddate_fr = Convert.ToDateTime(barEditItem_frm_date.EditValue).Date;
@@ -96,7 +96,7 @@ namespace WELTETOR.GUI
                 }
                 if (barEditItem_to_date.EditValue != null && barEditItem_to_date.EditValue.ToString() != "")
                 {
-                    d_loaddate_to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date.AddDays(1).AddSeconds(-1);
+                    d_loaddate_to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date;
                 }
                 else
                 {
