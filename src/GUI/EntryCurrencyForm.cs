@@ -115,9 +115,9 @@ namespace WELTETOR.GUI
                 DevExpress.XtraEditors.XtraMessageBox.Show(Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "currencies_save_confirmation_message"), Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "success_message_header"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return hasil;
             }
-            else if (hasil == -3)
+            else if (hasil == -2)
             {
-                DevExpress.XtraEditors.XtraMessageBox.Show(Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "massege_error"), Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "message_error_header"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DevExpress.XtraEditors.XtraMessageBox.Show(Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "entry_currency_error_duplicate_currency_message"), Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "message_error_header"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 0;
             }
             else
@@ -132,10 +132,11 @@ namespace WELTETOR.GUI
             bool validate = dxValidationProvider1.Validate(); //Menampilkan error pada control jika tidak sesuai dengan validasi
             if (validate)
             {
-                // The returned ID is written back into the hidden label; on failure this is 0, so
-                // the next save is sent as a new record.
+                // The returned ID is written back into the hidden label, so the next save of this
+                // form updates the same record; a failed save leaves the label as it was.
                 long hasil = save_currency();
-                label_currency_id.Text = hasil.ToString();
+                if (hasil != 0)
+                    label_currency_id.Text = hasil.ToString();
             }
         }
 
