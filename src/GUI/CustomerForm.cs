@@ -401,32 +401,32 @@ namespace WELTETOR.GUI
                     // puts the data under the wrong heading.
                     DataRow row = table.NewRow();
 
-                    row[0] = list[i].ID;
-                     row[1] = list[i].contact_name;
-                     row[2] = list[i].company_name;
-                     row[3] = list[i].manager;
-                     row[4] = list[i].owner;
-                     row[5] = list[i].address1;
-                     row[6] = list[i].city;
-                     row[7] = list[i].state;
-                     row[8] = list[i].zip_code;
-                     row[9] = list[i].fax;
-                     row[10] = list[i].website;
-                     row[11] = list[i].email_address;
-                     row[12] = list[i].multiple_phone_number;
-                     row[13] = list[i].address2;
-                     row[14] = list[i].country;
-                     row[15] =  list[i].car_manufacturer;
-                     row[16] =  list[i].car_model;
-                     row[17] =  list[i].license_plate;
-                     row[18] =  list[i].year;
-                     row[19] =  list[i].vin_number;
-                     row[20] =  list[i].policy_number;
-                     row[21] =  list[i].custom_identifier;
-                     row[22] =  list[i].insurance_name;
-                     row[23] =  list[i].insurance_address;
-                     row[24] =  list[i].insurance_contact_name;
-                     row[25] = list[i].insurance_contact_number;
+                    row[0] = j[i].ID;
+                     row[1] = j[i].contact_name;
+                     row[2] = j[i].company_name;
+                     row[3] = j[i].manager;
+                     row[4] = j[i].owner;
+                     row[5] = j[i].address1;
+                     row[6] = j[i].city;
+                     row[7] = j[i].state;
+                     row[8] = j[i].zip_code;
+                     row[9] = j[i].fax;
+                     row[10] = j[i].website;
+                     row[11] = j[i].email_address;
+                     row[12] = j[i].multiple_phone_number;
+                     row[13] = j[i].address2;
+                     row[14] = j[i].country;
+                     row[15] =  j[i].car_manufacturer;
+                     row[16] =  j[i].car_model;
+                     row[17] =  j[i].license_plate;
+                     row[18] =  j[i].year;
+                     row[19] =  j[i].vin_number;
+                     row[20] =  j[i].policy_number;
+                     row[21] =  j[i].custom_identifier;
+                     row[22] =  j[i].insurance_name;
+                     row[23] =  j[i].insurance_address;
+                     row[24] =  j[i].insurance_contact_name;
+                     row[25] = j[i].insurance_contact_number;
                   table.Rows.Add(row);
 
                 }
