@@ -180,9 +180,9 @@ namespace WELTETOR.GUI
 
             try
             {
-                // FromFile throws on an empty or missing path. path_signature is then left
+                // Reading throws on an empty or missing path. path_signature is then left
                 // unchanged, so a save keeps whatever path was last loaded or picked.
-                pictureEdit_signature.Image = Image.FromFile(company.signature);
+                pictureEdit_signature.Image = Image.FromStream(System.IO.File.OpenRead(company.signature));
                 path_signature = company.signature;
             }
             catch (Exception)
@@ -359,7 +359,8 @@ namespace WELTETOR.GUI
                         // This makes repeated picks of the same file unlikely to collide.
                         path_signature = OBJECT.Config.Folder_path + "\\signature\\" + DateTime.Now.ToString("ddMMyyyy") + rng.Next(1000, 9999).ToString() + System.IO.Path.GetFileName(filename);
                         // Save the image.
-                        img.Save(path_signature);
+                        System.IO.Directory.CreateDirectory(OBJECT.Config.Folder_path + "\\signature");
+                        using (System.IO.Stream file = System.IO.File.Create(path_signature)) img.Save(file, img.RawFormat);
                         pictureEdit_signature.Image = img;
                     }
 
