@@ -41,6 +41,14 @@ namespace WELTETOR.GUI
         /// </summary>
         private static readonly Dictionary<string, Func<Form>> screens = new Dictionary<string, Func<Form>>
         {
+            { "categories", () => new CategoryForm() },
+            { "currencies", () => new CurrencyForm() },
+            { "customers", () => new CustomerForm() },
+            { "general_setup", () => new CompanyForm() },
+            { "suppliers", () => new SupplierForm() },
+            { "users", () => new UserForm() },
+            { "levels", () => new LevelForm() },
+            { "toner_unit", () => new UnitTonerForm() },
         };
 
         private readonly RibbonControl ribbon = new RibbonControl();
