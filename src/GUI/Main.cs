@@ -56,6 +56,14 @@ namespace WELTETOR.GUI
             { "purchase_order", () => new Toner_PurchaseForm() },
             { "delivery_order", () => new Toner_DeliveryForm() },
             { "sundry_toner_purchase", () => new Sundry_Toner_PurchaseForm() },
+            { "categories", () => new CategoryForm() },
+            { "currencies", () => new CurrencyForm() },
+            { "customers", () => new CustomerForm() },
+            { "general_setup", () => new CompanyForm() },
+            { "suppliers", () => new SupplierForm() },
+            { "users", () => new UserForm() },
+            { "levels", () => new LevelForm() },
+            { "toner_unit", () => new UnitTonerForm() },
         };
 
         private readonly RibbonControl ribbon = new RibbonControl();
