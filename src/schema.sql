@@ -573,4 +573,10 @@ INSERT INTO sqlite_sequence (name, seq) VALUES ('Unit_Sundry', 100000);
 INSERT INTO currency (ID, description, date_added, symbol, is_active, added_by) VALUES (1, 'US Dollar', '01/01/2026', 'USD', 1, 1);
 INSERT INTO Company (ID, name, address, email, mobile, phone, currency, signature) VALUES (1, 'Company', '', '', '', '', 1, '');
 
+-- The toner screens (orders, deliveries, stock, price lists) list suppliers of type 1 only, and EntrySupplierForm
+-- makes suppliers of type 2 (sundries): the toner supplier ships with the data.
+INSERT INTO Supplier (ID, company_name, contact_name, contact_number, multiple_phone_number, email_address, fax, website,
+    pobox, zip_code, city, region, country, tax_number, terms, custom_id, type, is_active, date_added, added_by)
+    VALUES (1, 'Toner supplier', 'Toner supplier', '', '', '', '', '', '', '', '', '', '', '', 0, '', 1, 1, '01/01/2026', 1);
+
 COMMIT;

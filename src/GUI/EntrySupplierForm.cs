@@ -172,7 +172,8 @@ namespace WELTETOR.GUI
             // throw. The terms editor's layout item is never shown, so this value normally comes
             // from the loaded record or stays empty.
             _supp.terms =  Convert.ToInt64((textEdit_terms.Text.ToString() == "" ? "0" : textEdit_terms.Text));
-            _supp.type = 2;
+            // New suppliers are sundry suppliers; an edited one keeps its type.
+            _supp.type = edit_supplier.ID != 0 ? edit_supplier.type : 2;
 
             long result = SupplierDB.save_supplier(_supp);
 

@@ -275,17 +275,21 @@ namespace WELTETOR.Tests
             Assert.Equal("The supplier was saved successfully.", Entry<EntrySupplierForm>(form, "barButtonItem_new", f => { Set(f, "textEdit_company_name", "Body Parts"); Set(f, "textBox_contact_name", "Mary"); }));
             Assert.Equal("A supplier with the same contact name and company name already exists. (open)", Entry<EntrySupplierForm>(form, "barButtonItem_new", f => { Set(f, "textEdit_company_name", "Paint Supply"); Set(f, "textBox_contact_name", "Kim"); }));
             Assert.Equal(" (open)", Entry<EntrySupplierForm>(form, "barButtonItem_new", f => Set(f, "textEdit_company_name", "Tapes Ltd")));
-            Grid(form, "gridView_supplier", 1);
+            Grid(form, "gridView_supplier", 2);
             Entry<EntrySupplierForm>(form, "barButtonItem_edit", f => Set(f, "textEdit_city", "Leeds"));
-            pricelist_item_DB.save_pricelist(new pricelist_item { supplier_id = SupplierDB.get_all_supplier(-1)[0].ID, type = 2, is_active = true });
-
+            // The shipped toner supplier stays a toner supplier when it is edited.
             Grid(form, "gridView_supplier", 0);
-            Assert.Equal("This supplier is used and can't be deleted.", Delete(form)[1]);
+            Entry<EntrySupplierForm>(form, "barButtonItem_edit", f => Set(f, "textEdit_city", "York"));
+            Assert.Equal("York", SupplierDB.get_all_supplier(1).Single().city);
+            pricelist_item_DB.save_pricelist(new pricelist_item { supplier_id = SupplierDB.get_all_supplier(2)[0].ID, type = 2, is_active = true });
+
             Grid(form, "gridView_supplier", 1);
+            Assert.Equal("This supplier is used and can't be deleted.", Delete(form)[1]);
+            Grid(form, "gridView_supplier", 2);
             Assert.Equal("The supplier was deleted successfully.", Delete(form)[1]);
 
-            Assert.Equal("Paint Supply", SupplierDB.get_all_supplier(-1).Single().company_name);
-            Assert.Equal(1, TestDatabase.Field<GridView>(form, "gridView_supplier").RowCount);
+            Assert.Equal("Paint Supply", SupplierDB.get_all_supplier(2).Single().company_name);
+            Assert.Equal(2, TestDatabase.Field<GridView>(form, "gridView_supplier").RowCount);
         }
 
         /// <summary>

@@ -111,7 +111,7 @@ namespace WELTETOR.Tests
             Main main = TestDatabase.LogIn();
             Toner_PurchaseForm list = TestDatabase.Open<Toner_PurchaseForm>(main, "purchase_order");
             // The supplier filter lists the toner suppliers only.
-            Assert.Equal(new[] { "Toner Supply Co" }, TestDatabase.Field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(list, "repositoryItemComboBox1").Items.Cast<Supplier>().Select(s => s.company_name));
+            Assert.Equal(new[] { "Toner supplier", "Toner Supply Co" }, TestDatabase.Field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(list, "repositoryItemComboBox1").Items.Cast<Supplier>().Select(s => s.company_name));
 
             string saved = null;
             TestDatabase.Dialog<EntryToner_Purchase>(entry =>

@@ -26,7 +26,6 @@ namespace WELTETOR.Tests
         public StockTests()
         {
             TestDatabase.Create();
-            SupplierDB.save_supplier(new Supplier { company_name = "Toner Co", contact_name = "Tom", type = 1, is_active = true });
             red = item_DB.save_item(new item { description = "Red toner", code = "R1", type = 1, min_order_point = 5, max_order_point = 20, is_active = true });
             blue = item_DB.save_item(new item { description = "Blue toner", code = "B1", type = 1, min_order_point = 3, max_order_point = 10, is_active = true });
             tape = item_DB.save_item(new item { description = "Masking tape", code = "MT", type = 2, is_active = true });
