@@ -91,6 +91,7 @@ namespace WELTETOR.DB
                 Toner_basic_unit unit = list_unit_Toner.Find(x => x.frm_unit == 1 && x.to_unit == 2);// liter to quarts
 
                 List<item> l_items = GlobalData.list_global_item.FindAll(x => x.type == 1 && x.obsolete == false);
+                List<Unit_Toner> list_unit_toner = UnitTonerDB.get_all_unit_toner();
                 if (job.details != null && job.details.Count > 0)
                 {
                     int i = 0;
@@ -131,6 +132,16 @@ namespace WELTETOR.DB
                                     details.amount_in_quarts = Math.Round(Amount_in_quarts, 12);
 
                                     details.transaction_details_id = tran_detail.ID;
+                                    // The line costs its liters at the toner's price per liter: the
+                                    // average over its price-list lines of price / the unit's liters.
+                                    List<decimal> price_liter = pricelist_item_DB.get_price_list_item_details_by_id(get_toner.ID)
+                                        .Select(p => new { p.price, unit = list_unit_toner.Find(u => u.ID == p.unit_id) })
+                                        .Where(p => p.unit != null && p.unit.amount_in_liter > 0).Select(p => p.price / p.unit.amount_in_liter).ToList();
+                                    if (price_liter.Count > 0)
+                                    {
+                                        details.cost = Math.Round(price_liter.Average() * details.amount_in_liter, 2);
+                                        job.cost = (job.cost ?? 0) + details.cost;
+                                    }
                                     db.job_detail.Add(details);
 
                                     tran_detail.date_added = item_stock.date;
@@ -229,6 +240,8 @@ namespace WELTETOR.DB
 
 
                 List<Add_Sundries_To_Job> list_sundry = db.Add_Sundries_To_Job.Where(r => r.is_active == true).ToList();
+                currency company_currency = db.Currency.Where(c => c.ID == GlobalData.company_data.currency).FirstOrDefault();
+                string symbol = company_currency == null ? "" : " " + company_currency.symbol;
 
                 // The rows are copied into new objects so that callers do not hold onto entities
                 // tied to the context.
@@ -245,6 +258,13 @@ namespace WELTETOR.DB
                     transaction_id = h.transaction_id,
                     added_by = h.added_by,
                     date_show = Utilities.ConvertToDateTime(h.date),
+                    cost = h.cost,
+                    code = h.code,
+                    make = h.make,
+                    paintline = h.paintline,
+                    license_plate = h.license_plate,
+                    amount = list_details.Where(d => d.job_id == h.ID).Sum(d => d.amount_in_liter),
+                    cost_text = h.cost.HasValue ? h.cost.Value.ToString("F2") + symbol : "",
                     details = list_details.Where(d => d.job_id == h.ID)
                     .Select(d => new job_details()
                     {
@@ -258,7 +278,10 @@ namespace WELTETOR.DB
                         date_added = d.date_added,
                         ID = d.ID,
                         is_active = d.is_active,
-                        transaction_details_id = d.transaction_details_id
+                        transaction_details_id = d.transaction_details_id,
+                        cost = d.cost,
+                        density = d.density,
+                        cost_text = d.cost.HasValue ? d.cost.Value.ToString("F2") + symbol : ""
                     }).ToList(),
 
                     sundries = list_sundry

@@ -332,5 +332,23 @@ namespace WELTETOR.DB
 
             return null;
         }
+
+        /// <summary>
+        /// The item's active lines in the active price lists of every supplier; empty, never null,
+        /// when it has none or on an error.
+        /// </summary>
+        public static List<pricelist_item_details> get_price_list_item_details_by_id(long id)
+        {
+            List<pricelist_item_details> list = new List<pricelist_item_details>();
+            try
+            {
+                DatabaseContext db = new DatabaseContext();
+                list = db.pricelist_item_details.Where(d => d.is_active == true && d.item_id == id
+                    && db.pricelist_item.Any(h => h.ID == d.pricelist_item_id && h.is_active == true)).ToList();
+            }
+            catch (Exception ex) { }
+
+            return list;
+        }
     }
 }

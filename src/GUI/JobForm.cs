@@ -404,6 +404,8 @@ namespace WELTETOR.GUI
                         List<job_details> list_job_details = new List<job_details>();
                         _job.job_id = _jobs_.id;
                         _job.job_number = _jobs_.jobnumber;
+                        _job.make = _jobs_.make;
+                        _job.license_plate = _jobs_.customer == null ? null : _jobs_.customer.license_plate;
                         // Time arrives as four digits without a separator, so "0930" becomes
                         // "09:30". Anything shorter than four characters throws from Substring.
                         _job.time = _jobs_.time.Substring(0, 2) + ":" + _jobs_.time.Substring(2, 2);

@@ -73,8 +73,8 @@ namespace WELTETOR.GUI
             load_icon();
             list_sundry = Type_SundryDB.get_type_add_sundry();
             list_kit = Sundry_Kit_JobDB.get_all_sundry_kit_job(true);
-            // Only items whose type is eType_Item.Toner feed the toner lookup in the detail rows.
-            list_toner_it = GlobalData.list_global_item.FindAll(x=>x.type==(long)eType_Item.Toner);
+            // Only items whose type is item_type.Toner feed the toner lookup in the detail rows.
+            list_toner_it = GlobalData.list_global_item.FindAll(x=>x.type==(long)item_type.Toner);
         }
 
         public void load_icon()

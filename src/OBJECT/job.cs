@@ -67,6 +67,36 @@ namespace WELTETOR.OBJECT
         [Column(Name = "is_active", DbType = "BOOLEAN")]
         public bool is_active                    { get; set; }
 
+        /// <summary>
+        /// The sum of the lines' costs, set when the job is imported; null when no line has a price.
+        /// </summary>
+        [Column(Name = "cost", DbType = "REAL")]
+        public Nullable<decimal> cost { get; set; }
+
+        [Column(Name = "code", DbType = "VARCHAR")]
+        public string code { get; set; }
+
+        [Column(Name = "make", DbType = "VARCHAR")]
+        public string make { get; set; }
+
+        [Column(Name = "paintline", DbType = "VARCHAR")]
+        public string paintline { get; set; }
+
+        [Column(Name = "license_plate", DbType = "VARCHAR")]
+        public string license_plate { get; set; }
+
+        /// <summary>
+        /// Not mapped; the liters of all the job's lines.
+        /// </summary>
+        [NotMapped]
+        public decimal amount { get; set; }
+
+        /// <summary>
+        /// Not mapped; cost with the company's currency symbol.
+        /// </summary>
+        [NotMapped]
+        public string cost_text { get; set; }
+
         [NotMapped]
         public List<WELTETOR.OBJECT.Object_Tables_DB.Add_Sundries_To_Job> sundries { get; set; }
         

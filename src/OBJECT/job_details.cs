@@ -56,5 +56,17 @@ namespace WELTETOR.OBJECT
 
         [Column(Name = "is_active", DbType = "BOOLEAN")]
         public bool is_active { get; set; }
+
+        /// <summary>
+        /// The line's liters at the toner's price per liter when it was imported.
+        /// </summary>
+        [Column(Name = "cost", DbType = "REAL")]
+        public Nullable<decimal> cost { get; set; }
+
+        [Column(Name = "density", DbType = "REAL")]
+        public Nullable<decimal> density { get; set; }
+
+        [NotMapped]
+        public string cost_text { get; set; }
     }
 }
