@@ -41,6 +41,13 @@ namespace WELTETOR.GUI
         /// </summary>
         private static readonly Dictionary<string, Func<Form>> screens = new Dictionary<string, Func<Form>>
         {
+            { "jobs", () => new JobForm() },
+            { "toner_consumption", () => new Toner_Consumption_Form() },
+            { "toner_current_stock", () => new Toner_Inventory_Form() },
+            { "sundry_current_stock", () => new Sundry_Inventory_Form() },
+            { "toner_cost_tracking", () => new Toner_Cost_Tracking_Form() },
+            { "sundry_cost_tracking", () => new Sundry_Cost_Tracking_Form() },
+            { "sundry_statment", () => new Sundry_Statment_Form() },
         };
 
         private readonly RibbonControl ribbon = new RibbonControl();
