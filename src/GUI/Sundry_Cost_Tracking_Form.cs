@@ -79,7 +79,7 @@ namespace WELTETOR.GUI
                     }
 
                     repositoryItemSearchLookUpEdit1.DisplayMember = "description";
-                    repositoryItemSearchLookUpEdit1.ValueMember = "item_id";
+                    repositoryItemSearchLookUpEdit1.ValueMember = "";
                     // Only description and code are shown in the search popup.
                     repositoryItemSearchLookUpEdit1.View.Columns.AddField("description").Visible = true;
                     repositoryItemSearchLookUpEdit1.View.Columns.AddField("code").Visible = true;

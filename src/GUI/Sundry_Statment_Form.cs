@@ -74,10 +74,10 @@ namespace WELTETOR.GUI
                     {
                         repositoryItemSearchLookUpEdit1.DataSource = list_sundry;
                     }
-                    // The picker shows descriptions and code columns, and its value member is the
-                    // item_id field.
+                    // The picker shows descriptions and code columns; with no value member its
+                    // value is the picked item itself, which Search casts to item.
                     repositoryItemSearchLookUpEdit1.DisplayMember = "description";
-                    repositoryItemSearchLookUpEdit1.ValueMember = "item_id";
+                    repositoryItemSearchLookUpEdit1.ValueMember = "";
                     repositoryItemSearchLookUpEdit1.View.Columns.AddField("description").Visible = true;
                     repositoryItemSearchLookUpEdit1.View.Columns.AddField("code").Visible = true;
 

@@ -120,7 +120,7 @@ namespace WELTETOR.GUI
                         repositoryItemSearchLookUpEdit1.DataSource = list_toner;
                     }
                     repositoryItemSearchLookUpEdit1.DisplayMember = "description";
-                    repositoryItemSearchLookUpEdit1.ValueMember = "item_id";
+                    repositoryItemSearchLookUpEdit1.ValueMember = "";
                     repositoryItemSearchLookUpEdit1.View.Columns.AddField("description").Visible = true;
                     repositoryItemSearchLookUpEdit1.View.Columns.AddField("code").Visible = true;
                     repositoryItemSearchLookUpEdit1.View.Columns["description"].Caption = Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "description");

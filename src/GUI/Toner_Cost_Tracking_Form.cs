@@ -97,10 +97,10 @@ namespace WELTETOR.GUI
                         // empty list leaves it unset.
                         repositoryItemSearchLookUpEdit1.DataSource = list_toner;
                     }
-                    // DisplayMember and ValueMember name properties of item; they must match its
-                    // members for the lookup to show and return values.
+                    // DisplayMember names a property of item; with no ValueMember the value is the
+                    // picked item itself, which Search casts to item.
                     this.repositoryItemSearchLookUpEdit1.DisplayMember = "description";
-                    this.repositoryItemSearchLookUpEdit1.ValueMember = "item_id";
+                    this.repositoryItemSearchLookUpEdit1.ValueMember = "";
 
                     this.repositoryItemSearchLookUpEdit1View.Columns.AddField("description").Visible = true;
                     this.repositoryItemSearchLookUpEdit1View.Columns.AddField("code").Visible = true;
