@@ -35,11 +35,13 @@ namespace WELTETOR.OBJECT
         }
 
         /// <summary>
-        /// Seconds from 1970-01-01 to the given local date and time; ConvertToDateTime reverses it.
+        /// Seconds from 1970-01-01 to the start of the given local day; ConvertToDateTime gives that
+        /// day back. Records are dated by the day, so a search from one day's date to another's,
+        /// both ends inclusive as the screens ask, holds all of its last day.
         /// </summary>
         public static long ConvertToTimestamp(DateTime date)
         {
-            return (long)(date - epoch).TotalSeconds;
+            return (long)(date.Date - epoch).TotalSeconds;
         }
 
         /// <summary>
