@@ -230,7 +230,8 @@ namespace WELTETOR.GUI
                         dr[0] = list_sundry.Find(x => x.ID == list[i].sundry).description.Trim();
                         dr[1] = list[i].current_amount;
                         dr[2] = list[i].previous_amount;
-                        dr[3] = Convert.ToDateTime(list[i].date);
+                        // The statement's date is text in dd/MM/yyyy, read as such whatever the culture.
+                        dr[3] = DateTime.ParseExact(list[i].date, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         dr[4] = list[i].transaction_code.ToString();
                         dr[5] = list_types.Find(x => x.ID == list[i].transaction_type).description.Trim();
                         db.Rows.Add(dr);
