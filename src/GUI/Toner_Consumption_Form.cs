@@ -268,11 +268,12 @@ namespace WELTETOR.GUI
                 {
 
                     DataRow row_data = data_source.NewRow();
-                    // Ids are turned into trimmed names through the lists loaded in the Load
-                    // handler. A failed lookup throws, and the catch below ends the loop, so only
-                    // the rows built before it reach the report.
+                    // The item id is turned into its trimmed name through the list loaded in the
+                    // Load handler, and the unit is the name the row shows (a toner's or a
+                    // sundry's unit). A failed lookup throws, and the catch below ends the loop,
+                    // so only the rows built before it reach the report.
                     row_data[0] = list_toner.Find(x => x.ID == data_after_filter[i].item_id).description.Trim();
-                    row_data[1] = list_unit.Find(x => x.ID == data_after_filter[i].item_unit).description.Trim();
+                    row_data[1] = data_after_filter[i].UnitName.Trim();
                     // Values are placed by position, so this order must match the column order of
                     // the toner_consumption table.
                     row_data[2] = data_after_filter[i].amount;
