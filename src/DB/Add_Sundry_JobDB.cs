@@ -114,10 +114,10 @@ namespace WELTETOR.DB
                         t_d.is_deleted = false;
                         t_d.item_id = item.sundry_kit_ID;
                         t_d.transaction_id = transaction_header.ID;
-                        t_d.item_unit = item.unit_id;
+                        // The quantity is stored in pieces, so against the sundry's base unit, as
+                        // kit components are.
+                        t_d.item_unit = list_unit_sundry.Find(x => x.sundry_id == item.sundry_kit_ID && x.base_uom == true).ID;
                         t_d.type = 2;
-                        // The quantity is stored in pieces and keeps the job line's own unit. Kit
-                        // components, by contrast, are stored against the base unit.
                         t_d.qty = unit_item.amount_in_piece * item.qty;
                         t_d.related_transaction_body = item.ID;
                         t_d.stock_processed = false;
