@@ -1,0 +1,460 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using WELTETOR.DB;
+using WELTETOR.GUI;
+using WELTETOR.OBJECT;
+using Xunit;
+
+namespace WELTETOR.Tests
+{
+    public class JobTests
+    {
+        public JobTests()
+        {
+            TestDatabase.Create();
+        }
+
+        /// <summary>
+        /// A toner (type 1) or a sundry (type 2) through item_DB; returns its ID.
+        /// </summary>
+        private static long Item(string code, long type)
+        {
+            return item_DB.save_item(new item { code = code, description = "Item " + code, type = type, is_active = true, min_order_point = 1, max_order_point = 10 });
+        }
+
+        /// <summary>
+        /// An XML file of jobs as the mixing software writes it (dates as yyyyddMM): each job has
+        /// an id, its age in days and its lines as "code:liters code:liters".
+        /// </summary>
+        private static string JobsFile(params (int id, int days_ago, string lines)[] jobs)
+        {
+            string xml = "<JOBS>" + string.Concat(jobs.Select(j => "<MIX><id>" + j.id + "</id><jobnumber>JN-" + j.id + "</jobnumber><date>"
+                + DateTime.Now.AddDays(-j.days_ago).ToString("yyyyddMM") + "</date><time>0930</time><make>VW</make><mixername>M1</mixername><MIX_PAINTLINE><MIXREC><ingredients>"
+                + string.Concat(j.lines.Split(' ').Select(l => "<ingredient><code>" + l.Split(':')[0] + "</code><amount_in_liters>" + l.Split(':')[1] + "</amount_in_liters></ingredient>"))
+                + "</ingredients></MIXREC></MIX_PAINTLINE></MIX>")) + "</JOBS>";
+            string file = Path.Combine(TestDatabase.Folder, "jobs.xml");
+            File.WriteAllText(file, xml);
+            return file;
+        }
+
+        /// <summary>
+        /// Runs the action and answers the modal windows that it opens one after another: the
+        /// open dialog gets the file, each message box the next answer (then the last one again).
+        /// Returns the texts of the message boxes.
+        /// </summary>
+        private static List<string> Boxes(Action action, string file, params DialogResult[] answers)
+        {
+            List<string> texts = new List<string>();
+            List<Form> seen = Application.OpenForms.Cast<Form>().ToList();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
+                    if (box == null)
+                        return;
+                    seen.Add(box);
+                    ComboBox name = Descendants(box).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (name != null)
+                    {
+                        name.Text = file;
+                        Descendants(box).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                        return;
+                    }
+                    texts.Add(box.Controls.OfType<Label>().First().Text);
+                    DialogResult answer = answers[Math.Min(texts.Count, answers.Length) - 1];
+                    DevExpress.XtraEditors.SimpleButton button = box.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().FirstOrDefault(b => b.DialogResult == answer);
+                    if (button != null)
+                        button.PerformClick();
+                    else
+                        box.Close();
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+
+        /// <summary>
+        /// Imports the file through JobForm's Import button; returns the message shown.
+        /// </summary>
+        private static string Import(JobForm form, string file)
+        {
+            return Boxes(() => TestDatabase.Click(form, "barButtonItem_reload"), file, DialogResult.OK).Single();
+        }
+
+        /// <summary>
+        /// Clicks a cell of a grid's DataGridView as a user does (the "+" of a master row is
+        /// column 0).
+        /// </summary>
+        private static void ClickCell(DataGridView grid, int column, int row)
+        {
+            Application.DoEvents();
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(Descendants));
+        }
+
+        /// <summary>
+        /// Picks a row in a bar item's lookup as a user does: opens its popup, types in its search
+        /// box and clicks the first row left.
+        /// </summary>
+        private static void Pick(Form form, string item, string text)
+        {
+            DevExpress.XtraBars.BarEditItem edit = TestDatabase.Field<DevExpress.XtraBars.BarEditItem>(form, item);
+            Pick(form, Descendants(form).OfType<DevExpress.XtraEditors.LookUpEditBase>().First(e => e.Properties == edit.Edit), text);
+        }
+
+        private static void Pick(Form form, DevExpress.XtraEditors.LookUpEditBase editor, string text)
+        {
+            editor.ShowPopup();
+            Form popup = form.OwnedForms.Last();
+            Descendants(popup).OfType<TextBox>().First().Text = text;
+            DataGridView rows = Descendants(popup).OfType<DataGridView>().First();
+            ClickCell(rows, rows.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 0);
+        }
+
+        private static long Unit(long sundry, string description, decimal pieces, bool base_uom)
+        {
+            return UnitSundryDB.save_unit_sundry(new Unit_Sundry { sundry_id = sundry, description = description, amount_in_piece = pieces, base_uom = base_uom, is_active = true });
+        }
+
+        private static long next_id = 1;
+
+        /// <summary>
+        /// A stock in of one line through item_stock_in_DB, as the stock-in screens post it.
+        /// </summary>
+        private static void StockIn(long item, long unit, decimal qty, bool toner)
+        {
+            transaction_item_stock_header header = new transaction_item_stock_header { ID = next_id++, transaction_type = toner ? 5 : 10, transaction_code = item_stock_in_DB.generate_trasnaction_code(toner ? 5 : 10), status = 1, is_active = true, date = Utilities.ConvertToTimestamp(DateTime.Now) };
+            header.list = new List<transaction_stock_details> { new transaction_stock_details { ID = next_id++, transaction_id = header.ID, item_id = item, item_unit = unit, qty = qty, type = toner ? 1 : 2, date_added = header.date } };
+            OBJECT.Configuration_DB.DatabaseContext db = new OBJECT.Configuration_DB.DatabaseContext();
+            if (toner)
+                item_stock_in_DB.save_stock_in_toner(header, db, true);
+            else
+                item_stock_in_DB.save_stock_in_sundry(header, db, true);
+        }
+
+        /// <summary>
+        /// An approved purchase order of one line, dated that many days ago.
+        /// </summary>
+        private static void Purchase(long item, long unit, decimal price, long type, int days_ago)
+        {
+            long date = Utilities.ConvertToTimestamp(DateTime.Now.AddDays(-days_ago));
+            long order = item_purchase_DB.save_item_purchase(new item_purchase { type = type, status = 1, date = date, total = price, is_active = true });
+            item_purchase_DB.save_item_purchase_details(new item_purchase_details { item_purchase_id = order, item_id = item, unit_id = unit, type = type, status = 1, initial_qty = 1, remaining_qty = 1, price = price, total = price, date_added = date, is_active = true });
+        }
+
+        /// <summary>
+        /// Focuses the grid row of the job with that MIX id.
+        /// </summary>
+        private static GridView FocusJob(JobForm form, int job_id)
+        {
+            GridView view = TestDatabase.Field<GridView>(form, "gridView_job");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((job)view.GetRow(i)).job_id == job_id);
+            return view;
+        }
+
+        private static item_current_stock Stock(long item_id)
+        {
+            return new OBJECT.Configuration_DB.DatabaseContext().item_current_stock.FirstOrDefault(s => s.item_id == item_id);
+        }
+
+        /// <summary>
+        /// The rows of the report window that the action opened (modal or not), as text, one
+        /// array of cells per row.
+        /// </summary>
+        private static List<string[]> Printed(Action print)
+        {
+            List<string[]> rows = null;
+            Func<Docshow, List<string[]>> read = doc =>
+            {
+                DataGridView grid = (DataGridView)doc.Controls.Find("rows", true)[0];
+                return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList();
+            };
+            TestDatabase.Dialog<Docshow>(doc => rows = read(doc), () =>
+            {
+                print();
+                Docshow shown = Application.OpenForms.OfType<Docshow>().LastOrDefault(d => !d.Modal);
+                if (shown != null)
+                {
+                    rows = read(shown);
+                    shown.Close();
+                }
+            });
+            return rows;
+        }
+
+        [Fact]
+        public void Importing_two_jobs_takes_their_toner_out_and_the_stock_and_consumption_screens_show_it()
+        {
+            long t1 = Item("T-101", 1), t2 = Item("T-102", 1);
+            Main main = TestDatabase.LogIn();
+            JobForm jobs = TestDatabase.Open<JobForm>(main, "jobs");
+
+            string message = Import(jobs, JobsFile((1, 0, "T-101:0.25 T-102:0.5"), (2, 0, "T-101:0.125 T-102:1")));
+
+            Assert.Equal("The jobs were imported successfully.", message);
+            Assert.Equal(2, TestDatabase.Field<GridView>(jobs, "gridView_job").RowCount);
+            Assert.Equal(-0.375m, Stock(t1).amount_in_liter);
+            Assert.Equal(-1.5m, Stock(t2).amount_in_liter);
+            Toner_Inventory_Form stock = TestDatabase.Open<Toner_Inventory_Form>(main, "toner_current_stock");
+            GridView stock_view = TestDatabase.Field<GridView>(stock, "gridView_category");
+            Assert.Equal(new[] { -0.375m, -1.5m }, Enumerable.Range(0, 2).Select(i => Convert.ToDecimal(stock_view.GetRowCellValue(i, "amount_in_liter"))));
+            Toner_Consumption_Form consumption = TestDatabase.Open<Toner_Consumption_Form>(main, "toner_consumption");
+            TestDatabase.Click(consumption, "barButtonItem_search");
+            GridView view = TestDatabase.Field<GridView>(consumption, "gridView_category");
+            Assert.Equal(4, view.RowCount);
+            Pick(consumption, "barEditItem_toner_it", "T-102");
+            TestDatabase.Click(consumption, "barButtonItem_search");
+            Assert.Equal(new[] { 0.5m, 1m }, Enumerable.Range(0, view.RowCount).Select(i => ((Item_consumption)view.GetRow(i)).amount).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void A_file_with_an_unknown_toner_code_is_refused_and_saves_nothing()
+        {
+            long t1 = Item("T-101", 1);
+            Main main = TestDatabase.LogIn();
+            JobForm jobs = TestDatabase.Open<JobForm>(main, "jobs");
+
+            string message = Import(jobs, JobsFile((1, 0, "T-101:0.25"), (2, 0, "T-101:0.1 X-999:0.2")));
+
+            Assert.Equal("Some toners in the file don't exist. The jobs were not imported.", message);
+            OBJECT.Configuration_DB.DatabaseContext db = new OBJECT.Configuration_DB.DatabaseContext();
+            Assert.Empty(db.job.ToList());
+            Assert.Empty(db.transaction_item_stock_header.ToList());
+            Assert.Null(Stock(t1));
+        }
+
+        [Fact]
+        public void Deleting_a_job_puts_its_toner_back_and_is_refused_while_the_job_has_sundries()
+        {
+            long t1 = Item("T-101", 1), s1 = Item("S-1", 2);
+            long piece = Unit(s1, "Piece", 1, true);
+            StockIn(t1, 1, 2, true);
+            Main main = TestDatabase.LogIn();
+            JobForm jobs = TestDatabase.Open<JobForm>(main, "jobs");
+            Import(jobs, JobsFile((1, 0, "T-101:0.25"), (2, 0, "T-101:0.5")));
+            job first = (job)FocusJob(jobs, 1).GetFocusedRow();
+            Add_Sundry_JobDB.save_add_sundry_to_job(new List<OBJECT.Object_Tables_DB.Add_Sundries_To_Job> { new OBJECT.Object_Tables_DB.Add_Sundries_To_Job { ID = 7, job_id = first.ID, job_number = first.job_number, Type_Add_Sundry = 1, sundry_kit_ID = s1, unit_id = piece, qty = 1, is_active = true } }, first.ID, first.job_number);
+            TestDatabase.Click(jobs, "barButtonItem_refresh");
+
+            FocusJob(jobs, 1);
+            List<string> refused = Boxes(() => TestDatabase.Click(jobs, "barButtonItem_delete"), null, DialogResult.Yes, DialogResult.OK);
+            FocusJob(jobs, 2);
+            List<string> deleted = Boxes(() => TestDatabase.Click(jobs, "barButtonItem_delete"), null, DialogResult.Yes, DialogResult.OK);
+
+            Assert.Equal(new[] { "Are you sure you want to delete this job?", "This job is used and can't be deleted." }, refused);
+            Assert.Equal(new[] { "Are you sure you want to delete this job?", "The job was deleted successfully." }, deleted);
+            Assert.Equal(1.75m, Stock(t1).amount_in_liter);
+            Assert.Equal(1, TestDatabase.Field<GridView>(jobs, "gridView_job").RowCount);
+        }
+
+        [Fact]
+        public void Sundries_and_a_kit_added_to_a_job_come_out_of_stock_and_deleting_a_line_puts_them_back()
+        {
+            Item("T-101", 1);
+            long s1 = Item("S-1", 2), s2 = Item("S-2", 2);
+            long piece1 = Unit(s1, "Piece", 1, true), box1 = Unit(s1, "Box", 12, false), piece2 = Unit(s2, "Piece", 1, true);
+            StockIn(s1, box1, 5, false);
+            StockIn(s2, piece2, 10, false);
+            long kit = KitDB.save_kit(new Kit { description = "Kit A", is_active = true });
+            KitDB.save_kit_details(new Kit_Details { kit_id = kit, item_id = s1, item_unit = piece1, qty = 2, is_active = true });
+            KitDB.save_kit_details(new Kit_Details { kit_id = kit, item_id = s2, item_unit = piece2, qty = 3, is_active = true });
+            Main main = TestDatabase.LogIn();
+            JobForm jobs = TestDatabase.Open<JobForm>(main, "jobs");
+            Import(jobs, JobsFile((1, 0, "T-101:0.25")));
+            FocusJob(jobs, 1);
+
+            List<string> saved = null;
+            TestDatabase.Dialog<Add_Sundry_To_Job>(add =>
+            {
+                DataTable lines = (DataTable)TestDatabase.Field<DevExpress.XtraGrid.GridControl>(add, "gridControl_sundry_kit").DataSource;
+                lines.Rows.Add(null, 1, s1, box1, 2);
+                lines.Rows.Add(null, 2, kit, null, 2);
+                saved = Boxes(() => TestDatabase.Click(add, "barButtonItem_save_close"), null, DialogResult.OK);
+            }, () => TestDatabase.Click(jobs, "barButtonItem1"));
+
+            Assert.Equal(new[] { "The sundries were added to the job successfully." }, saved);
+            Assert.Equal(60m - 24 - 4, Stock(s1).amount_in_piece);
+            Assert.Equal(10m - 6, Stock(s2).amount_in_piece);
+            GridView view = FocusJob(jobs, 1);
+            DataGridView master = Descendants(TestDatabase.Field<DevExpress.XtraGrid.GridControl>(jobs, "gridControl_job")).OfType<DataGridView>().First();
+            ClickCell(master, 0, view.FocusedRowHandle);
+            GridView lines_view = (GridView)view.GetDetailView(view.FocusedRowHandle, 1);
+            Assert.Equal(2, lines_view.RowCount);
+            lines_view.FocusedRowHandle = Enumerable.Range(0, 2).First(i => Convert.ToInt64(lines_view.GetRowCellValue(i, "Type_Add_Sundry")) == 2);
+            List<string> deleted = Boxes(() => TestDatabase.Click(jobs, "barButtonItem_delete_sundry"), null, DialogResult.Yes, DialogResult.OK);
+
+            Assert.Equal("The sundry/kit was deleted from the job successfully.", deleted.Last());
+            Assert.Equal(60m - 24, Stock(s1).amount_in_piece);
+            Assert.Equal(10m, Stock(s2).amount_in_piece);
+        }
+
+        [Fact]
+        public void A_customer_picked_for_a_job_is_saved_on_it_and_none_picked_is_refused()
+        {
+            Item("T-101", 1);
+            CustomerDB.save_customer(new customer { contact_name = "Ann", multiple_phone_number = "555", is_active = true });
+            long bob = CustomerDB.save_customer(new customer { contact_name = "Bob", multiple_phone_number = "777", is_active = true });
+            Main main = TestDatabase.LogIn();
+            JobForm jobs = TestDatabase.Open<JobForm>(main, "jobs");
+            Import(jobs, JobsFile((1, 0, "T-101:0.25"), (2, 0, "T-101:0.5")));
+            FocusJob(jobs, 2);
+
+            bool refused = false;
+            TestDatabase.Dialog<Customer_Job_Form>(form =>
+            {
+                TestDatabase.Click(form, "barButtonItem_save_close");
+                refused = form.Visible;
+                Pick(form, TestDatabase.Field<DevExpress.XtraEditors.SearchLookUpEdit>(form, "searchLookUpEdit_customer"), "Bob");
+                TestDatabase.Click(form, "barButtonItem_save_close");
+            }, () => TestDatabase.Click(jobs, "barButtonItem_add_customer"));
+
+            Assert.True(refused);
+            Assert.Equal(bob, ((job)FocusJob(jobs, 2).GetFocusedRow()).customer_id);
+            Assert.Equal(0, ((job)FocusJob(jobs, 1).GetFocusedRow()).customer_id);
+        }
+
+        [Fact]
+        public void Jobs_are_listed_between_the_dates_with_their_toner_lines()
+        {
+            Item("T-101", 1);
+            Item("T-102", 1);
+            Main main = TestDatabase.LogIn();
+            JobForm jobs = TestDatabase.Open<JobForm>(main, "jobs");
+            Import(jobs, JobsFile((1, 0, "T-101:0.25 T-102:0.5"), (2, 40, "T-101:1"), (3, 3, "T-102:2")));
+            GridView view = TestDatabase.Field<GridView>(jobs, "gridView_job");
+            Assert.Equal(new[] { 1L, 3L }, Enumerable.Range(0, view.RowCount).Select(i => ((job)view.GetRow(i)).job_id).OrderBy(x => x));
+
+            TestDatabase.Field<DevExpress.XtraBars.BarEditItem>(jobs, "barEditItem_frm_date").EditValue = DateTime.Now.AddDays(-45);
+            TestDatabase.Field<DevExpress.XtraBars.BarEditItem>(jobs, "barEditItem_to_date").EditValue = DateTime.Now.AddDays(-2);
+            TestDatabase.Click(jobs, "barButtonItem_search");
+
+            Assert.Equal(new[] { 2L, 3L }, Enumerable.Range(0, view.RowCount).Select(i => ((job)view.GetRow(i)).job_id).OrderBy(x => x));
+            DataGridView master = Descendants(TestDatabase.Field<DevExpress.XtraGrid.GridControl>(jobs, "gridControl_job")).OfType<DataGridView>().First();
+            ClickCell(master, 0, FocusJob(jobs, 3).FocusedRowHandle);
+            GridView lines = (GridView)view.GetDetailView(view.FocusedRowHandle, 0);
+            Assert.Equal("T-102", lines.GetRowCellValue(0, "code"));
+            Assert.Equal(2m, Convert.ToDecimal(lines.GetRowCellValue(0, "amount_in_liter")));
+        }
+
+        [Fact]
+        public void Toner_consumption_prints_the_rows_of_the_screen()
+        {
+            Item("T-101", 1);
+            long s1 = Item("S-1", 2);
+            long box = Unit(s1, "Box", 12, false);
+            Unit(s1, "Piece", 1, true);
+            Main main = TestDatabase.LogIn();
+            JobForm jobs = TestDatabase.Open<JobForm>(main, "jobs");
+            Import(jobs, JobsFile((1, 0, "T-101:0.25")));
+            job first = (job)FocusJob(jobs, 1).GetFocusedRow();
+            Add_Sundry_JobDB.save_add_sundry_to_job(new List<OBJECT.Object_Tables_DB.Add_Sundries_To_Job> { new OBJECT.Object_Tables_DB.Add_Sundries_To_Job { ID = 7, job_id = first.ID, job_number = first.job_number, Type_Add_Sundry = 1, sundry_kit_ID = s1, unit_id = box, qty = 2, is_active = true, date = Utilities.ConvertToTimestamp(DateTime.Now) } }, first.ID, first.job_number);
+            Toner_Consumption_Form consumption = TestDatabase.Open<Toner_Consumption_Form>(main, "toner_consumption");
+            TestDatabase.Click(consumption, "barButtonItem_search");
+
+            List<string[]> rows = Printed(() => TestDatabase.Click(consumption, "barButtonItem_print"));
+
+            Assert.Equal(new[] { "Item S-1|Piece|24|24", "Item T-101|Liter|0.25|0.25" }, rows.Select(r => string.Join("|", r.Skip(1))).OrderBy(r => r));
+        }
+
+        [Fact]
+        public void Toner_cost_tracking_shows_and_prints_the_purchase_prices_of_the_picked_toner()
+        {
+            long t1 = Item("T-101", 1), t2 = Item("T-102", 1);
+            Purchase(t1, 1, 10, 1, 5);
+            Purchase(t1, 1, 12.5m, 1, 2);
+            Purchase(t2, 1, 99, 1, 2);
+            Purchase(t1, 1, 8, 1, 60);
+            Main main = TestDatabase.LogIn();
+            Toner_Cost_Tracking_Form form = TestDatabase.Open<Toner_Cost_Tracking_Form>(main, "toner_cost_tracking");
+
+            Pick(form, "barEditItem_toner_it", "T-101");
+            TestDatabase.Click(form, "barButtonItem_search");
+
+            GridView view = TestDatabase.Field<GridView>(form, "gridView_category");
+            Assert.Equal(new[] { 10m, 12.5m }, Enumerable.Range(0, view.RowCount).Select(i => ((item_cost_tracking)view.GetRow(i)).price).OrderBy(x => x));
+            List<string[]> rows = Printed(() => TestDatabase.Click(form, "barButtonItem_print"));
+            Assert.Equal(new[] { "T-101|Item T-101|Liter|10.00", "T-101|Item T-101|Liter|12.50" }, rows.Select(r => string.Join("|", r.Skip(1))).OrderBy(r => r));
+        }
+
+        [Fact]
+        public void Sundry_cost_tracking_shows_and_prints_the_purchase_prices_of_the_picked_sundry()
+        {
+            long s1 = Item("S-1", 2), s2 = Item("S-2", 2);
+            long box = Unit(s1, "Box", 12, false);
+            Unit(s2, "Piece", 1, true);
+            Purchase(s1, box, 30, 2, 3);
+            Purchase(s1, box, 33, 2, 1);
+            Main main = TestDatabase.LogIn();
+            Sundry_Cost_Tracking_Form form = TestDatabase.Open<Sundry_Cost_Tracking_Form>(main, "sundry_cost_tracking");
+
+            Pick(form, "barEditItem_sundry", "S-1");
+            TestDatabase.Click(form, "barButtonItem_search");
+
+            List<string[]> rows = Printed(() => TestDatabase.Click(form, "barButtonItem_print"));
+            Assert.Equal(new[] { "S-1|Item S-1|Box|30.00", "S-1|Item S-1|Box|33.00" }, rows.Select(r => string.Join("|", r.Skip(1))).OrderBy(r => r));
+        }
+
+        [Fact]
+        public void Stock_on_hand_shows_and_prints_what_came_in_less_what_jobs_took()
+        {
+            long t1 = Item("T-101", 1), t2 = Item("T-102", 1), s1 = Item("S-1", 2), s2 = Item("S-2", 2);
+            long box = Unit(s1, "Box", 12, false);
+            long piece = Unit(s1, "Piece", 1, true);
+            Unit(s2, "Piece", 1, true);
+            StockIn(t1, 1, 2, true);
+            StockIn(s1, box, 3, false);
+            Main main = TestDatabase.LogIn();
+            JobForm jobs = TestDatabase.Open<JobForm>(main, "jobs");
+            Import(jobs, JobsFile((1, 0, "T-101:0.25 T-102:0.5")));
+            job first = (job)FocusJob(jobs, 1).GetFocusedRow();
+            Add_Sundry_JobDB.save_add_sundry_to_job(new List<OBJECT.Object_Tables_DB.Add_Sundries_To_Job> { new OBJECT.Object_Tables_DB.Add_Sundries_To_Job { ID = 7, job_id = first.ID, job_number = first.job_number, Type_Add_Sundry = 1, sundry_kit_ID = s1, unit_id = piece, qty = 5, is_active = true } }, first.ID, first.job_number);
+
+            Toner_Inventory_Form toner = TestDatabase.Open<Toner_Inventory_Form>(main, "toner_current_stock");
+            List<string[]> toner_rows = Printed(() => TestDatabase.Click(toner, "barButtonItem_print"));
+            Sundry_Inventory_Form sundry = TestDatabase.Open<Sundry_Inventory_Form>(main, "sundry_current_stock");
+            List<string[]> sundry_rows = Printed(() => TestDatabase.Click(sundry, "barButtonItem_print"));
+
+            Assert.Equal(new[] { "T-101|Item T-101|1.75|1.849|1|10", "T-102|Item T-102|-0.5|-0.528|1|10" }, toner_rows.Select(r => string.Join("|", r)).OrderBy(r => r));
+            Assert.Equal(new[] { "S-1|Item S-1|31|1|10", "S-2|Item S-2|0|1|10" }, sundry_rows.Select(r => string.Join("|", r)).OrderBy(r => r));
+        }
+
+        [Fact]
+        public void The_sundry_statement_shows_and_prints_each_movement_with_the_balance()
+        {
+            Item("T-101", 1);
+            long s1 = Item("S-1", 2);
+            long box = Unit(s1, "Box", 12, false);
+            long piece = Unit(s1, "Piece", 1, true);
+            StockIn(s1, box, 3, false);
+            Main main = TestDatabase.LogIn();
+            JobForm jobs = TestDatabase.Open<JobForm>(main, "jobs");
+            Import(jobs, JobsFile((1, 0, "T-101:0.25")));
+            job first = (job)FocusJob(jobs, 1).GetFocusedRow();
+            Add_Sundry_JobDB.save_add_sundry_to_job(new List<OBJECT.Object_Tables_DB.Add_Sundries_To_Job> { new OBJECT.Object_Tables_DB.Add_Sundries_To_Job { ID = 7, job_id = first.ID, job_number = first.job_number, Type_Add_Sundry = 1, sundry_kit_ID = s1, unit_id = piece, qty = 5, is_active = true, date = Utilities.ConvertToTimestamp(DateTime.Now) } }, first.ID, first.job_number);
+            Sundry_Statment_Form form = TestDatabase.Open<Sundry_Statment_Form>(main, "sundry_statment");
+
+            Pick(form, "barEditItem2", "S-1");
+            TestDatabase.Click(form, "barButtonItem_search");
+
+            GridView view = TestDatabase.Field<GridView>(form, "gridView_category");
+            Assert.Equal(new[] { "0>36", "36>31" }, Enumerable.Range(0, view.RowCount).Select(i => (OBJECT.sundry_statment)view.GetRow(i)).Select(r => r.previous_amount.ToString("0.###") + ">" + r.current_amount.ToString("0.###")).OrderBy(r => r));
+            List<string[]> rows = Printed(() => TestDatabase.Click(form, "barButtonItem_print"));
+            string today = DateTime.Now.ToString("dd/MM/yyyy");
+            Assert.Equal(new[] { today + "|AS260001|Add sundries to job|Item S-1|36|31", today + "|SSI260001|Sundry stock in|Item S-1|0|36" }, rows.Select(r => string.Join("|", r)).OrderBy(r => r));
+        }
+    }
+}
