@@ -517,11 +517,10 @@ namespace WELTETOR.GUI
 
                     // If any ingredient code in the file has no active item, nothing from the file
                     // is saved, not even jobs whose toners all exist. The user only sees the
-                    // toner-missing message, shown under the success header, and the grid is
-                    // reloaded.
+                    // toner-missing error, and the grid is reloaded.
                     if (check_toner_exist)
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "jobs_save_message_toner_not_exist"), Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "success_message_header"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        DevExpress.XtraEditors.XtraMessageBox.Show(Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "jobs_save_message_toner_not_exist"), Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "message_error_header"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         load_jobs();
                     }
                     else
