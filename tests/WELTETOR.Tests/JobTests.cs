@@ -45,7 +45,7 @@ namespace WELTETOR.Tests
         /// <summary>
         /// Runs the action and answers the modal windows that it opens one after another: the
         /// open dialog gets the file, each message box the next answer (then the last one again).
-        /// Returns the texts of the message boxes.
+        /// Returns the message boxes as "title: text".
         /// </summary>
         private static List<string> Boxes(Action action, string file, params DialogResult[] answers)
         {
@@ -66,7 +66,7 @@ namespace WELTETOR.Tests
                         Descendants(box).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
                         return;
                     }
-                    texts.Add(box.Controls.OfType<Label>().First().Text);
+                    texts.Add(box.Text + ": " + box.Controls.OfType<Label>().First().Text);
                     DialogResult answer = answers[Math.Min(texts.Count, answers.Length) - 1];
                     DevExpress.XtraEditors.SimpleButton button = box.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().FirstOrDefault(b => b.DialogResult == answer);
                     if (button != null)
@@ -205,7 +205,7 @@ namespace WELTETOR.Tests
 
             string message = Import(jobs, JobsFile((1, 0, "T-101:0.25 T-102:0.5"), (2, 0, "T-101:0.125 T-102:1")));
 
-            Assert.Equal("The jobs were imported successfully.", message);
+            Assert.Equal("Success: The jobs were imported successfully.", message);
             Assert.Equal(2, TestDatabase.Field<GridView>(jobs, "gridView_job").RowCount);
             Assert.Equal(-0.375m, Stock(t1).amount_in_liter);
             Assert.Equal(-1.5m, Stock(t2).amount_in_liter);
@@ -230,7 +230,7 @@ namespace WELTETOR.Tests
 
             string message = Import(jobs, JobsFile((1, 0, "T-101:0.25"), (2, 0, "T-101:0.1 X-999:0.2")));
 
-            Assert.Equal("Some toners in the file don't exist. The jobs were not imported.", message);
+            Assert.Equal("Error: Some toners in the file don't exist. The jobs were not imported.", message);
             OBJECT.Configuration_DB.DatabaseContext db = new OBJECT.Configuration_DB.DatabaseContext();
             Assert.Empty(db.job.ToList());
             Assert.Empty(db.transaction_item_stock_header.ToList());
@@ -255,8 +255,8 @@ namespace WELTETOR.Tests
             FocusJob(jobs, 2);
             List<string> deleted = Boxes(() => TestDatabase.Click(jobs, "barButtonItem_delete"), null, DialogResult.Yes, DialogResult.OK);
 
-            Assert.Equal(new[] { "Are you sure you want to delete this job?", "This job is used and can't be deleted." }, refused);
-            Assert.Equal(new[] { "Are you sure you want to delete this job?", "The job was deleted successfully." }, deleted);
+            Assert.Equal(new[] { "Information: Are you sure you want to delete this job?", "Error: This job is used and can't be deleted." }, refused);
+            Assert.Equal(new[] { "Information: Are you sure you want to delete this job?", "Success: The job was deleted successfully." }, deleted);
             Assert.Equal(1.75m, Stock(t1).amount_in_liter);
             Assert.Equal(1, TestDatabase.Field<GridView>(jobs, "gridView_job").RowCount);
         }
@@ -286,7 +286,7 @@ namespace WELTETOR.Tests
                 saved = Boxes(() => TestDatabase.Click(add, "barButtonItem_save_close"), null, DialogResult.OK);
             }, () => TestDatabase.Click(jobs, "barButtonItem1"));
 
-            Assert.Equal(new[] { "The sundries were added to the job successfully." }, saved);
+            Assert.Equal(new[] { "Success: The sundries were added to the job successfully." }, saved);
             Assert.Equal(60m - 24 - 4, Stock(s1).amount_in_piece);
             Assert.Equal(10m - 6, Stock(s2).amount_in_piece);
             GridView view = FocusJob(jobs, 1);
@@ -297,7 +297,7 @@ namespace WELTETOR.Tests
             lines_view.FocusedRowHandle = Enumerable.Range(0, 2).First(i => Convert.ToInt64(lines_view.GetRowCellValue(i, "Type_Add_Sundry")) == 2);
             List<string> deleted = Boxes(() => TestDatabase.Click(jobs, "barButtonItem_delete_sundry"), null, DialogResult.Yes, DialogResult.OK);
 
-            Assert.Equal("The sundry/kit was deleted from the job successfully.", deleted.Last());
+            Assert.Equal("Success: The sundry/kit was deleted from the job successfully.", deleted.Last());
             Assert.Equal(60m - 24, Stock(s1).amount_in_piece);
             Assert.Equal(10m, Stock(s2).amount_in_piece);
         }
@@ -455,6 +455,31 @@ namespace WELTETOR.Tests
             List<string[]> rows = Printed(() => TestDatabase.Click(form, "barButtonItem_print"));
             string today = DateTime.Now.ToString("dd/MM/yyyy");
             Assert.Equal(new[] { today + "|AS260001|Add sundries to job|Item S-1|36|31", today + "|SSI260001|Sundry stock in|Item S-1|0|36" }, rows.Select(r => string.Join("|", r)).OrderBy(r => r));
+        }
+
+        [Fact]
+        public void Job_consumption_and_the_toner_consumption_report_cost_the_imported_lines_at_the_price_list()
+        {
+            long t1 = Item("T-101", 1), t2 = Item("T-102", 1);
+            long can = UnitTonerDB.save_unit_toner(new Unit_Toner { description = "Can", amount_in_liter = 4, amount_in_quarts = 4.22676m, is_active = true });
+            long list = pricelist_item_DB.save_pricelist(new pricelist_item { supplier_id = 1, type = 1, is_active = true });
+            pricelist_item_DB.save_pricelist_details(new pricelist_item_details { pricelist_item_id = list, item_id = t1, unit_id = 1, type = 1, price = 20, is_active = true });
+            pricelist_item_DB.save_pricelist_details(new pricelist_item_details { pricelist_item_id = list, item_id = t2, unit_id = can, type = 1, price = 48, is_active = true });
+            Main main = TestDatabase.LogIn();
+            JobForm jobs = TestDatabase.Open<JobForm>(main, "jobs");
+            Import(jobs, JobsFile((1, 0, "T-101:0.25 T-102:0.5"), (2, 1, "T-101:1")));
+
+            Job_Consumption_Form by_job = new Job_Consumption_Form();
+            by_job.Show();
+            TestDatabase.Click(by_job, "barButtonItem_search");
+            List<string[]> job_rows = Printed(() => TestDatabase.Click(by_job, "barButtonItem_print"));
+            Toner_Consumption_Report_Form by_toner = new Toner_Consumption_Report_Form();
+            by_toner.Show();
+            TestDatabase.Click(by_toner, "barButtonItem_search");
+            List<string[]> toner_rows = Printed(() => TestDatabase.Click(by_toner, "barButtonItem_print"));
+
+            Assert.Equal(new[] { "JN-1|VW|0.750|11.00 USD", "JN-2|VW|1.000|20.00 USD" }, job_rows.Select(r => string.Join("|", r.Where(c => c != ""))).OrderBy(r => r));
+            Assert.Equal(new[] { "T-101|1.25|25.00 USD", "T-102|0.5|6.0 USD" }, toner_rows.Select(r => r[0] + "|" + r[6] + "|" + r[7]).OrderBy(r => r));
         }
     }
 }
