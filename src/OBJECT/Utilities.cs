@@ -35,13 +35,11 @@ namespace WELTETOR.OBJECT
         }
 
         /// <summary>
-        /// Seconds from 1970-01-01 to the start of the given local day; ConvertToDateTime gives that
-        /// day back. Records are dated by the day, so a search from one day's date to another's,
-        /// both ends inclusive as the screens ask, holds all of its last day.
+        /// Seconds from 1970-01-01 to the given local date and time; ConvertToDateTime reverses it.
         /// </summary>
         public static long ConvertToTimestamp(DateTime date)
         {
-            return (long)(date.Date - epoch).TotalSeconds;
+            return (long)(date - epoch).TotalSeconds;
         }
 
         /// <summary>
