@@ -397,7 +397,7 @@ namespace WELTETOR.Tests
             long box = Unit(s1, "Box", 12, false);
             Unit(s2, "Piece", 1, true);
             Purchase(s1, box, 30, 2, 3);
-            Purchase(s1, box, 33, 2, 1);
+            Purchase(s1, box, 33, 2, 0);
             Main main = TestDatabase.LogIn();
             Sundry_Cost_Tracking_Form form = TestDatabase.Open<Sundry_Cost_Tracking_Form>(main, "sundry_cost_tracking");
 
