@@ -404,6 +404,8 @@ namespace WELTETOR.GUI
                         List<job_details> list_job_details = new List<job_details>();
                         _job.job_id = _jobs_.id;
                         _job.job_number = _jobs_.jobnumber;
+                        _job.make = _jobs_.make;
+                        _job.license_plate = _jobs_.customer == null ? null : _jobs_.customer.license_plate;
                         // Time arrives as four digits without a separator, so "0930" becomes
                         // "09:30". Anything shorter than four characters throws from Substring.
                         _job.time = _jobs_.time.Substring(0, 2) + ":" + _jobs_.time.Substring(2, 2);
@@ -515,11 +517,10 @@ namespace WELTETOR.GUI
 
                     // If any ingredient code in the file has no active item, nothing from the file
                     // is saved, not even jobs whose toners all exist. The user only sees the
-                    // toner-missing message, shown under the success header, and the grid is
-                    // reloaded.
+                    // toner-missing error, and the grid is reloaded.
                     if (check_toner_exist)
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "jobs_save_message_toner_not_exist"), Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "success_message_header"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        DevExpress.XtraEditors.XtraMessageBox.Show(Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "jobs_save_message_toner_not_exist"), Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "message_error_header"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         load_jobs();
                     }
                     else

@@ -64,6 +64,13 @@ namespace WELTETOR.GUI
             { "users", () => new UserForm() },
             { "levels", () => new LevelForm() },
             { "toner_unit", () => new UnitTonerForm() },
+            { "jobs", () => new JobForm() },
+            { "toner_consumption", () => new Toner_Consumption_Form() },
+            { "toner_current_stock", () => new Toner_Inventory_Form() },
+            { "sundry_current_stock", () => new Sundry_Inventory_Form() },
+            { "toner_cost_tracking", () => new Toner_Cost_Tracking_Form() },
+            { "sundry_cost_tracking", () => new Sundry_Cost_Tracking_Form() },
+            { "sundry_statment", () => new Sundry_Statment_Form() },
         };
 
         private readonly RibbonControl ribbon = new RibbonControl();

@@ -74,10 +74,10 @@ namespace WELTETOR.GUI
                     {
                         repositoryItemSearchLookUpEdit1.DataSource = list_sundry;
                     }
-                    // The picker shows descriptions and code columns, and its value member is the
-                    // item_id field.
+                    // The picker shows descriptions and code columns; with no value member its
+                    // value is the picked item itself, which Search casts to item.
                     repositoryItemSearchLookUpEdit1.DisplayMember = "description";
-                    repositoryItemSearchLookUpEdit1.ValueMember = "item_id";
+                    repositoryItemSearchLookUpEdit1.ValueMember = "";
                     repositoryItemSearchLookUpEdit1.View.Columns.AddField("description").Visible = true;
                     repositoryItemSearchLookUpEdit1.View.Columns.AddField("code").Visible = true;
 
@@ -120,12 +120,12 @@ namespace WELTETOR.GUI
             else
                 dt_from = DateTime.Now;
             if (barEditItem_to_date.EditValue != null && barEditItem_to_date.EditValue.ToString() != "")
-                dt_to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date;
+                dt_to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date.AddDays(1).AddSeconds(-1);
             else
                 dt_to = DateTime.Now;
             with_date = Convert.ToBoolean(barEditItem_withdate.EditValue);
-            // Both dates go to the query as timestamps, so the query gets the "to" date at its
-            // midnight.
+            // Both dates go to the query as timestamps: the start of the from day and the end of
+            // the to day.
             list = DB.sundry_statment_Db.get_sundry_statment(sundry_id, with_date, OBJECT.Utilities.ConvertToTimestamp(dt_from), OBJECT.Utilities.ConvertToTimestamp(dt_to));
             // Sorts by ID, highest first, so the newest entry is on top.
             List<OBJECT.sundry_statment> list_filter = list.OrderByDescending(x => x.ID).ThenBy(x => x.ID).ToList();
@@ -230,7 +230,8 @@ namespace WELTETOR.GUI
                         dr[0] = list_sundry.Find(x => x.ID == list[i].sundry).description.Trim();
                         dr[1] = list[i].current_amount;
                         dr[2] = list[i].previous_amount;
-                        dr[3] = Convert.ToDateTime(list[i].date);
+                        // The statement's date is text in dd/MM/yyyy, read as such whatever the culture.
+                        dr[3] = DateTime.ParseExact(list[i].date, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         dr[4] = list[i].transaction_code.ToString();
                         dr[5] = list_types.Find(x => x.ID == list[i].transaction_type).description.Trim();
                         db.Rows.Add(dr);

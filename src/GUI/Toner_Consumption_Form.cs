@@ -120,7 +120,7 @@ namespace WELTETOR.GUI
                         repositoryItemSearchLookUpEdit1.DataSource = list_toner;
                     }
                     repositoryItemSearchLookUpEdit1.DisplayMember = "description";
-                    repositoryItemSearchLookUpEdit1.ValueMember = "item_id";
+                    repositoryItemSearchLookUpEdit1.ValueMember = "";
                     repositoryItemSearchLookUpEdit1.View.Columns.AddField("description").Visible = true;
                     repositoryItemSearchLookUpEdit1.View.Columns.AddField("code").Visible = true;
                     repositoryItemSearchLookUpEdit1.View.Columns["description"].Caption = Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "description");
@@ -161,16 +161,15 @@ namespace WELTETOR.GUI
             DateTime to;
             to = default(DateTime);
             bool with_date = false;
-            // A date taken from the editor is cut to midnight by .Date. An empty editor falls back
-            // to DateTime.Now, which keeps its time of day. For example, an empty "to" editor at
-            // 14:30 passes 14:30 of today, while a picked date passes 00:00 of that day.
+            // The range runs from the start of the from day to the end of the to day. An empty
+            // editor falls back to DateTime.Now, which keeps its time of day.
             if (barEditItem_frm_date.EditValue != null && barEditItem_frm_date.EditValue.ToString() != "")
                 frm = Convert.ToDateTime(barEditItem_frm_date.EditValue).Date;
             else
                 frm = DateTime.Now;
 
             if (barEditItem_to_date.EditValue != null && barEditItem_to_date.EditValue.ToString() != "")
-                to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date;
+                to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date.AddDays(1).AddSeconds(-1);
             else
                 to = DateTime.Now;
             with_date = Convert.ToBoolean(barEditItem_withdate.EditValue);
@@ -268,11 +267,12 @@ namespace WELTETOR.GUI
                 {
 
                     DataRow row_data = data_source.NewRow();
-                    // Ids are turned into trimmed names through the lists loaded in the Load
-                    // handler. A failed lookup throws, and the catch below ends the loop, so only
-                    // the rows built before it reach the report.
+                    // The item id is turned into its trimmed name through the list loaded in the
+                    // Load handler, and the unit is the name the row shows (a toner's or a
+                    // sundry's unit). A failed lookup throws, and the catch below ends the loop,
+                    // so only the rows built before it reach the report.
                     row_data[0] = list_toner.Find(x => x.ID == data_after_filter[i].item_id).description.Trim();
-                    row_data[1] = list_unit.Find(x => x.ID == data_after_filter[i].item_unit).description.Trim();
+                    row_data[1] = data_after_filter[i].UnitName.Trim();
                     // Values are placed by position, so this order must match the column order of
                     // the toner_consumption table.
                     row_data[2] = data_after_filter[i].amount;
