@@ -119,14 +119,15 @@ namespace WELTETOR.GUI
             DateTime to_date;
             frm_date = default(DateTime); to_date = default(DateTime);
             bool with_date = false;
-            // An empty or missing date falls back to the current moment. A picked range runs from
-            // the start of the from day to the end of the to day.
+            // An empty or missing date falls back to the current moment. A picked date is cut to
+            // midnight, so choosing the 5th for both ends gives from = 5th 00:00 and to = 5th
+            // 00:00.
             if (this.barEditItem_frm_date.EditValue != null && this.barEditItem_frm_date.EditValue.ToString() != "")
                 frm_date = Convert.ToDateTime(this.barEditItem_frm_date.EditValue).Date;
             else
                 frm_date = DateTime.Now;
             if (this.barEditItem_to_date.EditValue != null && this.barEditItem_to_date.EditValue.ToString() != "")
-                to_date = Convert.ToDateTime(this.barEditItem_to_date.EditValue).Date.AddDays(1).AddSeconds(-1);
+                to_date = Convert.ToDateTime(this.barEditItem_to_date.EditValue).Date;
             else
                 to_date = DateTime.Now;
             // A null check value converts to false.

@@ -120,12 +120,12 @@ namespace WELTETOR.GUI
             else
                 dt_from = DateTime.Now;
             if (barEditItem_to_date.EditValue != null && barEditItem_to_date.EditValue.ToString() != "")
-                dt_to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date.AddDays(1).AddSeconds(-1);
+                dt_to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date;
             else
                 dt_to = DateTime.Now;
             with_date = Convert.ToBoolean(barEditItem_withdate.EditValue);
-            // Both dates go to the query as timestamps: the start of the from day and the end of
-            // the to day.
+            // Both dates go to the query as timestamps, so the query gets the "to" date at its
+            // midnight.
             list = DB.sundry_statment_Db.get_sundry_statment(sundry_id, with_date, OBJECT.Utilities.ConvertToTimestamp(dt_from), OBJECT.Utilities.ConvertToTimestamp(dt_to));
             // Sorts by ID, highest first, so the newest entry is on top.
             List<OBJECT.sundry_statment> list_filter = list.OrderByDescending(x => x.ID).ThenBy(x => x.ID).ToList();

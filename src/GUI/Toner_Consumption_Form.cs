@@ -161,15 +161,16 @@ namespace WELTETOR.GUI
             DateTime to;
             to = default(DateTime);
             bool with_date = false;
-            // The range runs from the start of the from day to the end of the to day. An empty
-            // editor falls back to DateTime.Now, which keeps its time of day.
+            // A date taken from the editor is cut to midnight by .Date. An empty editor falls back
+            // to DateTime.Now, which keeps its time of day. For example, an empty "to" editor at
+            // 14:30 passes 14:30 of today, while a picked date passes 00:00 of that day.
             if (barEditItem_frm_date.EditValue != null && barEditItem_frm_date.EditValue.ToString() != "")
                 frm = Convert.ToDateTime(barEditItem_frm_date.EditValue).Date;
             else
                 frm = DateTime.Now;
 
             if (barEditItem_to_date.EditValue != null && barEditItem_to_date.EditValue.ToString() != "")
-                to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date.AddDays(1).AddSeconds(-1);
+                to = Convert.ToDateTime(barEditItem_to_date.EditValue).Date;
             else
                 to = DateTime.Now;
             with_date = Convert.ToBoolean(barEditItem_withdate.EditValue);

@@ -130,14 +130,14 @@ namespace WELTETOR.GUI
             DateTime to_date = new DateTime();
             bool with_date = false;
 
-            // An empty date editor falls back to now. The range runs from the start of the from
-            // day to the end of the to day.
+            // An empty date editor falls back to today. .Date drops the time of day, so both
+            // bounds are midnight before being turned into timestamps.
             if (barEditItem_frm_date.EditValue != null && barEditItem_frm_date.EditValue.ToString() != "")
                 frm_date = Convert.ToDateTime(barEditItem_frm_date.EditValue).Date;
             else
                 frm_date = DateTime.Now;
             if (barEditItem_to_date.EditValue != null && barEditItem_to_date.EditValue.ToString() != "")
-                to_date = Convert.ToDateTime(barEditItem_to_date.EditValue).Date.AddDays(1).AddSeconds(-1);
+                to_date = Convert.ToDateTime(barEditItem_to_date.EditValue).Date;
             else
                 to_date = DateTime.Now;
             // This flag tells the query whether to apply the two dates at all. The dates are still
