@@ -163,16 +163,6 @@ namespace WELTETOR.Tests
             Field<Control>(form, field).Text = text;
         }
 
-        /// <summary>The rows of the report window that the action opened, as shown.</summary>
-        private static List<string[]> Report(Action action, out Docshow report)
-        {
-            action();
-            report = Application.OpenForms.OfType<Docshow>().Last();
-            DataGridView rows = (DataGridView)report.Controls.Find("rows", true)[0];
-            return rows.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
-                .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList();
-        }
-
         #endregion
 
         #region sundries
@@ -324,10 +314,10 @@ namespace WELTETOR.Tests
             AddItem("MT-2", 2, tape.ID, "Piece");
             SundryForm sundries = Open<SundryForm>(LogIn(), "sundry");
 
-            Docshow report;
-            List<string[]> rows = Report(() => Click(sundries, "barButtonItem_print"), out report);
+            Printout report = Printed(() => Click(sundries, "barButtonItem_print"));
+            List<string[]> rows = report.Rows;
 
-            Assert.Equal("Sundries", report.Text);
+            Assert.Equal("Sundries", report.Title);
             Assert.Equal(new[] { "MT-1|MT-1 item|Tape|1|9", "MT-2|MT-2 item|Tape|1|9" }, rows.Select(r => string.Join("|", r)));
         }
 
@@ -456,10 +446,10 @@ namespace WELTETOR.Tests
             AddItem("T-2", 1, red.ID);
             TonerForm toners = Open<TonerForm>(LogIn(), "toner");
 
-            Docshow report;
-            List<string[]> rows = Report(() => Click(toners, "barButtonItem_print"), out report);
+            Printout report = Printed(() => Click(toners, "barButtonItem_print"));
+            List<string[]> rows = report.Rows;
 
-            Assert.Equal("Toners", report.Text);
+            Assert.Equal("Toners", report.Title);
             Assert.Equal(new[] { "T-1|T-1 item|Red|1|9", "T-2|T-2 item|Red|1|9" }, rows.Select(r => string.Join("|", r)));
         }
 
@@ -775,12 +765,12 @@ namespace WELTETOR.Tests
             AddPriceList(AddSupplier("Paints", 1), 1, t1, 1L, 12.5m, t2, 1L, 8m);
             TonerPricelistForm lists = Open<TonerPricelistForm>(LogIn(), "toner_pricelist");
 
-            Docshow report;
-            List<string[]> rows = Report(() => Click(lists, "barButtonItem_print"), out report);
+            Printout report = Printed(() => Click(lists, "barButtonItem_print"));
+            List<string[]> rows = report.Rows;
 
-            Assert.Equal("Toner price list", report.Text);
+            Assert.Equal("Toner price list", report.Title);
             Assert.Equal(new[] { "T-2|T-2 item|Liter|8.00", "T-1|T-1 item|Liter|12.50" }, rows.Select(r => string.Join("|", r)));
-            Assert.Contains("Supplier: Paints   Contact: Paints contact", ((Control)report.Controls.Find("header", true)[0]).Text);
+            Assert.Contains("Supplier: Paints   Contact: Paints contact", report.Header);
         }
 
         #endregion

@@ -129,22 +129,6 @@ namespace WELTETOR.Tests
             return UnitSundryDB.save_unit_sundry(new Unit_Sundry { sundry_id = sundry, description = description, amount_in_piece = pieces, base_uom = base_uom, is_active = true });
         }
 
-        private static long next_id = 1;
-
-        /// <summary>
-        /// A stock in of one line through item_stock_in_DB, as the stock-in screens post it.
-        /// </summary>
-        private static void StockIn(long item, long unit, decimal qty, bool toner)
-        {
-            transaction_item_stock_header header = new transaction_item_stock_header { ID = next_id++, transaction_type = toner ? 5 : 10, transaction_code = item_stock_in_DB.generate_trasnaction_code(toner ? 5 : 10), status = 1, is_active = true, date = Utilities.ConvertToTimestamp(DateTime.Now) };
-            header.list = new List<transaction_stock_details> { new transaction_stock_details { ID = next_id++, transaction_id = header.ID, item_id = item, item_unit = unit, qty = qty, type = toner ? 1 : 2, date_added = header.date } };
-            OBJECT.Configuration_DB.DatabaseContext db = new OBJECT.Configuration_DB.DatabaseContext();
-            if (toner)
-                item_stock_in_DB.save_stock_in_toner(header, db, true);
-            else
-                item_stock_in_DB.save_stock_in_sundry(header, db, true);
-        }
-
         /// <summary>
         /// An approved purchase order of one line, dated that many days ago.
         /// </summary>
@@ -168,32 +152,6 @@ namespace WELTETOR.Tests
         private static item_current_stock Stock(long item_id)
         {
             return new OBJECT.Configuration_DB.DatabaseContext().item_current_stock.FirstOrDefault(s => s.item_id == item_id);
-        }
-
-        /// <summary>
-        /// The rows of the report window that the action opened (modal or not), as text, one
-        /// array of cells per row.
-        /// </summary>
-        private static List<string[]> Printed(Action print)
-        {
-            List<string[]> rows = null;
-            Func<Docshow, List<string[]>> read = doc =>
-            {
-                DataGridView grid = (DataGridView)doc.Controls.Find("rows", true)[0];
-                return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
-                    .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList();
-            };
-            TestDatabase.Dialog<Docshow>(doc => rows = read(doc), () =>
-            {
-                print();
-                Docshow shown = Application.OpenForms.OfType<Docshow>().LastOrDefault(d => !d.Modal);
-                if (shown != null)
-                {
-                    rows = read(shown);
-                    shown.Close();
-                }
-            });
-            return rows;
         }
 
         [Fact]
@@ -242,7 +200,7 @@ namespace WELTETOR.Tests
         {
             long t1 = Item("T-101", 1), s1 = Item("S-1", 2);
             long piece = Unit(s1, "Piece", 1, true);
-            StockIn(t1, 1, 2, true);
+            TestDatabase.StockIn(t1, 1, 2, true);
             Main main = TestDatabase.LogIn();
             JobForm jobs = TestDatabase.Open<JobForm>(main, "jobs");
             Import(jobs, JobsFile((1, 0, "T-101:0.25"), (2, 0, "T-101:0.5")));
@@ -267,8 +225,8 @@ namespace WELTETOR.Tests
             Item("T-101", 1);
             long s1 = Item("S-1", 2), s2 = Item("S-2", 2);
             long piece1 = Unit(s1, "Piece", 1, true), box1 = Unit(s1, "Box", 12, false), piece2 = Unit(s2, "Piece", 1, true);
-            StockIn(s1, box1, 5, false);
-            StockIn(s2, piece2, 10, false);
+            TestDatabase.StockIn(s1, box1, 5, false);
+            TestDatabase.StockIn(s2, piece2, 10, false);
             long kit = KitDB.save_kit(new Kit { description = "Kit A", is_active = true });
             KitDB.save_kit_details(new Kit_Details { kit_id = kit, item_id = s1, item_unit = piece1, qty = 2, is_active = true });
             KitDB.save_kit_details(new Kit_Details { kit_id = kit, item_id = s2, item_unit = piece2, qty = 3, is_active = true });
@@ -365,7 +323,7 @@ namespace WELTETOR.Tests
             Toner_Consumption_Form consumption = TestDatabase.Open<Toner_Consumption_Form>(main, "toner_consumption");
             TestDatabase.Click(consumption, "barButtonItem_search");
 
-            List<string[]> rows = Printed(() => TestDatabase.Click(consumption, "barButtonItem_print"));
+            List<string[]> rows = TestDatabase.Printed(() => TestDatabase.Click(consumption, "barButtonItem_print")).Rows;
 
             Assert.Equal(new[] { "Item S-1|Piece|24|24", "Item T-101|Liter|0.25|0.25" }, rows.Select(r => string.Join("|", r.Skip(1))).OrderBy(r => r));
         }
@@ -386,7 +344,7 @@ namespace WELTETOR.Tests
 
             GridView view = TestDatabase.Field<GridView>(form, "gridView_category");
             Assert.Equal(new[] { 10m, 12.5m }, Enumerable.Range(0, view.RowCount).Select(i => ((item_cost_tracking)view.GetRow(i)).price).OrderBy(x => x));
-            List<string[]> rows = Printed(() => TestDatabase.Click(form, "barButtonItem_print"));
+            List<string[]> rows = TestDatabase.Printed(() => TestDatabase.Click(form, "barButtonItem_print")).Rows;
             Assert.Equal(new[] { "T-101|Item T-101|Liter|10.00", "T-101|Item T-101|Liter|12.50" }, rows.Select(r => string.Join("|", r.Skip(1))).OrderBy(r => r));
         }
 
@@ -404,7 +362,7 @@ namespace WELTETOR.Tests
             Pick(form, "barEditItem_sundry", "S-1");
             TestDatabase.Click(form, "barButtonItem_search");
 
-            List<string[]> rows = Printed(() => TestDatabase.Click(form, "barButtonItem_print"));
+            List<string[]> rows = TestDatabase.Printed(() => TestDatabase.Click(form, "barButtonItem_print")).Rows;
             Assert.Equal(new[] { "S-1|Item S-1|Box|30.00", "S-1|Item S-1|Box|33.00" }, rows.Select(r => string.Join("|", r.Skip(1))).OrderBy(r => r));
         }
 
@@ -415,8 +373,8 @@ namespace WELTETOR.Tests
             long box = Unit(s1, "Box", 12, false);
             long piece = Unit(s1, "Piece", 1, true);
             Unit(s2, "Piece", 1, true);
-            StockIn(t1, 1, 2, true);
-            StockIn(s1, box, 3, false);
+            TestDatabase.StockIn(t1, 1, 2, true);
+            TestDatabase.StockIn(s1, box, 3, false);
             Main main = TestDatabase.LogIn();
             JobForm jobs = TestDatabase.Open<JobForm>(main, "jobs");
             Import(jobs, JobsFile((1, 0, "T-101:0.25 T-102:0.5")));
@@ -424,9 +382,9 @@ namespace WELTETOR.Tests
             Add_Sundry_JobDB.save_add_sundry_to_job(new List<OBJECT.Object_Tables_DB.Add_Sundries_To_Job> { new OBJECT.Object_Tables_DB.Add_Sundries_To_Job { ID = 7, job_id = first.ID, job_number = first.job_number, Type_Add_Sundry = 1, sundry_kit_ID = s1, unit_id = piece, qty = 5, is_active = true } }, first.ID, first.job_number);
 
             Toner_Inventory_Form toner = TestDatabase.Open<Toner_Inventory_Form>(main, "toner_current_stock");
-            List<string[]> toner_rows = Printed(() => TestDatabase.Click(toner, "barButtonItem_print"));
+            List<string[]> toner_rows = TestDatabase.Printed(() => TestDatabase.Click(toner, "barButtonItem_print")).Rows;
             Sundry_Inventory_Form sundry = TestDatabase.Open<Sundry_Inventory_Form>(main, "sundry_current_stock");
-            List<string[]> sundry_rows = Printed(() => TestDatabase.Click(sundry, "barButtonItem_print"));
+            List<string[]> sundry_rows = TestDatabase.Printed(() => TestDatabase.Click(sundry, "barButtonItem_print")).Rows;
 
             Assert.Equal(new[] { "T-101|Item T-101|1.75|1.849|1|10", "T-102|Item T-102|-0.5|-0.528|1|10" }, toner_rows.Select(r => string.Join("|", r)).OrderBy(r => r));
             Assert.Equal(new[] { "S-1|Item S-1|31|1|10", "S-2|Item S-2|0|1|10" }, sundry_rows.Select(r => string.Join("|", r)).OrderBy(r => r));
@@ -439,7 +397,7 @@ namespace WELTETOR.Tests
             long s1 = Item("S-1", 2);
             long box = Unit(s1, "Box", 12, false);
             long piece = Unit(s1, "Piece", 1, true);
-            StockIn(s1, box, 3, false);
+            TestDatabase.StockIn(s1, box, 3, false);
             Main main = TestDatabase.LogIn();
             JobForm jobs = TestDatabase.Open<JobForm>(main, "jobs");
             Import(jobs, JobsFile((1, 0, "T-101:0.25")));
@@ -452,7 +410,7 @@ namespace WELTETOR.Tests
 
             GridView view = TestDatabase.Field<GridView>(form, "gridView_category");
             Assert.Equal(new[] { "0>36", "36>31" }, Enumerable.Range(0, view.RowCount).Select(i => (OBJECT.sundry_statment)view.GetRow(i)).Select(r => r.previous_amount.ToString("0.###") + ">" + r.current_amount.ToString("0.###")).OrderBy(r => r));
-            List<string[]> rows = Printed(() => TestDatabase.Click(form, "barButtonItem_print"));
+            List<string[]> rows = TestDatabase.Printed(() => TestDatabase.Click(form, "barButtonItem_print")).Rows;
             string today = DateTime.Now.ToString("dd/MM/yyyy");
             Assert.Equal(new[] { today + "|AS260001|Add sundries to job|Item S-1|36|31", today + "|SSI260001|Sundry stock in|Item S-1|0|36" }, rows.Select(r => string.Join("|", r)).OrderBy(r => r));
         }
@@ -472,11 +430,11 @@ namespace WELTETOR.Tests
             Job_Consumption_Form by_job = new Job_Consumption_Form();
             by_job.Show();
             TestDatabase.Click(by_job, "barButtonItem_search");
-            List<string[]> job_rows = Printed(() => TestDatabase.Click(by_job, "barButtonItem_print"));
+            List<string[]> job_rows = TestDatabase.Printed(() => TestDatabase.Click(by_job, "barButtonItem_print")).Rows;
             Toner_Consumption_Report_Form by_toner = new Toner_Consumption_Report_Form();
             by_toner.Show();
             TestDatabase.Click(by_toner, "barButtonItem_search");
-            List<string[]> toner_rows = Printed(() => TestDatabase.Click(by_toner, "barButtonItem_print"));
+            List<string[]> toner_rows = TestDatabase.Printed(() => TestDatabase.Click(by_toner, "barButtonItem_print")).Rows;
 
             Assert.Equal(new[] { "JN-1|VW|0.750|11.00 USD", "JN-2|VW|1.000|20.00 USD" }, job_rows.Select(r => string.Join("|", r.Where(c => c != ""))).OrderBy(r => r));
             Assert.Equal(new[] { "T-101|1.25|25.00 USD", "T-102|0.5|6.0 USD" }, toner_rows.Select(r => r[0] + "|" + r[6] + "|" + r[7]).OrderBy(r => r));

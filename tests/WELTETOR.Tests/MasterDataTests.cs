@@ -193,12 +193,10 @@ namespace WELTETOR.Tests
             // A click on the name column's header sorts the grid by name.
             typeof(DevExpress.XtraGrid.Views.Base.ColumnView).GetMethod("SortBy", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { grid.Columns["contact_name"] });
 
-            TestDatabase.Click(form, "barButtonItem_print");
+            TestDatabase.Printout report = TestDatabase.Printed(() => TestDatabase.Click(form, "barButtonItem_print"));
 
-            Docshow report = Application.OpenForms.OfType<Docshow>().Single();
-            DataGridView rows = (DataGridView)report.Controls.Find("rows", true)[0];
-            Assert.Equal("Customers", report.Text);
-            Assert.Equal(new[] { "Adam Fox Bath", "Zoe Hill Hull" }, rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[5].Value));
+            Assert.Equal("Customers", report.Title);
+            Assert.Equal(new[] { "Adam Fox Bath", "Zoe Hill Hull" }, report.Rows.Select(r => r[0] + " " + r[5]));
         }
 
         /// <summary>

@@ -288,27 +288,6 @@ namespace WELTETOR.Tests
                     .Where(name => TestDatabase.Field<BarItem>(mixed, name).Visibility == BarItemVisibility.Never));
         }
 
-        /// <summary>
-        /// Runs the print action and returns the preview's title and rows (cells as shown),
-        /// closing it; the toner screen shows it modally.
-        /// </summary>
-        private static (string title, string[][] rows, string footer) Preview(Action print)
-        {
-            Docshow shown = null;
-            (string, string[][], string) result = (null, null, null);
-            Action read = () =>
-            {
-                shown = Application.OpenForms.OfType<Docshow>().Last();
-                DataGridView rows = (DataGridView)shown.Controls.Find("rows", true)[0];
-                result = (shown.Text, rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToArray(), shown.Controls.Find("footer", true)[0].Text);
-                shown.Close();
-            };
-            TestDatabase.Dialog<Docshow>(d => read(), print);
-            if (shown == null)
-                read();
-            return result;
-        }
-
         [Fact]
         public void Toner_screen_prints_one_order_with_its_lines()
         {
@@ -316,11 +295,11 @@ namespace WELTETOR.Tests
             Main main = TestDatabase.LogIn();
             Toner_PurchaseForm list = TestDatabase.Open<Toner_PurchaseForm>(main, "purchase_order");
 
-            var report = Preview(() => TestDatabase.Click(list, "barButtonItem_print_purchase"));
+            var report = TestDatabase.Printed(() => TestDatabase.Click(list, "barButtonItem_print_purchase"));
 
-            Assert.Equal("Purchase order", report.title);
-            Assert.Equal(new[] { new[] { "B200", "B200", "Liter", "4", "10.00", "40.00" }, new[] { "R100", "R100", "Liter", "10", "10.00", "100.00" } }, report.rows);
-            Assert.Contains("Total: 140.00 US Dollar", report.footer);
+            Assert.Equal("Purchase order", report.Title);
+            Assert.Equal(new[] { new[] { "B200", "B200", "Liter", "4", "10.00", "40.00" }, new[] { "R100", "R100", "Liter", "10", "10.00", "100.00" } }, report.Rows);
+            Assert.Contains("Total: 140.00 US Dollar", report.Footer);
         }
 
         [Fact]
@@ -331,11 +310,11 @@ namespace WELTETOR.Tests
             Toner_PurchaseForm list = TestDatabase.Open<Toner_PurchaseForm>(main, "purchase_order");
             Deliver<EntryTonerDeliveryForm>(list, 10m);
 
-            var report = Preview(() => TestDatabase.Click(list, "barButtonItem_print"));
+            var report = TestDatabase.Printed(() => TestDatabase.Click(list, "barButtonItem_print"));
 
             string today = DateTime.Now.ToString("dd/MM/yyyy");
-            Assert.Equal("Purchase orders", report.title);
-            Assert.Equal(new[] { new[] { "Toner Supply Co", today, today, "Delivered", "100.00", today } }, report.rows);
+            Assert.Equal("Purchase orders", report.Title);
+            Assert.Equal(new[] { new[] { "Toner Supply Co", today, today, "Delivered", "100.00", today } }, report.Rows);
         }
 
         [Fact]
@@ -345,12 +324,12 @@ namespace WELTETOR.Tests
             Main main = TestDatabase.LogIn();
             Sundry_Toner_PurchaseForm list = TestDatabase.Open<Sundry_Toner_PurchaseForm>(main, "sundry_toner_purchase");
 
-            var one = Preview(() => TestDatabase.Click(list, "barButtonItem_print_order"));
-            var all = Preview(() => TestDatabase.Click(list, "barButtonItem_print"));
+            var one = TestDatabase.Printed(() => TestDatabase.Click(list, "barButtonItem_print_order"));
+            var all = TestDatabase.Printed(() => TestDatabase.Click(list, "barButtonItem_print"));
 
-            Assert.Equal(new[] { new[] { "R100", "R100", "Liter", "5", "10.00", "50.00" }, new[] { "MT1", "MT1", "Box", "2", "10.00", "20.00" } }, one.rows);
-            Assert.Equal("Toner Supply Co", all.rows.Single()[0]);
-            Assert.Equal("70.00", all.rows.Single()[4]);
+            Assert.Equal(new[] { new[] { "R100", "R100", "Liter", "5", "10.00", "50.00" }, new[] { "MT1", "MT1", "Box", "2", "10.00", "20.00" } }, one.Rows);
+            Assert.Equal("Toner Supply Co", all.Rows.Single()[0]);
+            Assert.Equal("70.00", all.Rows.Single()[4]);
         }
     }
 }

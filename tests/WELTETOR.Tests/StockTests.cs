@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using WELTETOR.DB;
 using WELTETOR.GUI;
 using WELTETOR.OBJECT;
-using WELTETOR.OBJECT.Configuration_DB;
 using Xunit;
 
 namespace WELTETOR.Tests
@@ -36,23 +35,6 @@ namespace WELTETOR.Tests
             UnitSundryDB.save_unit_sundry(new Unit_Sundry { sundry_id = paper, description = "Sheet", amount_in_piece = 1, base_uom = true, is_active = true });
             paper_pack = UnitSundryDB.save_unit_sundry(new Unit_Sundry { sundry_id = paper, description = "Pack", amount_in_piece = 10, is_active = true });
             main = TestDatabase.LogIn();
-        }
-
-        /// <summary>
-        /// Puts stock in through the DB layer: a toner (liters) or a sundry (pieces) stock-in.
-        /// </summary>
-        private static void StockIn(long item, long unit, decimal qty, bool toner)
-        {
-            long id = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff")) * 10000 + item * 100 + unit % 100;
-            transaction_item_stock_header header = new transaction_item_stock_header
-            {
-                ID = id, transaction_type = toner ? 5 : 10, status = 1, is_active = true, date = Utilities.ConvertToTimestamp(DateTime.Now),
-                list = new List<transaction_stock_details> { new transaction_stock_details { ID = id + 1, transaction_id = id, item_id = item, item_unit = unit, qty = qty, type = toner ? 1 : 2 } }
-            };
-            if (toner)
-                item_stock_in_DB.save_stock_in_toner(header, new DatabaseContext(), true);
-            else
-                item_stock_in_DB.save_stock_in_sundry(header, new DatabaseContext(), true);
         }
 
         private static decimal Pieces(long item)
@@ -153,8 +135,8 @@ namespace WELTETOR.Tests
         [Fact]
         public void Sundry_stock_out_new_edit_and_delete_move_the_stock()
         {
-            StockIn(tape, tape_box, 5, false);
-            StockIn(paper, paper_pack, 5, false);
+            TestDatabase.StockIn(tape, tape_box, 5, false);
+            TestDatabase.StockIn(paper, paper_pack, 5, false);
             Sundry_StockOutForm list = TestDatabase.Open<Sundry_StockOutForm>(main, "sundry_out");
 
             Assert.Equal("Stock Out saved successfully ...", Entry<EntrySundry_Stock_Out_Form>(list, "barButtonItem_new",
@@ -202,8 +184,8 @@ namespace WELTETOR.Tests
         [Fact]
         public void Toner_stock_out_saved_twice_counts_once_and_edit_and_delete_move_the_stock()
         {
-            StockIn(red, 1, 10, true);
-            StockIn(blue, 1, 5, true);
+            TestDatabase.StockIn(red, 1, 10, true);
+            TestDatabase.StockIn(blue, 1, 5, true);
             Toner_StockOutForm list = TestDatabase.Open<Toner_StockOutForm>(main, "toner_out");
 
             TestDatabase.Dialog<EntryToner_Stock_OUT_Form>(entry =>
@@ -240,8 +222,8 @@ namespace WELTETOR.Tests
         [Fact]
         public void Sundry_reset_posts_a_shortfall_and_a_surplus()
         {
-            StockIn(tape, tape_box, 2, false);
-            StockIn(paper, paper_pack, 3, false);
+            TestDatabase.StockIn(tape, tape_box, 2, false);
+            TestDatabase.StockIn(paper, paper_pack, 3, false);
 
             Reset(TestDatabase.Open<Sundry_ResetStock_Form>(main, "sundry_reset_stock"), "barButtonItem_stock_reset", new object[] { tape, 20m }, new object[] { paper, 35m });
 
@@ -252,8 +234,8 @@ namespace WELTETOR.Tests
         [Fact]
         public void Toner_reset_posts_a_shortfall_and_a_surplus()
         {
-            StockIn(red, can, 2, true);
-            StockIn(blue, 1, 3, true);
+            TestDatabase.StockIn(red, can, 2, true);
+            TestDatabase.StockIn(blue, 1, 3, true);
 
             Reset(TestDatabase.Open<Toner_ResetStock_Form>(main, "toner_reset_stock"), "barButtonItem_reset_stock", new object[] { red, 6.5m }, new object[] { blue, 5m });
 
@@ -264,7 +246,7 @@ namespace WELTETOR.Tests
         [Fact]
         public void Shortage_order_sends_the_ticked_toners_with_their_prices_to_a_purchase_order()
         {
-            StockIn(red, 1, 2, true);
+            TestDatabase.StockIn(red, 1, 2, true);
             long supplier = SupplierDB.get_all_supplier(1).Single().ID;
             long list_id = pricelist_item_DB.save_pricelist(new pricelist_item { supplier_id = supplier, type = 1, is_active = true });
             pricelist_item_DB.save_pricelist_details(new pricelist_item_details { pricelist_item_id = list_id, item_id = red, unit_id = 1, price = 10, type = 1, is_active = true });

@@ -8,7 +8,9 @@ using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using WELTETOR.DB;
 using WELTETOR.GUI;
+using WELTETOR.OBJECT;
 
 namespace WELTETOR.Tests
 {
@@ -119,6 +121,62 @@ namespace WELTETOR.Tests
         public static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static long next_id = 1;
+
+        /// <summary>
+        /// A stock in of one line through item_stock_in_DB, as the stock-in screens post it.
+        /// </summary>
+        public static void StockIn(long item, long unit, decimal qty, bool toner)
+        {
+            transaction_item_stock_header header = new transaction_item_stock_header { ID = next_id++, transaction_type = toner ? 5 : 10, transaction_code = item_stock_in_DB.generate_trasnaction_code(toner ? 5 : 10), status = 1, is_active = true, date = Utilities.ConvertToTimestamp(DateTime.Now) };
+            header.list = new List<transaction_stock_details> { new transaction_stock_details { ID = next_id++, transaction_id = header.ID, item_id = item, item_unit = unit, qty = qty, type = toner ? 1 : 2, date_added = header.date } };
+            OBJECT.Configuration_DB.DatabaseContext db = new OBJECT.Configuration_DB.DatabaseContext();
+            if (toner)
+                item_stock_in_DB.save_stock_in_toner(header, db, true);
+            else
+                item_stock_in_DB.save_stock_in_sundry(header, db, true);
+        }
+
+        /// <summary>
+        /// What a report window showed: its title, header and footer lines, and its rows with the
+        /// cells as shown.
+        /// </summary>
+        public class Printout
+        {
+            public string Title, Header, Footer;
+            public List<string[]> Rows;
+        }
+
+        /// <summary>
+        /// Runs the print action and reads the report window that it opened, shown or modal, then
+        /// closes that window.
+        /// </summary>
+        public static Printout Printed(Action print)
+        {
+            Printout printout = null;
+            Action<Docshow> read = report =>
+            {
+                DataGridView rows = (DataGridView)report.Controls.Find("rows", true)[0];
+                printout = new Printout
+                {
+                    Title = report.Text,
+                    Header = report.Controls.Find("header", true)[0].Text,
+                    Footer = report.Controls.Find("footer", true)[0].Text,
+                    Rows = rows.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList()
+                };
+                report.Close();
+            };
+            Dialog(read, () =>
+            {
+                print();
+                Docshow shown = Application.OpenForms.OfType<Docshow>().LastOrDefault(d => !d.Modal);
+                if (shown != null)
+                    read(shown);
+            });
+            return printout;
         }
 
         /// <summary>
