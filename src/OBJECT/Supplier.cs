@@ -26,5 +26,10 @@ namespace WELTETOR.OBJECT
         public bool is_active { get; set; }
         public string date_added { get; set; }
         public Int64 added_by { get; set; }
+
+        public override string ToString()
+        {
+            return company_name;
+        }
     }
 }

@@ -110,9 +110,6 @@ namespace WELTETOR.Tests
         {
             Main main = TestDatabase.LogIn();
             Toner_PurchaseForm list = TestDatabase.Open<Toner_PurchaseForm>(main, "purchase_order");
-            // The supplier filter lists the toner suppliers only.
-            Assert.Equal(new[] { "Toner supplier", "Toner Supply Co" }, TestDatabase.Field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(list, "repositoryItemComboBox1").Items.Cast<Supplier>().Select(s => s.company_name));
-
             string saved = null;
             TestDatabase.Dialog<EntryToner_Purchase>(entry =>
             {
@@ -130,6 +127,36 @@ namespace WELTETOR.Tests
             Assert.Equal(285m, order.total);
             Assert.Equal(new[] { 12.5m, 40m }, order.list.Select(l => l.price));
             Assert.Equal(new[] { 10m, 4m }, order.list.Select(l => l.remaining_qty));
+        }
+
+        [Fact]
+        public void Supplier_filter_of_the_order_and_delivery_lists_names_the_suppliers_and_lists_the_picked_ones_only()
+        {
+            long other = Supplier("Paint Toners Ltd", 1);
+            Order(1, toner_supplier, (red, liter, 1));
+            Order(1, other, (blue, liter, 2));
+            Order(3, toner_supplier, (red, liter, 1));
+            Order(3, other, (tape, box, 1));
+            Main main = TestDatabase.LogIn();
+            Toner_PurchaseForm toner = TestDatabase.Open<Toner_PurchaseForm>(main, "purchase_order");
+            for (int row = 0; row < 2; row++)
+            {
+                List(toner).FocusedRowHandle = row;
+                Deliver<EntryTonerDeliveryForm>(toner, 1m);
+            }
+
+            // Each screen's filter shows its suppliers (toner ones, or all) by company name.
+            foreach (var (screen, grid, type) in new (Form, string, int)[] { (toner, "gridView_sundry_Purchase", 1),
+                (TestDatabase.Open<Sundry_Toner_PurchaseForm>(main, "sundry_toner_purchase"), "gridView_sundry_Purchase", -1),
+                (TestDatabase.Open<Toner_DeliveryForm>(main, "delivery_order"), "gridView_toner_Purchase", 1) })
+            {
+                var suppliers = TestDatabase.Field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(screen, "repositoryItemComboBox1").Items.Cast<object>().ToList();
+                Assert.Equal(SupplierDB.get_all_supplier(type).Select(s => s.company_name), suppliers.Select(s => s.ToString()));
+                TestDatabase.Field<BarEditItem>(screen, "barEditItem_supplier").EditValue = suppliers.Single(s => s.ToString() == "Paint Toners Ltd");
+                TestDatabase.Click(screen, "barButtonItem_search");
+                GridView view = TestDatabase.Field<GridView>(screen, grid);
+                Assert.Equal(new[] { other }, Enumerable.Range(0, view.RowCount).Select(i => Convert.ToInt64(view.GetRowCellValue(i, "supplier_id"))));
+            }
         }
 
         [Fact]
