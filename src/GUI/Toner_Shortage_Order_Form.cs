@@ -501,9 +501,9 @@ namespace WELTETOR.GUI
 
         /// <summary>
         /// Applies supplier prices, matching by item only, so the first price entry for an item
-        /// wins whatever its unit. The total uses quarts when the ordered quarts amount is above
-        /// zero, otherwise liters. A null or DBNull amount makes Convert throw, and the catch stops
-        /// the loop at that row.
+        /// wins whatever its unit. The total uses quarts when global parameter 1 is 2, otherwise
+        /// liters, as the price handler does. A null or DBNull amount makes Convert throw, and the
+        /// catch stops the loop at that row.
         /// </summary>
         public void load_price()
         {
@@ -525,7 +525,7 @@ namespace WELTETOR.GUI
                             {
                                 decimal price = price_obj.price;
                                 gridView_shortage.SetRowCellValue(i, "price", price);
-                                if (orderd_amount_quarts > 0)
+                                if (GlobalData.list_params.Find(x => x.ID == 1).value == 2)
                                     gridView_shortage.SetRowCellValue(i, "total", price * orderd_amount_quarts);
                                 else
                                     gridView_shortage.SetRowCellValue(i, "total", price * orderd_amount_liter);

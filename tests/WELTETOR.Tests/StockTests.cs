@@ -247,6 +247,7 @@ namespace WELTETOR.Tests
         public void Shortage_order_sends_the_ticked_toners_with_their_prices_to_a_purchase_order()
         {
             TestDatabase.StockIn(red, 1, 2, true);
+            TestDatabase.StockIn(blue, 1, 1, true);
             long supplier = SupplierDB.get_all_supplier(1).Single().ID;
             long list_id = pricelist_item_DB.save_pricelist(new pricelist_item { supplier_id = supplier, type = 1, is_active = true });
             pricelist_item_DB.save_pricelist_details(new pricelist_item_details { pricelist_item_id = list_id, item_id = red, unit_id = 1, price = 10, type = 1, is_active = true });
@@ -261,8 +262,9 @@ namespace WELTETOR.Tests
 
             Assert.Equal("The purchase order was created successfully.", message);
             item_purchase order = item_purchase_DB.get_all_item_purchase(supplier, 0, 0, false, 3).Single();
-            Assert.Equal(18 * 10 + 10 * 7, order.total);
-            Assert.Equal(new[] { "R1 18 10", "B1 10 7" }, order.list.OrderByDescending(l => l.total).Select(l => l.item_code + " " + l.initial_qty.ToString("0.##") + " " + l.price.ToString("0.##")));
+            // In liters, every ticked row, selected or not, is priced by its liters to order.
+            Assert.Equal(18 * 10 + 9 * 7, order.total);
+            Assert.Equal(new[] { "R1 18 10 180", "B1 9 7 63" }, order.list.OrderByDescending(l => l.total).Select(l => l.item_code + " " + l.initial_qty.ToString("0.##") + " " + l.price.ToString("0.##") + " " + l.total.ToString("0.##")));
         }
     }
 }
