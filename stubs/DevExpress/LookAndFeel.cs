@@ -1,5 +1,6 @@
 // Stand-in for DevExpress WinForms skins and look and feel (DevExpress.Skins, DevExpress.LookAndFeel,
-// DevExpress.UserSkins): the skin name is kept; nothing is painted with it.
+// DevExpress.UserSkins): the skin name is kept and the Register calls make a few skins known by
+// name; nothing is painted with them.
 using System.Collections.Generic;
 using DevExpress.Utils.Svg;
 
@@ -49,13 +50,34 @@ namespace DevExpress.Skins
 
 namespace DevExpress.UserSkins
 {
+    /// <summary>
+    /// The names of the skins that a Register call made known, in the order they came.
+    /// </summary>
+    internal static class RegisteredSkins
+    {
+        internal static readonly List<string> Names = new List<string>();
+
+        internal static void Add(params string[] names)
+        {
+            foreach (string name in names)
+                if (!Names.Contains(name))
+                    Names.Add(name);
+        }
+    }
+
     public static class BonusSkins
     {
-        public static void Register() { }
+        public static void Register()
+        {
+            RegisteredSkins.Add("Coffee", "Summer 2008");
+        }
     }
 
     public static class OfficeSkins
     {
-        public static void Register() { }
+        public static void Register()
+        {
+            RegisteredSkins.Add("Office 2016 Black", "Office 2019 Colorful");
+        }
     }
 }

@@ -327,8 +327,8 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>
-    /// A button that drops down the gallery's skins by group; picking one sets the skin name of
-    /// the default look and feel.
+    /// A button that drops down (or, right-clicked, opens) the gallery's skins by group; picking
+    /// one sets the skin name of the default look and feel.
     /// </summary>
     public class SkinRibbonGalleryBarItem : BarItem
     {
@@ -339,8 +339,8 @@ namespace DevExpress.XtraBars
         internal override Control CreateView()
         {
             Button button = (Button)base.CreateView();
-            ContextMenuStrip menu = new ContextMenuStrip();
-            button.Click += (sender, e) =>
+            ContextMenuStrip menu = button.ContextMenuStrip = new ContextMenuStrip();
+            menu.Opening += (sender, e) =>
             {
                 menu.Items.Clear();
                 foreach (GalleryItemGroup group in Gallery.Groups)
@@ -356,8 +356,8 @@ namespace DevExpress.XtraBars
                     }
                     menu.Items.Add(header);
                 }
-                menu.Show(button, new Point(0, button.Height));
             };
+            button.Click += (sender, e) => menu.Show(button, new Point(0, button.Height));
             return button;
         }
     }
@@ -744,12 +744,14 @@ namespace DevExpress.XtraBars.Helpers
     public static class SkinHelper
     {
         /// <summary>
-        /// Fills the gallery with the skins that can be picked: here only the current one.
+        /// Fills the gallery with the skins that can be picked: the current one, the built-in one
+        /// (The Bezier) and the registered ones.
         /// </summary>
         public static void InitSkinGallery(SkinRibbonGalleryBarItem item)
         {
             GalleryItemGroup group = new GalleryItemGroup { Caption = "Standard Skins" };
-            group.Items.Add(new GalleryItem(LookAndFeel.UserLookAndFeel.Default.SkinName));
+            foreach (string skin in new[] { LookAndFeel.UserLookAndFeel.Default.SkinName, "The Bezier" }.Concat(UserSkins.RegisteredSkins.Names).Distinct())
+                group.Items.Add(new GalleryItem(skin));
             item.Gallery.Groups.Add(group);
         }
     }

@@ -250,16 +250,25 @@ namespace WELTETOR.Tests
         }
 
         [Fact]
-        public void The_maintenance_login_picks_the_skin_which_is_kept_when_the_setup_closes()
+        public void The_maintenance_login_picks_a_skin_in_the_gallery_which_is_kept_when_the_setup_closes()
         {
             CompanyForm form = TestDatabase.Open<CompanyForm>(TestDatabase.LogIn("letmelogin", "<MAINTENANCE_PASSWORD>"), "general_setup");
 
             Assert.True(TestDatabase.Field<RibbonPageGroup>(form, "ribbonPageGroup3").Visible);
             Assert.Equal(LayoutVisibility.Always, TestDatabase.Field<DevExpress.XtraLayout.LayoutControlItem>(form, "layoutControlItem_uom").Visibility);
-            DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName = "Office 2019 Colorful";
+            // The gallery drops down its skins as a click on it does.
+            string caption = TestDatabase.Field<DevExpress.XtraBars.BarItem>(form, "skinRibbonGalleryBarItem_skin").Caption;
+            Button gallery = All(form).OfType<Button>().First(b => b.Text == caption);
+            gallery.PerformClick();
+            gallery.ContextMenuStrip.Close();
+            List<ToolStripMenuItem> skins = ((ToolStripMenuItem)gallery.ContextMenuStrip.Items[0]).DropDownItems.Cast<ToolStripMenuItem>().ToList();
+            Assert.Equal("The Bezier", skins.Single(i => i.Checked).Text);
+            Assert.True(skins.Count >= 2);
             Keeping(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, () =>
             {
+                skins.First(i => i.Text == "Office 2019 Colorful").PerformClick();
                 form.Close();
+                // LoginForm applies the stored skin at the next start.
                 Assert.Equal("Office 2019 Colorful", ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["ApplicationSkinName"].Value);
             });
         }
