@@ -37,9 +37,13 @@ namespace WELTETOR.DB
                 DatabaseContext db = new DatabaseContext();
                 // Save replaces any existing company, so the table always holds at most the row
                 // just added.
-                db.Database.ExecuteSqlCommand("delete from[Company]");
-                db.Company.Add(company);
-                db.SaveChanges();
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    db.Database.ExecuteSqlCommand("delete from[Company]");
+                    db.Company.Add(company);
+                    db.SaveChanges();
+                    tx.Commit();
+                }
                 // Returns 1 on success and -1 on any failure.
                 rows_returned = 1;
             }
