@@ -452,7 +452,7 @@ namespace WELTETOR.DB
                         save_body.added_by = WELTETOR.OBJECT.GlobalData.user.ID;
                         save_body.date_added = save_header.date;
                         save_body.is_deleted = false;
-                        save_body.type = (long)OBJECT.item_type.Accessories;
+                        save_body.type = item.type;
                         // The negated qty lets the reversal row net the original to zero in
                         // quantity sums.
                         save_body.qty = -1 * item.qty;
