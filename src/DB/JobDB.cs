@@ -24,9 +24,10 @@ namespace WELTETOR.DB
                     if (isexcit != null)
                         return -1;
 
-                    // Only the last job's result is returned, so an earlier −2 is lost if a later
-                    // job succeeds.
-                    ret = save_job(job);
+                    // An earlier −2 is kept as the result even if a later job succeeds.
+                    long job_ret = save_job(job);
+                    if (ret != -2)
+                        ret = job_ret;
                 }
                 
 
