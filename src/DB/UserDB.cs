@@ -117,8 +117,8 @@ namespace WELTETOR.DB
                 else
                 {
                     DatabaseContext db = new DatabaseContext();
-                    User check_data = db.Users.Where(r => (r.user_name == user.user_name && r.is_deleted == false && r.password == user.password)
-                    || r.user_code == user.user_code || r.user_name == user.user_name).FirstOrDefault();
+                    User check_data = db.Users.Where(r => r.is_deleted == false && ((r.user_name == user.user_name && r.password == user.password)
+                    || r.user_code == user.user_code || r.user_name == user.user_name)).FirstOrDefault();
                     if (check_data == null)
                     {
                         User add = db.Users.Add(user);
