@@ -93,9 +93,9 @@ namespace WELTETOR.DB
                 else
                 {
                     DatabaseContext db =  new DatabaseContext();
-                    // For inserts the first row with this symbol decides. If that row is inactive,
-                    // a new row is added even when a later matching row is active.
-                    currency r_currenccy = db.Currency.Where(r => r.symbol == currency.symbol).FirstOrDefault();
+                    // For inserts an active row with this symbol, if any, is taken first. Inactive
+                    // rows alone do not block adding a new row.
+                    currency r_currenccy = db.Currency.Where(r => r.symbol == currency.symbol).OrderByDescending(r => r.is_active).FirstOrDefault();
 
                     if (r_currenccy == null)
                     {
