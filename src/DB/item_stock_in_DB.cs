@@ -537,14 +537,16 @@ namespace WELTETOR.DB
                 {
                     db_context.SaveChanges();
                     result = calculate_stock_item(transaction.ID);
+                    if (result != 1)
+                        return result;
                 }
             }
             catch (Exception ex)
             {
-                result = -1;
+                return -1;
             }
-            // Returns the header ID, not the result of calculate_stock_item, so a failed save or
-            // stock calculation still returns the ID the caller supplied.
+            // Returns the header ID on success, and -1 when the save or the stock calculation
+            // fails.
             return transaction.ID;
         }
         /// <summary>
@@ -695,9 +697,9 @@ namespace WELTETOR.DB
                     var list_details = db_context.transaction_stock_details.Where(r => r.is_deleted == false && r.transaction_id == transaction_id && r.stock_processed == true).ToList();
                     var list_unit_toner = UnitTonerDB.get_all_unit_toner();
                     var list_unit_sundry = UnitSundryDB.get_all_unit_sundry();
-                    // Only non-obsolete items are searched, so a receipt line for an obsolete item
-                    // finds no entry and the type check below throws, returning -1.
-                    var list_global_item = GlobalData.list_global_item.FindAll(x => x.obsolete == false);
+                    // Every item is searched, obsolete or not, so a receipt line for an item
+                    // marked obsolete since is still found.
+                    var list_global_item = GlobalData.list_global_item;
                   
                     foreach (var item in list_details)
                     {
@@ -812,18 +814,15 @@ namespace WELTETOR.DB
                                 }
                             }
                         }
-                        // Runs inside the loop, so the original header is deactivated, and saved
-                        // when is_save_change is true, once for each detail row. With no processed
-                        // detail rows the loop never runs and the result stays -1, while the
-                        // counter-header is still added to the context.
-                        get_transaction_stock_in.is_active = false;
-                        if(is_save_change)
-                            db_context.SaveChanges();
-                        // Set only inside the loop, so a missing or inactive transaction, or one
-                        // with no processed details, returns -1, unlike the toner and sundry
-                        // deletes, which return 1 in those cases.
-                        result = 1;
                     }
+                    // Runs once after the loop, so the original header is deactivated, and saved
+                    // when is_save_change is true, even when there are no processed detail rows.
+                    get_transaction_stock_in.is_active = false;
+                    if(is_save_change)
+                        db_context.SaveChanges();
+                    // A missing or inactive transaction returns -1, unlike the toner and sundry
+                    // deletes, which return 1 in that case.
+                    result = 1;
                    
                 }
             }
