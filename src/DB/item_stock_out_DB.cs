@@ -251,8 +251,8 @@ namespace WELTETOR.DB
                     {
                         item_stock_history history = new item_stock_history();
                         history.item_id = details.item_id;
-                        history.previous_amount_in_piece = qty + (stock == null ? 0 : stock.amount_in_piece);
-                        history.current_amount_in_piece = stock == null ? 0 : stock.amount_in_piece;
+                        history.previous_amount_in_piece = stock == null ? 0 : stock.amount_in_piece;
+                        history.current_amount_in_piece = qty + (stock == null ? 0 : stock.amount_in_piece);
                         history.added_by = GlobalData.user.ID;
                         history.item_type = 2;
                         history.previous_amount_in_liter = 0;
