@@ -20,9 +20,9 @@ namespace WELTETOR.DB
                 DatabaseContext db = new DatabaseContext();
                 var list_sundry_stock_details = db.transaction_stock_details.Where(r => r.item_id == sundry_id && (with_date == false || (r.date_added >= frm_date && r.date_added <= to_date))).ToList();
                 var list_header_transaction_id = list_sundry_stock_details.Select(e => e.transaction_id).ToList();
-                // Headers are also filtered by their own date, so a detail inside the range whose
-                // header lies outside it leaves the header unmatched.
-                var list_header = db.transaction_item_stock_header.Where(r => list_header_transaction_id.Contains(r.ID) && (with_date == false || (r.date >= frm_date && r.date <= to_date))).ToList();
+                // Headers are looked up by the transactions of the selected details only, so a detail
+                // inside the range finds its header whatever the header's own date.
+                var list_header = db.transaction_item_stock_header.Where(r => list_header_transaction_id.Contains(r.ID)).ToList();
                 var list_stock_hist = db.item_stock_history.Where(r => r.item_id == sundry_id && (with_date == false || (r.date_added >= frm_date && r.date_added <= to_date))).ToList();
 
                 foreach (var s_hist in list_stock_hist)
