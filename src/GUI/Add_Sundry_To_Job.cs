@@ -315,7 +315,7 @@ namespace WELTETOR.GUI
             bool is_valid = dxValidationProvider1.Validate();
             if (is_valid)
             {
-                gridView_sundry_kit.Focus();
+                textBox_forfocus.Focus();
                 long result = save_stock_out();
                 if (result > 0L)
                 {
