@@ -245,8 +245,9 @@ namespace WELTETOR.GUI
                     XtraMessageBox.Show(OBJECT.Utilities.translate(OBJECT.Object_Json_File.Translate_List_Object.input.file, "massege_error"), OBJECT.Utilities.translate(OBJECT.Object_Json_File.Translate_List_Object.input.file, "message_error_header"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(OBJECT.Utilities.translate(OBJECT.Object_Json_File.Translate_List_Object.input.file, "massege_error") + "\n" + ex.Message, OBJECT.Utilities.translate(OBJECT.Object_Json_File.Translate_List_Object.input.file, "message_error_header"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
             try
             {
