@@ -264,11 +264,18 @@ namespace WELTETOR.GUI
         private void barButtonItem_save_new_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
 
-            // The save runs first. clear_data then empties the fields and resets the id, so the
-            // next entry starts as a new customer.
-            long id = save_csutomer();
-            label_customer_id.Text = id.ToString();
-            clear_data();
+            // The save runs first. After a successful save, clear_data empties the fields and
+            // resets the id, so the next entry starts as a new customer.
+            bool is_validation_passed = this.dxValidationProvider1.Validate();
+            if (is_validation_passed)
+            {
+                long id = save_csutomer();
+                if (id != 0)
+                {
+                    label_customer_id.Text = id.ToString();
+                    clear_data();
+                }
+            }
         }
 
 
