@@ -371,13 +371,13 @@ namespace WELTETOR.GUI
 
             var cell_value = gridView_Kit.GetFocusedRowCellValue("item_id");
 
-            if (gridView_Kit.FocusedColumn.FieldName.Equals("item_id") && string.IsNullOrEmpty(cell_value.ToString()))
+            if (gridView_Kit.FocusedColumn.FieldName.Equals("item_id") && string.IsNullOrEmpty(Convert.ToString(cell_value)))
             {
                 e.Handled = true;
                 gridView_Kit.ShowEditor();
                 var v = gridView_Kit.ActiveEditor as PopupBaseEdit;
 
-                v.ShowPopup();
+                v?.ShowPopup();
                 e.Handled = true;
 
             }
@@ -421,7 +421,7 @@ namespace WELTETOR.GUI
                 // Each grid row with an item is checked before anything is written, so one row
                 // with a blank or "0" quantity or unit stops the whole save with -1 and leaves the
                 // database untouched.
-                for (int i = 0; i < ((DataTable)gridControl_Kit.DataSource).Rows.Count; i++)
+                for (int i = 0; i < gridView_Kit.DataRowCount; i++)
                 {
 
 
@@ -486,7 +486,7 @@ namespace WELTETOR.GUI
 
                         // Collects the grid rows that already have a stored ID; any stored line
                         // not among them was deleted from the grid.
-                        for (int i = 0; i < ((DataTable)gridControl_Kit.DataSource).Rows.Count; i++)
+                        for (int i = 0; i < gridView_Kit.DataRowCount; i++)
                         {
                             // A row that cannot be converted is skipped here, so it is not counted
                             // as kept.
@@ -555,7 +555,7 @@ namespace WELTETOR.GUI
                     // carry that kit ID.
                     if (return_val > 0)
                     {
-                        for (int i = 0; i < ((DataTable)gridControl_Kit.DataSource).Rows.Count; i++)
+                        for (int i = 0; i < gridView_Kit.DataRowCount; i++)
                         {
 
 
