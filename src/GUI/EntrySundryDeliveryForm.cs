@@ -384,7 +384,7 @@ namespace WELTETOR.GUI
         private void barButtonItem_save_ItemClick(object sender, ItemClickEventArgs e)
         {
             long result = save_order_delivery();
-            if (result == 0)
+            if (result > 0)
             {
                 label_category_id.Text = result.ToString();
             }
@@ -392,12 +392,20 @@ namespace WELTETOR.GUI
             {
                 return;
             }
+            else if (result == -3)
+            {
+                XtraMessageBox.Show("Please enter details ...", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (result == -4)
+            {
+                XtraMessageBox.Show("Please enter valid qty ...", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void barButtonItem_save_new_ItemClick(object sender, ItemClickEventArgs e)
         {
             long result = save_order_delivery();
-            if (result == 0)
+            if (result > 0)
             {
                 label_category_id.Text = result.ToString();
                 this.Close();
@@ -405,6 +413,14 @@ namespace WELTETOR.GUI
             else if (result == -1)
             {
                 return;
+            }
+            else if (result == -3)
+            {
+                XtraMessageBox.Show("Please enter details ...", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (result == -4)
+            {
+                XtraMessageBox.Show("Please enter valid qty ...", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
