@@ -291,9 +291,10 @@ namespace WELTETOR.GUI
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(ex.Message, "Error301", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    temp.ID = 0;
                 }
-                // A failure inside the try leaves temp.ID unchanged, so the messages below are
-                // chosen from whatever ID was reached before the failure.
+                // A failure inside the try resets temp.ID to 0, so the error message below is
+                // shown and 0 is returned.
                 if (temp.ID > 0)
                 {
                     XtraMessageBox.Show(Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "entry_sundry_confirmation_save_message"), Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "success_message_header"), MessageBoxButtons.OK, MessageBoxIcon.Information);
