@@ -491,12 +491,12 @@ namespace WELTETOR.GUI
                 d.is_active = true;
                 // The header date is a timestamp taken from the delivery date editor, and each
                 // line reuses it as its date_added.
-                if (dateEdit_date.EditValue != null) d.date = Utilities.ConvertToTimestamp(Convert.ToDateTime(dateEdit_delivery.EditValue));
+                if (dateEdit_delivery.EditValue != null) d.date = Utilities.ConvertToTimestamp(Convert.ToDateTime(dateEdit_delivery.EditValue));
                 d.list = new List<transaction_stock_details>();
 
-                for (int i = 0; i < ((DataTable)gridControl_delivery.DataSource).Rows.Count; i++)
+                for (int i = 0; i < gridView_delivery.DataRowCount; i++)
                 {
-                    // The loop reads by row index up to the DataTable's row count. Rows whose item
+                    // The loop reads by row index up to the view's data row count. Rows whose item
                     // cell is empty are skipped before any conversion.
                     if (gridView_delivery.GetRowCellValue(i, "item_id").ToString() != "" )
                     {
