@@ -172,9 +172,10 @@ namespace WELTETOR.GUI
                     foreach (DataRow row in dt.Rows)
                     {
                         // Items are looked up among non-obsolete ones only; a saved row whose item
-                        // is obsolete gives null here, and .code then throws.
+                        // is obsolete gives null here, and its code is left empty.
                         item current_item = filter_item.Find(x => x.ID == Convert.ToInt64(row["item_id"]));
-                        row.SetField("item_code", current_item.code);
+                        if (current_item != null)
+                            row.SetField("item_code", current_item.code);
                     }
                     this.gridControl_stock_in.DataSource = dt;
 
@@ -351,13 +352,12 @@ namespace WELTETOR.GUI
 
         /// <summary>
         /// When the item or unit cell of the focused row is empty, any key release opens its search
-        /// popup. Reading the cells runs before the try, so a null cell value would throw out of
-        /// the handler.
+        /// popup. Reading the cells runs before the try, and a null cell value is read as empty.
         /// </summary>
         private void gridView_stock_in_KeyUp(object sender, KeyEventArgs e)
         {
-            String item_id = this.gridView_stock_in.GetFocusedRowCellValue("item_id").ToString();
-            String item_unit = this.gridView_stock_in.GetFocusedRowCellValue("item_unit").ToString();
+            String item_id = Convert.ToString(this.gridView_stock_in.GetFocusedRowCellValue("item_id"));
+            String item_unit = Convert.ToString(this.gridView_stock_in.GetFocusedRowCellValue("item_unit"));
             try
             {
                 if (gridView_stock_in.FocusedColumn.FieldName.Equals("item_id") && item_id == "")
@@ -411,6 +411,7 @@ namespace WELTETOR.GUI
         public long save_stock_in()
         {
             long id = 0;
+            String previous_id = this.label_kit_id.Text;
             try
             {
                 int minValue = 1000;
@@ -450,9 +451,9 @@ namespace WELTETOR.GUI
                 if (this.dateEdit_date.EditValue != null)
                     header.date = Utilities.ConvertToTimestamp(Convert.ToDateTime(this.dateEdit_date.EditValue));
                 header.list = new List<transaction_stock_details>();
-                // Rows are read by handle 0..Count-1 of the bound table. Rows with an empty item
+                // Rows are read by handle 0..Count-1 of the view's data rows. Rows with an empty item
                 // are skipped, and a row is kept only when qty, unit and item are all positive.
-                for (Int32 i = 0; i < ((DataTable)this.gridControl_stock_in.DataSource).Rows.Count; i++)
+                for (Int32 i = 0; i < this.gridView_stock_in.DataRowCount; i++)
                 {
                     if (this.gridView_stock_in.GetRowCellValue(i, "item_id").ToString() != "")
                     {
@@ -510,7 +511,10 @@ namespace WELTETOR.GUI
             catch (Exception ex)
             {
                 id = -2;
+                XtraMessageBox.Show(ex.Message, Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "message_error_header"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            if (id <= 0)
+                label_kit_id.Text = previous_id;
             return id;
         }
 
@@ -533,6 +537,7 @@ namespace WELTETOR.GUI
                     clear_data();
                     // A fresh header with ID 0 marks the form as holding no saved transaction.
                     this.transaction = new transaction_item_stock_header();
+                    this.label_kit_id.Text = "0";
                     this.load_grid_control();
                 }
             }
