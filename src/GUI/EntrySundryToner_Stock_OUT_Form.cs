@@ -187,7 +187,9 @@ namespace WELTETOR.GUI
 
             // Always starts a new row so the user can type straight away.
             gridView_stock_out.AddNewRow();
+            gridView_stock_out.KeyUp -= gridView_stock_in_KeyUp;
             gridView_stock_out.KeyUp += gridView_stock_in_KeyUp;
+            gridControl_stock_out.ProcessGridKey -= gridViewKit_ProcessGridKey;
             gridControl_stock_out.ProcessGridKey += gridViewKit_ProcessGridKey;
             gridView_stock_out.OptionsNavigation.EnterMoveNextColumn = true;
 
@@ -502,6 +504,7 @@ namespace WELTETOR.GUI
             catch (Exception ex)
             {
                 result = -2;
+                XtraMessageBox.Show(ex.Message, Utilities.translate(OBJECT.Object_Json_File.Translate_List_Object.input.file, "message_error_header"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return result;
         }
@@ -522,6 +525,7 @@ namespace WELTETOR.GUI
                     XtraMessageBox.Show(Utilities.translate(OBJECT.Object_Json_File.Translate_List_Object.input.file, "entry_stock_out_save_confirmation_message"), Utilities.translate(OBJECT.Object_Json_File.Translate_List_Object.input.file, "success_message_header"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     clear_data();
                     transaction = new transaction_item_stock_header();
+                    label_kit_id.Text = "0";
                     load_grid_control();
                 }
             }
