@@ -314,8 +314,8 @@ namespace WELTETOR.GUI
 
 
             // These values are read outside the try block.
-            string item_id = gridView_stock_in.GetFocusedRowCellValue("item_id").ToString();
-            string item_unit = gridView_stock_in.GetFocusedRowCellValue("item_unit").ToString();
+            string item_id = Convert.ToString(gridView_stock_in.GetFocusedRowCellValue("item_id"));
+            string item_unit = Convert.ToString(gridView_stock_in.GetFocusedRowCellValue("item_unit"));
 
 
             try
@@ -417,7 +417,7 @@ namespace WELTETOR.GUI
 
                 // The loop runs over the rows of the bound DataTable but reads values through the
                 // view by the same index. Rows with no item are skipped.
-                for (int cnt = 0; cnt < (gridControl_stock_in.DataSource as DataTable).Rows.Count; cnt++)
+                for (int cnt = 0; cnt < gridView_stock_in.DataRowCount; cnt++)
                 {
                     if (gridView_stock_in.GetRowCellValue(cnt, "item_id").ToString() != "")
                     {
