@@ -291,8 +291,8 @@ namespace WELTETOR.GUI
         private void gridView_stock_in_KeyUp(object sender, KeyEventArgs e)
         {
             // These reads run outside the try block.
-            string item_id = gridView_stock_out.GetFocusedRowCellValue("item_id").ToString();
-            string unit_sundry = gridView_stock_out.GetFocusedRowCellValue("item_unit").ToString();
+            string item_id = Convert.ToString(gridView_stock_out.GetFocusedRowCellValue("item_id"));
+            string unit_sundry = Convert.ToString(gridView_stock_out.GetFocusedRowCellValue("item_unit"));
 
             try
             {
