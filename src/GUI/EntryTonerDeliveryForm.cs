@@ -344,9 +344,8 @@ namespace WELTETOR.GUI
         private void barButtonItem_save_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             long result = save_order_delivery();
-                // This branch fires only on result 0, which a successful save returning a positive
-                // value never produces.
-                if (result == 0)
+                // A successful save returns a positive value, which is kept in the label.
+                if (result > 0)
                 {
                     label_category_id.Text = result.ToString();
                 }
@@ -359,7 +358,7 @@ namespace WELTETOR.GUI
         private void barButtonItem_save_new_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             long result = save_order_delivery();
-                if (result == 0)
+                if (result > 0)
                 {
                     label_category_id.Text = result.ToString();
                     this.Close();
@@ -408,9 +407,9 @@ namespace WELTETOR.GUI
                 t.reason = "Delivery Order" + purchase_order.ID;
                 t.related_transaction = Convert.ToInt64(purchase_order.ID); ;
                 t.is_active = true;
-                // This checks dateEdit_date but reads dateEdit_delivery. When the first is empty,
-                // t.date stays unset, and the detail rows below copy that same value.
-                if (dateEdit_date.EditValue != null)
+                // When the delivery date is empty, t.date stays unset, and the detail rows below
+                // copy that same value.
+                if (dateEdit_delivery.EditValue != null)
                     t.date = Utilities.ConvertToTimestamp(Convert.ToDateTime(dateEdit_delivery.EditValue));
                 t.list = new List<transaction_stock_details>();
                 for (int j = 0; j < ((DataTable)gridControl_delivery.DataSource).Rows.Count; j++)
