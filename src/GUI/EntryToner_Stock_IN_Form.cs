@@ -185,7 +185,7 @@ namespace WELTETOR.GUI
                     {
                         item item_value = item_list.Find(x => x.ID == Convert.ToInt64(row["item_id"]));
                         // Access the DataRow item for each column.
-                        row.SetField<string>("item_code", item_value.code);
+                        row.SetField<string>("item_code", item_value != null ? item_value.code : "");
                     }
 
                     gridControl_stock_in.DataSource = dt;
@@ -436,10 +436,9 @@ namespace WELTETOR.GUI
 
                 trans_stock.list = new List<transaction_stock_details>();
 
-                // The loop runs over the DataTable row count but reads values through the view by
-                // index, so it assumes the view rows follow the table order with no sorting or
-                // filtering.
-                for (int i = 0; i < ((DataTable)gridControl_stock_in.DataSource).Rows.Count; i++)
+                // The loop runs over the view's data row count and reads values through the view by
+                // index, so rows deleted in the grid are not visited.
+                for (int i = 0; i < gridView_stock_in.DataRowCount; i++)
                 {
                     // Rows with no toner chosen, such as the trailing blank row added for entry,
                     // are skipped here.
