@@ -134,10 +134,10 @@ namespace WELTETOR.GUI
                     List<item> get_item = GlobalData.list_global_item.FindAll(x => x.type == 1 && !x.obsolete);
                     foreach (DataRow row in dt.Rows)
                     {
-                        // Find returns null when a saved item is now obsolete or not type 1, and
-                        // item.code would then throw.
+                        // Find returns null when a saved item is now obsolete or not type 1, so
+                        // the code is set only when the item is found.
                         item item = get_item.Find(x => x.ID == Convert.ToInt64(row["item_id"]));
-                        row.SetField("item_code", item.code);
+                        if (item != null) row.SetField("item_code", item.code);
                     }
                     gridControl_stock_out.DataSource = dt;
                 }
@@ -162,9 +162,11 @@ namespace WELTETOR.GUI
             // A blank row is added first so the user can start typing straight away; the key
             // handlers below assume a focused row exists.
             gridView_stock_out.AddNewRow();
-            // These handlers are attached each time this method runs, so calling it again after
-            // Save & New adds them a second time.
+            // These handlers are detached before being attached, so calling this method again
+            // after Save & New does not add them a second time.
+            gridView_stock_out.KeyUp -= gridView_stock_in_KeyUp;
             gridView_stock_out.KeyUp += gridView_stock_in_KeyUp;
+            gridControl_stock_out.ProcessGridKey -= gridViewKit_ProcessGridKey;
             gridControl_stock_out.ProcessGridKey += gridViewKit_ProcessGridKey;
             gridView_stock_out.OptionsNavigation.EnterMoveNextColumn = true;
             gridView_stock_out.Columns["ID"].Visible = false;
@@ -306,10 +308,10 @@ namespace WELTETOR.GUI
         /// <param name="e"></param>
         private void gridView_stock_in_KeyUp(object sender, KeyEventArgs e)
         {
-             // Both cell values are read before the try block, so a null value from a row with no
-             // cell data throws outside the catch.
-             string toner = gridView_stock_out.GetFocusedRowCellValue("item_id").ToString();
-             string unit = gridView_stock_out.GetFocusedRowCellValue("item_unit").ToString();
+             // Both cell values are read before the try block; a null value from a row with no
+             // cell data becomes an empty string.
+             string toner = Convert.ToString(gridView_stock_out.GetFocusedRowCellValue("item_id"));
+             string unit = Convert.ToString(gridView_stock_out.GetFocusedRowCellValue("item_unit"));
 
              try
             {
@@ -399,10 +401,9 @@ namespace WELTETOR.GUI
                 header.is_active = true;
                 if (dateEdit_date.EditValue != null) header.date = Utilities.ConvertToTimestamp(Convert.ToDateTime(dateEdit_date.EditValue)); // get the date time for the stock out
                 header.list = new List<transaction_stock_details>(); // create a list for the details
-                // The loop runs over the bound DataTable row count but reads through the grid view
-                // by row handle, so both must stay in the same order; sorting or filtering the
-                // view would pair indexes with the wrong rows.
-                for (int i = 0; i < (gridControl_stock_out.DataSource as DataTable).Rows.Count; i++) // loop through the details added
+                // The loop runs over the grid view's data rows by row handle, so rows deleted from
+                // the bound table are not read.
+                for (int i = 0; i < gridView_stock_out.DataRowCount; i++) // loop through the details added
                 {
                     // Rows with no toner chosen are skipped rather than rejected, which lets the
                     // empty new row added by the grid pass through.
@@ -446,7 +447,7 @@ namespace WELTETOR.GUI
                 else
                     next_id = -3; // no values added to details - order error
             }
-            catch (Exception) { next_id = -2; } // error occured processing
+            catch (Exception ex) { next_id = -2; XtraMessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); } // error occured processing
 
             return next_id;
         }
@@ -461,8 +462,9 @@ namespace WELTETOR.GUI
                 if (returned_id > 0)
                 {
                     XtraMessageBox.Show("Stock Out saved successfully ...", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    // The hidden ID label is not reset, so the next save after Save & New is
-                    // treated as an edit of the same ID.
+                    // The hidden ID label is reset, so the next save after Save & New is
+                    // treated as a new stock-out.
+                    label_kit_id.Text = "0";
                     clear_data();
                     transaction = new transaction_item_stock_header();
                     load_grid_control();
