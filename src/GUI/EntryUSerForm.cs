@@ -262,8 +262,11 @@ namespace WELTETOR.GUI
             if (valid)
             {
                 Int64 result = save_user();
-                label_user_id.Text = result.ToString();
-                clear_data();
+                if (result > 0)
+                {
+                    label_user_id.Text = result.ToString();
+                    clear_data();
+                }
             }
         }
         public void clear_data()
