@@ -395,6 +395,10 @@ namespace WELTETOR.GUI
 
             // The argument is not used. The file is always chosen by the current language.
             report = get_report("");
+            if (report == null)
+            {
+                return;
+            }
             report.Parameters["P_jobconsumption_title"].Value = "Job Consumption";
             report.Parameters["P_period"].Value = "Period:";
             // Printed as day/month/year. For example, 1 Mar to 31 Mar gives "01/03/2024 -
@@ -442,9 +446,10 @@ namespace WELTETOR.GUI
             }
             catch (Exception ex)
             {
-                // If the file cannot be loaded, a blank report is returned so the caller always
-                // gets a report object.
-                return new XtraReport();
+                // If the file cannot be loaded, the reason is shown and null is returned so the
+                // caller can stop before filling parameters.
+                MessageBox.Show(ex.Message);
+                return null;
             }
         }
     }
