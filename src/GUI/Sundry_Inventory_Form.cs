@@ -214,23 +214,22 @@ namespace WELTETOR.GUI
 
                     header.list = new List<transaction_stock_details>();
 
-                    // Rows are walked by data source index but read through the view, so the two
-                    // only line up while the view is unsorted and unfiltered.
+                    // Rows are walked and read by data source index, so every row is taken
+                    // whatever the view's sort or filter.
                     for (int i = 0; i < ((DataTable)gridControl_category.DataSource).Rows.Count; i++)
                     {
                         // Rows with an empty item_id are skipped before any conversion to a
                         // number.
-                        if (gridView_category.GetRowCellValue(i, "item_id").ToString() != "")
+                        if (gridView_category.GetListSourceRowCellValue(i, "item_id").ToString() != "")
                         {
                             transaction_stock_details detail = new transaction_stock_details();
 
                             detail.transaction_id = header.ID;
-                            detail.item_id = Convert.ToInt64(gridView_category.GetRowCellValue(i, "item_id"));
-                            detail.qty = Convert.ToDecimal(gridView_category.GetRowCellValue(i, "amount_in_piece"));
-                            // Find returns null when an item has no base unit, and reading ID then
-                            // throws; the catch below ends the whole reset silently, so nothing
-                            // after that row is posted.
-                            detail.item_unit = list_unit.Find(x => x.sundry_id == detail.item_id && x.base_uom == true).ID;
+                            detail.item_id = Convert.ToInt64(gridView_category.GetListSourceRowCellValue(i, "item_id"));
+                            detail.qty = Convert.ToDecimal(gridView_category.GetListSourceRowCellValue(i, "amount_in_piece"));
+                            // Find returns null when an item has no base unit; the unit is then 0
+                            // and the row is left out by the check below.
+                            detail.item_unit = list_unit.Find(x => x.sundry_id == detail.item_id && x.base_uom == true)?.ID ?? 0;
                             detail.date_added = header.date;
                             detail.added_by = GlobalData.user.ID;
                             detail.related_transaction_body = 0;
@@ -278,14 +277,14 @@ namespace WELTETOR.GUI
 
                     for (int i = 0; i < ((DataTable)gridControl_category.DataSource).Rows.Count; i++)
                     {
-                        if (gridView_category.GetRowCellValue(i, "item_id").ToString() != "")
+                        if (gridView_category.GetListSourceRowCellValue(i, "item_id").ToString() != "")
                         {
                             transaction_stock_details detail = new transaction_stock_details();
 
                             detail.transaction_id = header.ID;
-                            detail.item_id = Convert.ToInt64(gridView_category.GetRowCellValue(i, "item_id"));
-                            detail.qty = Convert.ToDecimal(gridView_category.GetRowCellValue(i, "amount_in_piece"));
-                            detail.item_unit = list_unit.Find(x => x.sundry_id == detail.item_id && x.base_uom == true).ID;
+                            detail.item_id = Convert.ToInt64(gridView_category.GetListSourceRowCellValue(i, "item_id"));
+                            detail.qty = Convert.ToDecimal(gridView_category.GetListSourceRowCellValue(i, "amount_in_piece"));
+                            detail.item_unit = list_unit.Find(x => x.sundry_id == detail.item_id && x.base_uom == true)?.ID ?? 0;
                             detail.date_added = header.date;
                             detail.added_by = GlobalData.user.ID;
                             detail.related_transaction_body = 0;
@@ -308,11 +307,13 @@ namespace WELTETOR.GUI
 
 
 
-                    // The grid is reloaded only when both passes get through without an exception.
+                    // The grid is reloaded after both passes, and also after an error is shown.
                     load_Inventory();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                    load_Inventory();
                 }
             }
         }
@@ -353,14 +354,13 @@ namespace WELTETOR.GUI
                     for (int i = 0; i < data_after_filter.Count; i++)
                     {
                         // Report rows take description and code from list_sundry, which is filled
-                        // only at load with non-obsolete type 2 items; an item missing from it
-                        // leaves item_obj null, and the exception stops adding rows, so the report
-                        // shows only the rows before it.
-                        var item_obj=list_sundry.Find(x=>x.ID==data_after_filter[i].item_id);
+                        // only at load with non-obsolete type 2 items, else from the global item
+                        // list; an item found in neither leaves description and code empty.
+                        var item_obj=list_sundry.Find(x=>x.ID==data_after_filter[i].item_id) ?? GlobalData.list_global_item.Find(x=>x.ID==data_after_filter[i].item_id);
                         DataRow row = myCreditdataTable.NewRow();
                         // Columns 2 and 3 of the report table are left unset.
-                        row[0] = item_obj.description;
-                        row[1] = item_obj.code;
+                        row[0] = (object)item_obj?.description ?? DBNull.Value;
+                        row[1] = (object)item_obj?.code ?? DBNull.Value;
                         row[4] = data_after_filter[i].amount_in_piece;
                         row[5] = data_after_filter[i].min_order_point;
                         row[6] = data_after_filter[i].max_order_point;

@@ -862,7 +862,7 @@ namespace DevExpress.XtraEditors
     /// </summary>
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIcon icon = MessageBoxIcon.None)
+        public static DialogResult Show(string text, string caption = "", MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIcon icon = MessageBoxIcon.None)
         {
             return Show(new XtraMessageBoxArgs { Text = text, Caption = caption, Buttons = Answers(buttons) });
         }

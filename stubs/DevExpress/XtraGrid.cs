@@ -668,6 +668,18 @@ namespace DevExpress.XtraGrid.Views.Base
             return index < 0 ? InvalidRowHandle : index;
         }
 
+        /// <summary>
+        /// A cell of the data source's row at that position, whether the view shows it or not.
+        /// </summary>
+        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName)
+        {
+            if (list == null || listSourceRowIndex < 0 || listSourceRowIndex >= list.Count)
+                return null;
+            PropertyDescriptor field = Field(fieldName);
+            object row = list[listSourceRowIndex];
+            return field == null ? ListData.GetValue(row, fieldName) : field.GetValue(row);
+        }
+
         public bool IsNewItemRow(int rowHandle)
         {
             return newRow != null && rowHandle == rows.Count - 1;
