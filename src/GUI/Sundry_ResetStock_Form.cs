@@ -164,7 +164,7 @@ namespace WELTETOR.GUI
 
         /// <summary>
         /// On Yes, posts one stock-out transaction for shortages and one stock-in transaction for
-        /// surpluses from the grid, then reloads it. Any exception is swallowed without a message.
+        /// surpluses from the grid, then reloads it. Any exception is shown in a message and the grid is reloaded.
         /// </summary>
         private void barButtonItem_stock_reset_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -194,6 +194,8 @@ namespace WELTETOR.GUI
 
 
                     DatabaseContext db_con = new DatabaseContext();
+                    DataTable dt_stock = (DataTable)gridControl_category.DataSource;
+                    long detail_id_base = Convert.ToInt64(System.DateTime.Now.ToString("yyMMddHHmmssff") + random_generator.Next(smallest_random, largest_random).ToString());
 
                     transaction_item_stock_header stock_out_header = new transaction_item_stock_header();
 
@@ -215,28 +217,27 @@ namespace WELTETOR.GUI
                         stock_out_header.date = Utilities.ConvertToTimestamp(DateTime.Now);
                         stock_out_header.list = new List<transaction_stock_details>();
 
-                        // Rows are read through the view by row handle up to the table's row
-                        // count; this matches table order only while the view is not sorted,
-                        // grouped or filtered.
+                        // Rows are read straight from the bound table, so sorting, grouping or
+                        // filtering the view does not change which rows are reset.
                         for (int x = 0; x < ((DataTable)gridControl_category.DataSource).Rows.Count; x++)
                         {
 
                             // Rows with no item are skipped in both passes.
-                            if (gridView_category.GetRowCellValue(x, "item_id").ToString() != "")
+                            if (dt_stock.Rows[x]["item_id"].ToString() != "")
                             {
 
                                 transaction_stock_details objItemDetails = new transaction_stock_details();
                                 objItemDetails.transaction_id = stock_out_header.ID;
-                                objItemDetails.item_id = Convert.ToInt64(gridView_category.GetRowCellValue(x, "item_id")); //item's ID
-                                objItemDetails.qty = Convert.ToDecimal(gridView_category.GetRowCellValue(x, "amount_in_piece")); //qty to be added 
+                                objItemDetails.item_id = Convert.ToInt64(dt_stock.Rows[x]["item_id"]); //item's ID
+                                objItemDetails.qty = Convert.ToDecimal(dt_stock.Rows[x]["amount_in_piece"]); //qty to be added 
 
                                 decimal original_balance = 0;
                                 decimal user_balance = 0;
 
-                                original_balance = Convert.ToDecimal(gridView_category.GetRowCellValue(x, "amount_in_piece"));
+                                original_balance = Convert.ToDecimal(dt_stock.Rows[x]["amount_in_piece"]);
                                 // A blank counted quantity is read as 0, so clearing a cell posts
                                 // the whole current stock of that item as a shortage.
-                                user_balance = Convert.ToDecimal(gridView_category.GetRowCellValue(x, "real_qty").ToString() == "" ? "0" : gridView_category.GetRowCellValue(x, "real_qty").ToString());
+                                user_balance = Convert.ToDecimal(dt_stock.Rows[x]["real_qty"].ToString() == "" ? "0" : dt_stock.Rows[x]["real_qty"].ToString());
 
                                 // Difference is counted minus recorded: negative means a shortage
                                 // (goes to stock out), positive a surplus (goes to stock in).
@@ -250,18 +251,18 @@ namespace WELTETOR.GUI
 
                                 // Each item must have a base unit in the sundry unit list; Find
                                 // returns null otherwise and reading ID throws, which the outer
-                                // catch swallows and the grid is not reloaded.
+                                // catch reports before reloading the grid.
                                 objItemDetails.item_unit = sundry_unit_list.Find(item => item.sundry_id == objItemDetails.item_id && item.base_uom == true).ID; //upper level's ID
 
                                 objItemDetails.date_added = stock_out_header.date;
                                 objItemDetails.added_by = GlobalData.user.ID;
                                 objItemDetails.related_transaction_body = 0;
                                 objItemDetails.stock_processed = false;
-                                // Detail IDs take the timestamp plus a random 4-digit suffix, then
-                                // add the row index x to keep IDs within one pass apart. Example:
+                                // Detail IDs take one timestamp plus random 4-digit base for the
+                                // whole reset, then add the row index x to keep IDs apart. Example:
                                 // "24010112000012" + "5678" gives 240101120000125678, and row 3
                                 // adds 3.
-                                objItemDetails.ID = Convert.ToInt64(System.DateTime.Now.ToString("yyMMddHHmmssff") + random_generator.Next(smallest_random, largest_random).ToString()) + x;
+                                objItemDetails.ID = detail_id_base + x;
                                 objItemDetails.is_deleted = false;
 
 
@@ -304,18 +305,18 @@ namespace WELTETOR.GUI
                         for (int x = 0; x < ((DataTable)gridControl_category.DataSource).Rows.Count; x++)
                         {
 
-                            if (gridView_category.GetRowCellValue(x, "item_id").ToString() != "")
+                            if (dt_stock.Rows[x]["item_id"].ToString() != "")
                             {
 
                                 transaction_stock_details objItemDetails = new transaction_stock_details();
                                 objItemDetails.transaction_id = stock_in_header.ID;
-                                objItemDetails.item_id = Convert.ToInt64(gridView_category.GetRowCellValue(x, "item_id")); //item's ID
+                                objItemDetails.item_id = Convert.ToInt64(dt_stock.Rows[x]["item_id"]); //item's ID
 
                                 decimal original_balance = 0;
                                 decimal user_balance = 0;
 
-                                original_balance = Convert.ToDecimal(gridView_category.GetRowCellValue(x, "amount_in_piece"));
-                                user_balance = Convert.ToDecimal(gridView_category.GetRowCellValue(x, "real_qty").ToString() == "" ? "0" : gridView_category.GetRowCellValue(x, "real_qty").ToString());
+                                original_balance = Convert.ToDecimal(dt_stock.Rows[x]["amount_in_piece"]);
+                                user_balance = Convert.ToDecimal(dt_stock.Rows[x]["real_qty"].ToString() == "" ? "0" : dt_stock.Rows[x]["real_qty"].ToString());
 
                                 objItemDetails.qty = (user_balance - original_balance); //qty to be added 
 
@@ -329,7 +330,7 @@ namespace WELTETOR.GUI
                                 objItemDetails.added_by = GlobalData.user.ID;
                                 objItemDetails.related_transaction_body = 0;
                                 objItemDetails.stock_processed = false;
-                                objItemDetails.ID = Convert.ToInt64(System.DateTime.Now.ToString("yyMMddHHmmssff") + random_generator.Next(smallest_random, largest_random).ToString()) + x;
+                                objItemDetails.ID = detail_id_base + dt_stock.Rows.Count + x;
                                 objItemDetails.is_deleted = false;
 
 
@@ -355,7 +356,8 @@ namespace WELTETOR.GUI
                 }
                 catch (Exception ex)
                 {
-
+                    XtraMessageBox.Show(ex.Message, Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "information_message_header"));
+                    try { load_Inventory(); } catch (Exception) { }
                 }
 
             }
