@@ -477,10 +477,9 @@ namespace WELTETOR.GUI
                     restRangeFomat.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
                     DataTable PricelistDataTable = new Reports.DataSet1.PricelistDataTable();
                     int[] selected_rows = gridView_pricelist.GetSelectedRows();
-                    // The row handle from the grid is used directly as an index into list. This
-                    // holds only while the grid shows list in its original order, with no sorting
-                    // or filtering applied.
-                    List<pricelist_item_details> list_price_detials = list[selected_rows[0]].list;
+                    // The row handle from the grid is converted to its index in list, so sorting
+                    // or filtering the grid does not change which list is read.
+                    List<pricelist_item_details> list_price_detials = list[gridView_pricelist.GetDataSourceRowIndex(selected_rows[0])].list;
                     List<item> list_toner_temp = WELTETOR.OBJECT.GlobalData.list_global_item.FindAll(x => x.type == 1 && x.obsolete == false);
                     List<Unit_Toner> item_unit = WELTETOR.DB.UnitTonerDB.get_all_unit_toner();
 
@@ -496,11 +495,11 @@ namespace WELTETOR.GUI
                             // The leading apostrophe makes Excel keep the code as text, so leading
                             // zeros and long numeric codes stay as typed. If a detail's item_id is
                             // not an active toner, or its unit_id is not a known unit, Find
-                            // returns null and the lookup throws. The catch below then ends the
-                            // loop, and the file is still saved with only the rows written so far.
-                            oSheet.Cells[row_count, 1] = "'" + (list_toner_temp.Find(x => x.ID == list_price_detials[i].item_id).code);
-                            oSheet.Cells[row_count, 2] = (list_toner_temp.Find(x => x.ID == list_price_detials[i].item_id).description);
-                            oSheet.Cells[row_count, 3] = (item_unit.Find(x => x.ID == list_price_detials[i].unit_id).description);
+                            // returns null and the matching cells are left empty, while the row
+                            // and its price are still written.
+                            oSheet.Cells[row_count, 1] = "'" + (list_toner_temp.Find(x => x.ID == list_price_detials[i].item_id)?.code);
+                            oSheet.Cells[row_count, 2] = (list_toner_temp.Find(x => x.ID == list_price_detials[i].item_id)?.description ?? "");
+                            oSheet.Cells[row_count, 3] = (item_unit.Find(x => x.ID == list_price_detials[i].unit_id)?.description ?? "");
                             oSheet.Cells[row_count, 4] = (list_price_detials[i].price);
 
                             row_count++;
@@ -542,8 +541,9 @@ namespace WELTETOR.GUI
             {
                 DataTable PricelistDataTable = new Reports.DataSet1.PricelistDataTable();
                 int[] selected_row = gridView_pricelist.GetSelectedRows();
-                // As in the export, the selected row handle indexes list directly, so the report
-                // matches the highlighted row only while the grid keeps the list's own order.
+                // As in the export, the selected row handle is converted to its index in list, so
+                // the report matches the highlighted row whatever the grid's order.
+                selected_row[0] = gridView_pricelist.GetDataSourceRowIndex(selected_row[0]);
                 List<pricelist_item_details> list_price_detials = list[selected_row[0]].list;
                 List<item> list_toner_temp = WELTETOR.OBJECT.GlobalData.list_global_item.FindAll(x => x.type == 1 && x.obsolete == false);
                 List<Unit_Toner> item_unit = WELTETOR.DB.UnitTonerDB.get_all_unit_toner();

@@ -669,6 +669,15 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>
+        /// The position in the data source of a shown row; -1 for no row.
+        /// </summary>
+        public int GetDataSourceRowIndex(int rowHandle)
+        {
+            object row = GetRow(rowHandle);
+            return row == null || list == null ? -1 : list.IndexOf(row);
+        }
+
+        /// <summary>
         /// A cell of the data source's row at that position, whether the view shows it or not.
         /// </summary>
         public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName)
