@@ -118,6 +118,7 @@ namespace WELTETOR.GUI
             {
                 foreach (var item in m.details)
                 {
+                    if (toner_id > 0 && !toner_items.Any(x => x.ID == toner_id && x.code.Equals(item.code))) continue;
                     TonerConsumptionCost tonerconsumptionCost = null;
                     // Rows are merged by toner code. The first line with a code creates the row
                     // and fixes its name, density and price. Later lines with that code only add
