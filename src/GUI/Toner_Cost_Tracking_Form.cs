@@ -125,6 +125,8 @@ namespace WELTETOR.GUI
             // The wait form is shown here and closed at the end of this method. Any new early
             // return must still reach CloseForm.
             SplashScreenManager.ShowForm(this, typeof(WaitFormLoading), true, true, false);
+            try
+            {
 
             DateTime frm_date = new DateTime();
             DateTime to_date = new DateTime();
@@ -147,8 +149,7 @@ namespace WELTETOR.GUI
             // The result replaces the field that the export path reads back through the grid.
             list = item_cost_tracking_DB.get_item_costtracking(toner_id, with_date, Utilities.ConvertToTimestamp(frm_date), Utilities.ConvertToTimestamp(to_date));
 
-            // When the query returns nothing, the grid keeps whatever it showed before, and no
-            // columns are set up.
+            // When the query returns nothing, the grid is emptied, and no columns are set up.
             if (list != null && list.Count > 0)
             {
                 gridControl_category.DataSource = list;
@@ -182,7 +183,13 @@ namespace WELTETOR.GUI
                 foreach (GridColumn col in gridView_category.Columns)
                     col.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
             }
-            SplashScreenManager.CloseForm(false);
+            else
+                gridControl_category.DataSource = list;
+            }
+            finally
+            {
+                SplashScreenManager.CloseForm(false);
+            }
         }
 
         private void barButtonItem_refresh_ItemClick(object sender, ItemClickEventArgs e)
