@@ -176,8 +176,8 @@ namespace WELTETOR.GUI
                 for (int i = 0;i< data_after_filter.Count;i++)
                 {
                     // If an item_id from the grid is missing from list_toner, temp is null and the
-                    // next line throws; the outer catch then stops filling the table, so the
-                    // report gets only the rows added before it.
+                    // next line throws; the outer catch then stops filling the table, shows the
+                    // error and builds no report.
                     item temp = list_toner.Find(x => x.ID == data_after_filter[i].item_id);
                     DataRow row = dt.NewRow();
                     row[0] = temp.description;
@@ -192,10 +192,10 @@ namespace WELTETOR.GUI
                     dt.Rows.Add(row);
                 }
             }
-            catch (Exception )
+            catch (Exception ex)
             {
-
-         
+                XtraMessageBox.Show(ex.Message);
+                return;
             }
             // The argument is ignored; the file chosen depends only on GlobalData.lan, for example
             // a lan of "EN" loads TonerCurrentReportEN.repx.
