@@ -339,6 +339,9 @@ namespace WELTETOR.GUI
                 }
                 catch (Exception ex)
                 {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message,
+                        Utilities.translate(Object_Json_File.Translate_List_Object.input.file, "information_message_header"),
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
