@@ -474,7 +474,7 @@ namespace WELTETOR.GUI
                 stock.reason = "Delivery Order" + purchase_order.ID.ToString();
                 stock.related_transaction = Convert.ToInt64(purchase_order.ID.ToString());
                 stock.is_active = true;
-                if (dateEdit_date.EditValue != null)
+                if (dateEdit_delivery.EditValue != null)
                     stock.date = Utilities.ConvertToTimestamp(Convert.ToDateTime(dateEdit_delivery.EditValue));
 
                 stock.list = new List<transaction_stock_details>();
