@@ -347,8 +347,8 @@ namespace WELTETOR.GUI
         {
             // The lookup popup opens on its own only while the focused item or unit cell is still
             // empty.
-            var foc_item_id = gridView_stock_out.GetFocusedRowCellValue("item_id").ToString();
-            var foc_item_unit = gridView_stock_out.GetFocusedRowCellValue("item_unit").ToString();
+            var foc_item_id = Convert.ToString(gridView_stock_out.GetFocusedRowCellValue("item_id"));
+            var foc_item_unit = Convert.ToString(gridView_stock_out.GetFocusedRowCellValue("item_unit"));
             try
             {
                 if (gridView_stock_out.FocusedColumn.FieldName.Equals("item_id") && foc_item_id == "")

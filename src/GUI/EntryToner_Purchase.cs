@@ -370,9 +370,9 @@ namespace WELTETOR.GUI
         private void gridViewKit_KeyUp(object sender, KeyEventArgs e)
         {
 
-            // These reads run outside the try block, so a null cell value here would throw.
-            string row_toner_id_select = gridView_purchase.GetFocusedRowCellValue("item_id").ToString();
-            string row_unit_id_select = gridView_purchase.GetFocusedRowCellValue("unit_id").ToString();
+            // These reads run outside the try block; a null cell value is read as empty.
+            string row_toner_id_select = Convert.ToString(gridView_purchase.GetFocusedRowCellValue("item_id"));
+            string row_unit_id_select = Convert.ToString(gridView_purchase.GetFocusedRowCellValue("unit_id"));
 
             try
             {

@@ -345,10 +345,9 @@ namespace WELTETOR.GUI
         /// </summary>
         private void gridView_stock_in_KeyUp(object sender, KeyEventArgs e)
         {
-            // These values are read before the try block, so a null cell value throws outside the
-            // guarded part.
-            String col1value = gridView_stock_in.GetFocusedRowCellValue("item_id").ToString();
-            String col2value = gridView_stock_in.GetFocusedRowCellValue("item_unit").ToString();
+            // These values are read before the try block; a null cell value is read as empty.
+            String col1value = Convert.ToString(gridView_stock_in.GetFocusedRowCellValue("item_id"));
+            String col2value = Convert.ToString(gridView_stock_in.GetFocusedRowCellValue("item_unit"));
 
             try
             {

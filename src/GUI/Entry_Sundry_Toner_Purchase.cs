@@ -405,10 +405,9 @@ namespace WELTETOR.GUI
         void gridViewKit_KeyUp(object sender, KeyEventArgs e)
         {
 
-            // These reads happen before the try block. A null cell value here throws out of the
-            // handler.
-            string item_id_value_cell = gridView_purchase.GetFocusedRowCellValue("item_id").ToString();
-            string unit_id_value_cell = gridView_purchase.GetFocusedRowCellValue("unit_id").ToString();
+            // These reads happen before the try block. A null cell value is read as empty.
+            string item_id_value_cell = Convert.ToString(gridView_purchase.GetFocusedRowCellValue("item_id"));
+            string unit_id_value_cell = Convert.ToString(gridView_purchase.GetFocusedRowCellValue("unit_id"));
 
             try
             {
