@@ -157,8 +157,9 @@ namespace WELTETOR.GUI
             // All columns are hidden first so only those made visible below show, whatever extra
             // columns the loaded table carries.
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView_price_list.Columns) { column.Visible = false; }
-            // This handler is attached on every call, so after several supplier changes one Enter
-            // key runs it several times.
+            // This handler is removed before it is attached, so after several supplier changes one
+            // Enter key still runs it once.
+            gridControl_price_list.ProcessGridKey -= new KeyEventHandler(gridViewKit_ProcessGridKey);
             gridControl_price_list.ProcessGridKey += new KeyEventHandler(gridViewKit_ProcessGridKey);
             gridView_price_list.OptionsNavigation.EnterMoveNextColumn = true;
             gridView_price_list.Columns["ID"].Visible = false;

@@ -154,8 +154,11 @@ namespace WELTETOR.GUI
 
             // A blank row is added so typing can start at once.
             gridView_stock_in.AddNewRow();
-            // These handlers are attached on each call, so a second call adds them again.
+            // These handlers are removed before they are attached, so a second call does not add
+            // them again.
+            gridView_stock_in.KeyUp -= new System.Windows.Forms.KeyEventHandler(this.gridView_stock_in_KeyUp);
             gridView_stock_in.KeyUp += new System.Windows.Forms.KeyEventHandler(this.gridView_stock_in_KeyUp);
+            gridControl_stock_in.ProcessGridKey -= new System.Windows.Forms.KeyEventHandler(this.gridViewKit_ProcessGridKey);
             gridControl_stock_in.ProcessGridKey += new System.Windows.Forms.KeyEventHandler(this.gridViewKit_ProcessGridKey);
             this.gridView_stock_in.OptionsNavigation.EnterMoveNextColumn = true;
             gridView_stock_in.Columns["ID"].Visible = false;

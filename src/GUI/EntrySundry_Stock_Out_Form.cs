@@ -139,8 +139,10 @@ namespace WELTETOR.GUI
             }
             // Starts the grid with an empty row ready for input.
             this.gridView_stock_out.AddNewRow();
-            // The key handlers are attached on every call to this method.
+            // The key handlers are removed before they are attached on every call to this method.
+            gridView_stock_out.KeyUp -= gridView_stock_in_KeyUp;
             gridView_stock_out.KeyUp += gridView_stock_in_KeyUp;
+            gridControl_stock_out.ProcessGridKey -= gridViewKit_ProcessGridKey;
             gridControl_stock_out.ProcessGridKey += gridViewKit_ProcessGridKey;
 
             gridView_stock_out.OptionsNavigation.EnterMoveNextColumn = true;

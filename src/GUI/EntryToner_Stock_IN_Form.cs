@@ -213,9 +213,11 @@ namespace WELTETOR.GUI
             // A blank row is added up front so the user can start typing right away.
             gridView_stock_in.AddNewRow();
 
-            // These handlers are attached on every call, so calling this method again, as Save &
-            // New does, adds them a second time.
+            // These handlers are removed before they are attached, so calling this method again,
+            // as Save & New does, does not add them a second time.
+            gridView_stock_in.KeyUp -= new KeyEventHandler(gridView_stock_in_KeyUp);
             gridView_stock_in.KeyUp += new KeyEventHandler(gridView_stock_in_KeyUp);
+            gridControl_stock_in.ProcessGridKey -= new KeyEventHandler(gridViewKit_ProcessGridKey);
             gridControl_stock_in.ProcessGridKey += new KeyEventHandler(gridViewKit_ProcessGridKey);
             gridView_stock_in.OptionsNavigation.EnterMoveNextColumn = true;
 
