@@ -480,6 +480,7 @@ namespace WELTETOR.GUI
                 stock.list = new List<transaction_stock_details>();
 
 
+                long detail_id_base = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + rndm.Next(minimum, maximum).ToString());
                 for (int i = 0; i < ((DataTable)gridControl_delivery.DataSource).Rows.Count; i++)
                 {
                     if (gridView_delivery.GetRowCellValue(i, "item_id").ToString() != "")
@@ -499,10 +500,9 @@ namespace WELTETOR.GUI
                         else
                             stockd.related_transaction_body = Convert.ToInt64(gridView_delivery.GetRowCellValue(i, "ID").ToString() == "" ? "0" : gridView_delivery.GetRowCellValue(i, "ID").ToString());
                         stockd.stock_processed = false;
-                        // Same scheme as the header, plus the row index i. Rows built within the
-                        // same hundredth of a second can still differ through i or the random
-                        // suffix.
-                        stockd.ID = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + rndm.Next(minimum, maximum).ToString()) + i;
+                        // Detail IDs are one base for the whole save plus the row index, so rows
+                        // built in the same hundredth of a second never share an ID.
+                        stockd.ID = detail_id_base + i;
                         stockd.is_deleted = false;
                         // Rows with zero quantity or no item or unit are silently dropped. A grid
                         // holding only such rows yields -3.

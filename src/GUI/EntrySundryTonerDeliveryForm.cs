@@ -494,6 +494,7 @@ namespace WELTETOR.GUI
                 if (dateEdit_delivery.EditValue != null) d.date = Utilities.ConvertToTimestamp(Convert.ToDateTime(dateEdit_delivery.EditValue));
                 d.list = new List<transaction_stock_details>();
 
+                long detail_id_base = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + rand.Next(minValue, maxValue).ToString());
                 for (int i = 0; i < gridView_delivery.DataRowCount; i++)
                 {
                     // The loop reads by row index up to the view's data row count. Rows whose item
@@ -517,10 +518,9 @@ namespace WELTETOR.GUI
                         // empty ID store 0.
                         sd.related_transaction_body = Convert.ToInt64(gridView_delivery.GetRowCellValue(i, "ID").ToString() == "" ? "0" : gridView_delivery.GetRowCellValue(i, "ID").ToString());
                         sd.stock_processed = false;
-                        // Each line ID reuses the same timestamp pattern with a new random draw,
-                        // then adds the row index i. For example, row 3 adds 3 to that 18-digit
-                        // number, so lines in one save differ even when the draws repeat.
-                        sd.ID = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + rand.Next(minValue, maxValue).ToString()) + i;
+                        // Detail IDs are one base for the whole save plus the row index, so rows
+                        // built in the same hundredth of a second never share an ID.
+                        sd.ID = detail_id_base + i;
                         sd.is_deleted = false;
 
                         // Only lines with a positive qty, unit and item are kept. Zero-quantity

@@ -453,6 +453,7 @@ namespace WELTETOR.GUI
                 header.list = new List<transaction_stock_details>();
                 // Rows are read by handle 0..Count-1 of the view's data rows. Rows with an empty item
                 // are skipped, and a row is kept only when qty, unit and item are all positive.
+                long detail_id_base = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + rand.Next(minValue, maxValue).ToString());
                 for (Int32 i = 0; i < this.gridView_stock_in.DataRowCount; i++)
                 {
                     if (this.gridView_stock_in.GetRowCellValue(i, "item_id").ToString() != "")
@@ -470,10 +471,9 @@ namespace WELTETOR.GUI
                         // An empty ID cell, as on a newly entered row, becomes 0.
                         details.related_transaction_body = Convert.ToInt64(this.gridView_stock_in.GetRowCellValue(i, "ID").ToString() == "" ? "0" : this.gridView_stock_in.GetRowCellValue(i, "ID").ToString());
                         details.stock_processed = false;
-                        // Each detail ID uses the same 18-digit shape as the header, plus the row
-                        // index. The index keeps IDs distinct when several rows share the same
-                        // time stamp and random suffix.
-                        details.ID= Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + rand.Next(minValue, maxValue).ToString()) + i;
+                        // Detail IDs are one base for the whole save plus the row index, so rows
+                        // built in the same hundredth of a second never share an ID.
+                        details.ID = detail_id_base + i;
                         details.is_deleted = false;
                         if (details.qty > 0 && details.item_unit > 0 && details.item_id > 0)
                         {

@@ -440,6 +440,7 @@ namespace WELTETOR.GUI
                 if (dateEdit_date.EditValue != null)
                     h.date = Utilities.ConvertToTimestamp(Convert.ToDateTime(dateEdit_date.EditValue));
                 h.list = new List<transaction_stock_details>();
+                long detail_id_base = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + r.Next(minimum, maximum).ToString());
                 // Walks the DataTable's row count but reads the values through the view's row
                 // handles, so this relies on the view showing rows in table order.
                 for (int item = 0; item < ((DataTable)gridControl_stock_out.DataSource).Rows.Count; item++)
@@ -463,9 +464,9 @@ namespace WELTETOR.GUI
                         // a link to their earlier detail id.
                         transaction_stock_details.related_transaction_body = Convert.ToInt64(gridView_stock_out.GetRowCellValue(item, "ID").ToString() == "" ? "0" : gridView_stock_out.GetRowCellValue(item, "ID").ToString());
                         transaction_stock_details.stock_processed = false;
-                        // Adds the row index to the time-plus-random id, so rows built with the
-                        // same timestamp and the same random number still get different ids.
-                        transaction_stock_details.ID = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + r.Next(minimum, maximum).ToString()) + item;
+                        // Detail IDs are one base for the whole save plus the row index, so rows
+                        // built in the same hundredth of a second never share an ID.
+                        transaction_stock_details.ID = detail_id_base + item;
                         transaction_stock_details.is_deleted = false;
                         // Only rows with a positive quantity, item and unit are kept. Any other
                         // row is dropped without a message.

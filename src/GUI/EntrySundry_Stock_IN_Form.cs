@@ -420,6 +420,7 @@ namespace WELTETOR.GUI
 
                 // The loop runs over the rows of the bound DataTable but reads values through the
                 // view by the same index. Rows with no item are skipped.
+                long detail_id_base = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + rnd.Next(start, end).ToString());
                 for (int cnt = 0; cnt < gridView_stock_in.DataRowCount; cnt++)
                 {
                     if (gridView_stock_in.GetRowCellValue(cnt, "item_id").ToString() != "")
@@ -436,10 +437,9 @@ namespace WELTETOR.GUI
                         detail.related_transaction_body = Convert.ToInt64(gridView_stock_in.GetRowCellValue(cnt, "ID").ToString() == "" ? "0" : gridView_stock_in.GetRowCellValue(cnt, "ID").ToString());
                         detail.stock_processed = false;
                         detail.type = 2L;
-                        // Adding the loop counter keeps line IDs apart within one save even if the
-                        // random part repeats. For example, prefix P plus 5000 gives P5000 for row
-                        // 0 and P5001 for row 1.
-                        detail.ID = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + rnd.Next(start, end).ToString()) + cnt;
+                        // Detail IDs are one base for the whole save plus the row index, so rows
+                        // built in the same hundredth of a second never share an ID.
+                        detail.ID = detail_id_base + cnt;
                         detail.is_deleted = false;
 
                         // A row is kept only when quantity, item and unit are all positive. A

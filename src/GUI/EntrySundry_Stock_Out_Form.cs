@@ -386,6 +386,7 @@ namespace WELTETOR.GUI
                     obj_stock_header.date = Utilities.ConvertToTimestamp(Convert.ToDateTime(dateEdit_date.EditValue));
 
                 obj_stock_header.list = new List<transaction_stock_details>();
+                long detail_id_base = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + ram.Next(min, max).ToString());
                 // Walks the bound table's row count and reads each row through the view by index.
                 for (int i = 0; i < ((DataTable)gridControl_stock_out.DataSource).Rows.Count; i++)
                 {
@@ -405,9 +406,9 @@ namespace WELTETOR.GUI
                         obj_stock_details.stock_processed = false;
 
 
-                        // Adding the row index gives lines built in the same tick different IDs
-                        // unless their random parts collide.
-                        obj_stock_details.ID = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + ram.Next(min, max).ToString()) + i;
+                        // Detail IDs are one base for the whole save plus the row index, so rows
+                        // built in the same hundredth of a second never share an ID.
+                        obj_stock_details.ID = detail_id_base + i;
                         obj_stock_details.is_deleted = false;
                         // Only lines with a positive quantity, item and unit are kept. Zero or
                         // negative quantities are dropped here as well as in row validation.

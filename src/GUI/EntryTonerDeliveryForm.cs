@@ -412,6 +412,7 @@ namespace WELTETOR.GUI
                 if (dateEdit_delivery.EditValue != null)
                     t.date = Utilities.ConvertToTimestamp(Convert.ToDateTime(dateEdit_delivery.EditValue));
                 t.list = new List<transaction_stock_details>();
+                long detail_id_base = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + ra.Next(min, max).ToString());
                 for (int j = 0; j < ((DataTable)gridControl_delivery.DataSource).Rows.Count; j++)
                 {
                     // A row with no toner chosen, such as the trailing row added by Enter or Tab,
@@ -434,11 +435,9 @@ namespace WELTETOR.GUI
                         // hand have no ID and link to 0.
                         s.related_transaction_body = Convert.ToInt64(this.gridView_delivery.GetRowCellValue(j, "ID").ToString() == "" ? "0" : this.gridView_delivery.GetRowCellValue(j, "ID").ToString());
                         s.stock_processed = false;
-                        // Each detail ID uses a fresh random suffix and then adds the row index j.
-                        // Rows saved within the same hundredth of a second can therefore still
-                        // differ, but only if their random suffixes differ by more than the gap in
-                        // j.
-                        s.ID = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + ra.Next(min, max).ToString()) + j;
+                        // Detail IDs are one base for the whole save plus the row index, so rows
+                        // built in the same hundredth of a second never share an ID.
+                        s.ID = detail_id_base + j;
                         s.is_deleted = false;
                        
                         if (s.qty > 0 && s.item_unit> 0 && s.item_id > 0)

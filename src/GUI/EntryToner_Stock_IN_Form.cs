@@ -439,6 +439,7 @@ namespace WELTETOR.GUI
 
                 // The loop runs over the view's data row count and reads values through the view by
                 // index, so rows deleted in the grid are not visited.
+                long detail_id_base = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + random.Next(minLetter, maxLetter).ToString());
                 for (int i = 0; i < gridView_stock_in.DataRowCount; i++)
                 {
                     // Rows with no toner chosen, such as the trailing blank row added for entry,
@@ -457,10 +458,9 @@ namespace WELTETOR.GUI
                         // loaded entry; rows typed in by the user have an empty ID and map to 0.
                         trans_det.related_transaction_body = Convert.ToInt64(gridView_stock_in.GetRowCellValue(i, "ID").ToString()=="" ? "0" : gridView_stock_in.GetRowCellValue(i, "ID").ToString());
                         trans_det.stock_processed = false;
-                        // Each detail ID takes a fresh timestamp and random suffix and then adds
-                        // the row index, so rows built within the same hundredth of a second only
-                        // differ by their random part plus i.
-                        trans_det.ID = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + random.Next(minLetter, maxLetter).ToString()) + i;
+                        // Detail IDs are one base for the whole save plus the row index, so rows
+                        // built in the same hundredth of a second never share an ID.
+                        trans_det.ID = detail_id_base + i;
                         trans_det.is_deleted = false;
 
                         // A row is kept only when quantity, unit and toner are all positive; rows

@@ -403,6 +403,7 @@ namespace WELTETOR.GUI
                 header.list = new List<transaction_stock_details>(); // create a list for the details
                 // The loop runs over the grid view's data rows by row handle, so rows deleted from
                 // the bound table are not read.
+                long detail_id_base = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + _rdm.Next(min, max));
                 for (int i = 0; i < gridView_stock_out.DataRowCount; i++) // loop through the details added
                 {
                     // Rows with no toner chosen are skipped rather than rejected, which lets the
@@ -421,10 +422,9 @@ namespace WELTETOR.GUI
                         // body, so 0 is stored as the related body.
                         details.related_transaction_body = Convert.ToInt64(gridView_stock_out.GetRowCellValue(i, "ID").ToString() == "" ? "0" : gridView_stock_out.GetRowCellValue(i, "ID").ToString());
                         details.stock_processed = false;
-                        // Adding the row index i to the same timestamp-plus-random value keeps
-                        // detail IDs distinct within one save even when the random draw repeats,
-                        // since i differs per row.
-                        details.ID = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + _rdm.Next(min, max)) + i;
+                        // Detail IDs are one base for the whole save plus the row index, so rows
+                        // built in the same hundredth of a second never share an ID.
+                        details.ID = detail_id_base + i;
                         details.is_deleted = false;
                         // A row is kept only when quantity, toner and unit are all positive, so a
                         // partly filled row is dropped silently instead of failing the save.
