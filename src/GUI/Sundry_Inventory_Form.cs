@@ -191,6 +191,7 @@ namespace WELTETOR.GUI
                     var list_unit = DB.UnitSundryDB.get_all_unit_sundry();
 
                     WELTETOR.OBJECT.Configuration_DB.DatabaseContext db = new WELTETOR.OBJECT.Configuration_DB.DatabaseContext();
+                    long detail_id_base = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + generator.Next(minimum_number, Maximum_number).ToString());
 
 
                     transaction_item_stock_header header = new transaction_item_stock_header();
@@ -234,10 +235,9 @@ namespace WELTETOR.GUI
                             detail.added_by = GlobalData.user.ID;
                             detail.related_transaction_body = 0;
                             detail.stock_processed = false;
-                            // Adding the row index keeps detail IDs in one header distinct when
-                            // the timestamp and random part repeat, but it can also carry the
-                            // number into the range another ID uses.
-                            detail.ID = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + generator.Next(minimum_number, Maximum_number).ToString()) + i;
+                            // Detail IDs are one base for the whole reset plus the row index (the
+                            // second pass adds the row count too), so no two details share an ID.
+                            detail.ID = detail_id_base + i;
                             detail.is_deleted = false;
 
                             // The first pass only takes positive quantities, so posting them as
@@ -289,7 +289,7 @@ namespace WELTETOR.GUI
                             detail.added_by = GlobalData.user.ID;
                             detail.related_transaction_body = 0;
                             detail.stock_processed = false;
-                            detail.ID = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + generator.Next(minimum_number, Maximum_number).ToString()) + i;
+                            detail.ID = detail_id_base + ((DataTable)gridControl_category.DataSource).Rows.Count + i;
                             detail.is_deleted = false;
                             // The second pass only takes negative quantities, posted under type
                             // 19, so items below zero are brought back; items already at zero

@@ -192,6 +192,8 @@ namespace WELTETOR.GUI
                     List<Unit_Toner> list_base_uom = UnitTonerDB.get_all_unit_toner();
 
                     DatabaseContext db = new DatabaseContext();
+                    DataTable dt_stock = (DataTable)gridControl_category.DataSource;
+                    long detail_id_base = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + r.Next(begin, end));
 
                     transaction_item_stock_header header = new transaction_item_stock_header();
                     // The ID is a 14-digit timestamp down to hundredths of a second followed by a
@@ -218,11 +220,11 @@ namespace WELTETOR.GUI
                     for (int i = 0; i < ((DataTable)gridControl_category.DataSource).Rows.Count; i++)
                     {
                         // Rows without an item id are skipped in both passes.
-                        if (gridView_category.GetRowCellValue(i, "item_id").ToString() != "")
+                        if (dt_stock.Rows[i]["item_id"].ToString() != "")
                         {
                             transaction_stock_details det = new transaction_stock_details();
                             det.transaction_id = header.ID;
-                            det.item_id = Convert.ToInt64(gridView_category.GetRowCellValue(i, "item_id"));
+                            det.item_id = Convert.ToInt64(dt_stock.Rows[i]["item_id"]);
 
                             decimal total_stock_to_subtract = 0;
 
@@ -230,15 +232,15 @@ namespace WELTETOR.GUI
                             // liters, matching the column that load_Inventory filled into
                             // real_qty.
                             if (liter_quarts.value != 2)
-                                total_stock_to_subtract = Convert.ToDecimal(gridView_category.GetRowCellValue(i, "amount_in_liter"));
+                                total_stock_to_subtract = Convert.ToDecimal(dt_stock.Rows[i]["amount_in_liter"]);
                             else
-                                total_stock_to_subtract = Convert.ToDecimal(gridView_category.GetRowCellValue(i, "amount_in_quarts"));
+                                total_stock_to_subtract = Convert.ToDecimal(dt_stock.Rows[i]["amount_in_quarts"]);
 
                             decimal actual = 0;
 
                             // An empty count is read as 0. A row left blank therefore books its
                             // whole recorded stock as a shortfall.
-                            actual = Convert.ToDecimal((gridView_category.GetRowCellValue(i, "real_qty")).ToString() == "" ? "0" : gridView_category.GetRowCellValue(i, "real_qty").ToString());
+                            actual = Convert.ToDecimal((dt_stock.Rows[i]["real_qty"]).ToString() == "" ? "0" : dt_stock.Rows[i]["real_qty"].ToString());
 
                             // Difference = counted minus recorded. For example, 10 recorded and 7
                             // counted gives -3, which is a shortfall of 3.
@@ -251,9 +253,9 @@ namespace WELTETOR.GUI
                             det.added_by = GlobalData.user.ID;
                             det.related_transaction_body = 0;
                             det.stock_processed = false;
-                            // The row index is added to each ID so that details built within the
-                            // same hundredth of a second get different IDs.
-                            det.ID = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + r.Next(begin, end)) + i;
+                            // Detail IDs are one base for the whole reset plus the row index (the
+                            // second pass adds the row count too), so no two details share an ID.
+                            det.ID = detail_id_base + i;
                             det.is_deleted = false;
 
                             // Only shortfalls go into the stock-out header. The quantity is stored
@@ -292,23 +294,23 @@ namespace WELTETOR.GUI
 
                     for (int i = 0; i < ((DataTable)gridControl_category.DataSource).Rows.Count; i++)
                     {
-                        if (gridView_category.GetRowCellValue(i, "item_id").ToString() != "")
+                        if (dt_stock.Rows[i]["item_id"].ToString() != "")
                         {
                             transaction_stock_details det = new transaction_stock_details();
                             det.transaction_id = header_in.ID;
-                            det.item_id = Convert.ToInt64(gridView_category.GetRowCellValue(i, "item_id"));
+                            det.item_id = Convert.ToInt64(dt_stock.Rows[i]["item_id"]);
 
                             decimal total_stock_to_add = 0;
 
                             if (liter_quarts.value != 2)
-                                total_stock_to_add = Convert.ToDecimal(gridView_category.GetRowCellValue(i, "amount_in_liter"));
+                                total_stock_to_add = Convert.ToDecimal(dt_stock.Rows[i]["amount_in_liter"]);
                             else
-                                total_stock_to_add = Convert.ToDecimal(gridView_category.GetRowCellValue(i, "amount_in_quarts"));
+                                total_stock_to_add = Convert.ToDecimal(dt_stock.Rows[i]["amount_in_quarts"]);
 
 
                             decimal actual = 0;
 
-                            actual = Convert.ToDecimal((gridView_category.GetRowCellValue(i, "real_qty")).ToString() == "" ? "0" : gridView_category.GetRowCellValue(i, "real_qty").ToString());
+                            actual = Convert.ToDecimal((dt_stock.Rows[i]["real_qty"]).ToString() == "" ? "0" : dt_stock.Rows[i]["real_qty"].ToString());
 
                             det.qty = actual - total_stock_to_add;
 
@@ -318,7 +320,7 @@ namespace WELTETOR.GUI
                             det.added_by = GlobalData.user.ID;
                             det.related_transaction_body = 0;
                             det.stock_processed = false;
-                            det.ID = Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssff") + r.Next(begin, end)) + i;
+                            det.ID = detail_id_base + dt_stock.Rows.Count + i;
                             det.is_deleted = false;
 
                             // Only surpluses go into the stock-in header. For example, 4 recorded
