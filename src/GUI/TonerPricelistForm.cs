@@ -557,13 +557,12 @@ namespace WELTETOR.GUI
                         System.Data.DataRow newRow = PricelistDataTable.NewRow();
 
                         newRow[0] = list_price_detials[i].ID;
-                        // If an item or unit is not found, the lookup throws and the catch below
-                        // stops adding rows. The report then shows only the rows built before the
-                        // failure.
-                        newRow[1] = (list_toner_temp.Find(x => x.ID == list_price_detials[i].item_id).description);
-                        newRow[2] = (item_unit.Find(x => x.ID == list_price_detials[i].unit_id).description);
+                        // If an item or unit is not found, its cells are left empty, while the
+                        // row and its price are still added.
+                        newRow[1] = (list_toner_temp.Find(x => x.ID == list_price_detials[i].item_id)?.description ?? "");
+                        newRow[2] = (item_unit.Find(x => x.ID == list_price_detials[i].unit_id)?.description ?? "");
                         newRow[3] = (list_price_detials[i].price);
-                        newRow[4] = (list_toner_temp.Find(x => x.ID == list_price_detials[i].item_id).code);
+                        newRow[4] = (list_toner_temp.Find(x => x.ID == list_price_detials[i].item_id)?.code ?? "");
                         PricelistDataTable.Rows.Add(newRow);
                     }
 
