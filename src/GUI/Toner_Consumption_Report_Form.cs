@@ -290,6 +290,10 @@ namespace WELTETOR.GUI
 
             }
             XtraReport report = getReport("");
+            if (report == null)
+            {
+                return;
+            }
             report.Parameters["P_tonerconsumption_title"].Value = "Toner Consumption";
             report.Parameters["P_period"].Value = "Period:";
             // Both dates are shown as dd/MM/yyyy whatever the culture is.
@@ -340,8 +344,10 @@ namespace WELTETOR.GUI
             catch (Exception ex)
             {
 
-                // A blank report is returned when the file cannot be loaded.
-                return new XtraReport();
+                // If the file cannot be loaded, the reason is shown and null is returned so the
+                // caller can stop before filling parameters.
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                return null;
             }
 
         }
