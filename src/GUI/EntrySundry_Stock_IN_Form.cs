@@ -462,9 +462,10 @@ namespace WELTETOR.GUI
                     t = -3;  //item should be more than at least 1
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 t = -2;
+                XtraMessageBox.Show(ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
             return t;
         }

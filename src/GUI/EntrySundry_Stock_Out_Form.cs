@@ -430,9 +430,10 @@ namespace WELTETOR.GUI
                 else
                     last_id = -3;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 last_id = -2;
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             return last_id;

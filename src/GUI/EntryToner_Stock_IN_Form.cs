@@ -492,6 +492,7 @@ namespace WELTETOR.GUI
             catch (Exception ex)
             {
                 res = -2;
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             return res;

@@ -127,7 +127,7 @@ namespace WELTETOR.Tests
 
             string message = Entry<EntrySundry_Stock_IN_Form>(list, "barButtonItem_new", f => Lines(f, "gridView_stock_in", new object[] { tape, tape_box, null }));
 
-            Assert.Null(message);
+            Assert.Equal("Object cannot be cast from DBNull to other types.", message);
             Assert.Equal(0, Pieces(tape));
             Assert.Equal(0, Rows(list, "gridView_toner_Purchase"));
         }
