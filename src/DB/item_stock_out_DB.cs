@@ -737,9 +737,9 @@ namespace WELTETOR.DB
                     List<transaction_stock_details> details = db_context.transaction_stock_details.Where(r => r.is_deleted == false && r.transaction_id == transaction_id && r.stock_processed == true).ToList();
                     List<Unit_Toner> list_unit = UnitTonerDB.get_all_unit_toner();
                     List<Unit_Sundry> list_unit_sundry = UnitSundryDB.get_all_unit_sundry();
-                    // Item types come from the global cache, so reversals follow the same toner
-                    // and sundry split as calculate_stock_item.
-                    List<item> all_items = GlobalData.list_global_item.FindAll(x => x.obsolete == false);
+                    // Item types come from the global cache, obsolete items included, so a line for
+                    // an item marked obsolete since is still reversed.
+                    List<item> all_items = GlobalData.list_global_item;
                     foreach (transaction_stock_details item in details)
                     {
                         var current_item = all_items.Find(x => x.ID == item.item_id);
