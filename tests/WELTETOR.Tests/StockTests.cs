@@ -225,10 +225,17 @@ namespace WELTETOR.Tests
             TestDatabase.StockIn(tape, tape_box, 2, false);
             TestDatabase.StockIn(paper, paper_pack, 3, false);
 
-            Reset(TestDatabase.Open<Sundry_ResetStock_Form>(main, "sundry_reset_stock"), "barButtonItem_stock_reset", new object[] { tape, 20m }, new object[] { paper, 35m });
+            Sundry_ResetStock_Form reset = TestDatabase.Open<Sundry_ResetStock_Form>(main, "sundry_reset_stock");
+            Reset(reset, "barButtonItem_stock_reset", new object[] { tape, 20m }, new object[] { paper, 35m });
 
             Assert.Equal(20, Pieces(tape));
             Assert.Equal(35, Pieces(paper));
+
+            // A filtered grid is reset too; the hidden row keeps its count.
+            TestDatabase.Field<GridView>(reset, "gridView_category").ActiveFilterString = "[item_id] == " + paper;
+            Reset(reset, "barButtonItem_stock_reset", new object[] { paper, 30m });
+            Assert.Equal(20, Pieces(tape));
+            Assert.Equal(30, Pieces(paper));
         }
 
         [Fact]
@@ -237,10 +244,16 @@ namespace WELTETOR.Tests
             TestDatabase.StockIn(red, can, 2, true);
             TestDatabase.StockIn(blue, 1, 3, true);
 
-            Reset(TestDatabase.Open<Toner_ResetStock_Form>(main, "toner_reset_stock"), "barButtonItem_reset_stock", new object[] { red, 6.5m }, new object[] { blue, 5m });
+            Toner_ResetStock_Form reset = TestDatabase.Open<Toner_ResetStock_Form>(main, "toner_reset_stock");
+            Reset(reset, "barButtonItem_reset_stock", new object[] { red, 6.5m }, new object[] { blue, 5m });
 
             Assert.Equal(6.5m, Liters(red));
             Assert.Equal(5, Liters(blue));
+
+            TestDatabase.Field<GridView>(reset, "gridView_category").ActiveFilterString = "[item_id] == " + blue;
+            Reset(reset, "barButtonItem_reset_stock", new object[] { blue, 4m });
+            Assert.Equal(6.5m, Liters(red));
+            Assert.Equal(4, Liters(blue));
         }
 
         [Fact]
