@@ -158,6 +158,10 @@ namespace WELTETOR.Tests
             Grid(form, "gridView_currency", 1);
             Assert.Equal("The currency was deleted successfully.", Delete(form)[1]);
             Assert.Equal(1, TestDatabase.Field<GridView>(form, "gridView_currency").RowCount);
+
+            // A deleted symbol may be taken again, and then it is in use.
+            Assert.Equal("The currency was saved successfully.", Entry<EntryCurrencyForm>(form, "barButtonItem_new", f => { Set(f, "textBox_description", "Euro"); Set(f, "textEdit_symbol", "EUR"); }));
+            Assert.Equal("This currency already exists. (open)", Entry<EntryCurrencyForm>(form, "barButtonItem_new", f => { Set(f, "textBox_description", "Euro 2"); Set(f, "textEdit_symbol", "EUR"); }));
         }
 
         [Fact]
@@ -367,6 +371,8 @@ namespace WELTETOR.Tests
 
             Assert.Equal(new[] { "admin" }, UserDB.get_user_active().Select(u => u.user_name));
             Assert.Equal(1, TestDatabase.Field<GridView>(users, "gridView_user").RowCount);
+            // A deleted user's name and code may be taken again.
+            Assert.Equal("The user was saved successfully.", Entry(users, "barButtonItem_new", clerk));
         }
 
         [Fact]
