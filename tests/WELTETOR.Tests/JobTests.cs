@@ -336,6 +336,7 @@ namespace WELTETOR.Tests
             Purchase(t1, 1, 12.5m, 1, 2);
             Purchase(t2, 1, 99, 1, 2);
             Purchase(t1, 1, 8, 1, 60);
+            Item("T-103", 1);
             Main main = TestDatabase.LogIn();
             Toner_Cost_Tracking_Form form = TestDatabase.Open<Toner_Cost_Tracking_Form>(main, "toner_cost_tracking");
 
@@ -346,6 +347,11 @@ namespace WELTETOR.Tests
             Assert.Equal(new[] { 10m, 12.5m }, Enumerable.Range(0, view.RowCount).Select(i => ((item_cost_tracking)view.GetRow(i)).price).OrderBy(x => x));
             List<string[]> rows = TestDatabase.Printed(() => TestDatabase.Click(form, "barButtonItem_print")).Rows;
             Assert.Equal(new[] { "T-101|Item T-101|Liter|10.00", "T-101|Item T-101|Liter|12.50" }, rows.Select(r => string.Join("|", r.Skip(1))).OrderBy(r => r));
+
+            // A toner without purchases leaves no rows of the last one.
+            Pick(form, "barEditItem_toner_it", "T-103");
+            TestDatabase.Click(form, "barButtonItem_search");
+            Assert.Equal(0, view.RowCount);
         }
 
         [Fact]
