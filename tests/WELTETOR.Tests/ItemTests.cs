@@ -763,6 +763,8 @@ namespace WELTETOR.Tests
             item t1 = AddItem("T-1", 1, red.ID);
             item t2 = AddItem("T-2", 1, red.ID);
             AddPriceList(AddSupplier("Paints", 1), 1, t1, 1L, 12.5m, t2, 1L, 8m);
+            long inks = AddSupplier("Inks", 1);
+            AddPriceList(inks, 1, t2, 1L, 9m, t1, 1L, 13m);
             TonerPricelistForm lists = Open<TonerPricelistForm>(LogIn(), "toner_pricelist");
 
             Printout report = Printed(() => Click(lists, "barButtonItem_print"));
@@ -771,6 +773,12 @@ namespace WELTETOR.Tests
             Assert.Equal("Toner price list", report.Title);
             Assert.Equal(new[] { "T-2|T-2 item|Liter|8.00", "T-1|T-1 item|Liter|12.50" }, rows.Select(r => string.Join("|", r)));
             Assert.Contains("Supplier: Paints   Contact: Paints contact", report.Header);
+
+            // A filtered grid prints the list it shows.
+            Field<GridView>(lists, "gridView_pricelist").ActiveFilterString = "[supplier_id] == " + inks;
+            report = Printed(() => Click(lists, "barButtonItem_print"));
+            Assert.Equal(new[] { "T-1|T-1 item|Liter|13.00", "T-2|T-2 item|Liter|9.00" }, report.Rows.Select(r => string.Join("|", r)));
+            Assert.Contains("Supplier: Inks   Contact: Inks contact", report.Header);
         }
 
         #endregion
