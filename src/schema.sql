@@ -229,7 +229,7 @@ CREATE TABLE item (
     obsolete        BOOLEAN NOT NULL DEFAULT 0
 );
 
--- OBJECT.Unit_Toner (DbSet Unit_Toner)  UnitTonerDB.2.cs, EntryUnitTonerForm.cs; one active base_uom
+-- OBJECT.Unit_Toner (DbSet Unit_Toner)  UnitTonerDB.cs, EntryUnitTonerForm.cs; one active base_uom
 CREATE TABLE Unit_Toner (
     ID               INTEGER PRIMARY KEY AUTOINCREMENT,  -- save returns unit.ID; must not clash with Unit_Sundry.ID
     description      TEXT,
