@@ -682,11 +682,8 @@ namespace DevExpress.XtraGrid.Views.Base
         /// </summary>
         public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName)
         {
-            if (list == null || listSourceRowIndex < 0 || listSourceRowIndex >= list.Count)
-                return null;
-            PropertyDescriptor field = Field(fieldName);
-            object row = list[listSourceRowIndex];
-            return field == null ? ListData.GetValue(row, fieldName) : field.GetValue(row);
+            bool inList = list != null && listSourceRowIndex >= 0 && listSourceRowIndex < list.Count;
+            return CellValue(inList ? list[listSourceRowIndex] : null, fieldName);
         }
 
         public bool IsNewItemRow(int rowHandle)
@@ -696,7 +693,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
-            object row = GetRow(rowHandle);
+            return CellValue(GetRow(rowHandle), fieldName);
+        }
+
+        private object CellValue(object row, string fieldName)
+        {
             PropertyDescriptor field = Field(fieldName);
             if (row == null)
                 return null;
