@@ -231,6 +231,9 @@ namespace WELTETOR.Tests
             new System.Drawing.Bitmap(8, 4).Save(picked, System.Drawing.Imaging.ImageFormat.Png);
             TestDatabase.Dialog<Form>(dialog =>
             {
+                // The dialog makes the folder's thumbnails on a thread that waits for this one; it
+                // has to end before Open stops it, or both wait for each other.
+                for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                 All(dialog).Last(c => c.GetType() == typeof(ComboBox)).Text = picked;
                 All(dialog).OfType<Button>().First(b => b.Text == "Open").PerformClick();
             }, () => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(TestDatabase.Field<PictureEdit>(form, "pictureEdit_signature"), new object[] { EventArgs.Empty }));
