@@ -82,10 +82,9 @@ namespace WELTETOR.DB
                             // number of kits. For example, a unit of 12 pieces, with 2 per kit and
                             // 3 kits, gives 72.
                             t_d.qty = (unit_k_d.amount_in_piece * k_d.qty) * item.qty;
-                            // The ID is timestamp, then 4 random digits, then the component
-                            // counter. Once j reaches double digits the result is 20 digits long,
-                            // which overflows a long, so Convert throws.
-                            t_d.ID = Convert.ToInt64((DateTime.Now.ToString("yyMMddHHmmssff") + rand.Next(1000, 9990).ToString() + j.ToString()).ToString());
+                            // The ID is timestamp and 4 random digits, plus the component
+                            // counter, so it stays 18 digits however many components there are.
+                            t_d.ID = Convert.ToInt64((DateTime.Now.ToString("yyMMddHHmmssff") + rand.Next(1000, 9990).ToString()).ToString()) + j;
                             t_d.related_transaction_body = item.ID;
                             t_d.stock_processed = false;
                             t_d.type = 2;
@@ -107,10 +106,9 @@ namespace WELTETOR.DB
                         transaction_stock_details t_d = new transaction_stock_details();
                         t_d.added_by = item.added_by;
                         t_d.date_added = transaction_header.date;
-                        // The outer counter i is appended, so this ID has the same length limit as
-                        // the kit case. At i = 10 or more the ID needs 20 digits and no longer
-                        // fits in a long.
-                        t_d.ID = Convert.ToInt64((DateTime.Now.ToString("yyMMddHHmmssff") + rand.Next(1000, 9990).ToString() + i.ToString()).ToString());
+                        // The outer counter i is added, as the component counter is in the kit
+                        // case.
+                        t_d.ID = Convert.ToInt64((DateTime.Now.ToString("yyMMddHHmmssff") + rand.Next(1000, 9990).ToString()).ToString()) + i;
                         t_d.is_deleted = false;
                         t_d.item_id = item.sundry_kit_ID;
                         t_d.transaction_id = transaction_header.ID;
@@ -338,10 +336,9 @@ namespace WELTETOR.DB
                         if (unit_sundry.Count > 0 && unit_sundry != null)
                         {
                             var unit = unit_sundry.Find(r => r.ID.Equals(d.item_unit));
-                            // The stored quantity is already in pieces, yet it is multiplied by
-                            // the unit size again, and negated. Negating a positive booked
-                            // quantity gives a negative amount, which lowers the stock below.
-                            decimal floor_amount_in_piece = -1 * d.qty * unit.amount_in_piece;
+                            // The stored quantity is already in pieces, so it is added back to
+                            // stock unchanged, as delete_sundry_job does.
+                            decimal floor_amount_in_piece = d.qty;
 
 
                             var inventory_qty = db_context.item_current_stock.Where(r =>
@@ -352,11 +349,10 @@ namespace WELTETOR.DB
 
 
                             item_history.item_id = d.item_id;
-                            // current_amount is the stock before this change, and previous_amount
-                            // adds the adjustment to it. This is the reverse of the order the save
-                            // path uses.
-                            item_history.current_amount_in_piece = (inventory_qty == null ? 0 : inventory_qty.amount_in_piece);
-                            item_history.previous_amount_in_piece = floor_amount_in_piece + (inventory_qty == null ? 0 : inventory_qty.amount_in_piece);
+                            // previous_amount is the stock before this change, and current_amount
+                            // adds the adjustment to it, in the order the save path uses.
+                            item_history.current_amount_in_piece = floor_amount_in_piece + (inventory_qty == null ? 0 : inventory_qty.amount_in_piece);
+                            item_history.previous_amount_in_piece = (inventory_qty == null ? 0 : inventory_qty.amount_in_piece);
                             item_history.added_by = GlobalData.user.ID;
                             item_history.related_transaction = t_d.ID;
                             item_history.date_added = d.date_added;
@@ -396,12 +392,13 @@ namespace WELTETOR.DB
 
                     }
                     // The original header is deactivated as a whole, even though only this job
-                    // line's details were reversed.
+                    // line's details were reversed; a later call for another line of it finds no
+                    // active header and returns -1.
                     transaction.is_active = false;
+                    i = 1;
                 }
                 if(is_save_change)
                 db_context.SaveChanges();
-                i = 1;
             }
             catch (Exception p)
             {

@@ -261,6 +261,53 @@ namespace WELTETOR.Tests
         }
 
         [Fact]
+        public void Eleven_lines_with_a_kit_of_ten_sundries_come_out_of_stock_and_the_header_reversal_puts_one_line_back()
+        {
+            Item("T-101", 1);
+            long[] sundries = new long[10], pieces = new long[10];
+            long kit = KitDB.save_kit(new Kit { description = "Kit of ten", is_active = true });
+            for (int i = 0; i < 10; i++)
+            {
+                sundries[i] = Item("S-" + i, 2);
+                pieces[i] = Unit(sundries[i], "Piece", 1, true);
+                TestDatabase.StockIn(sundries[i], pieces[i], 100, false);
+                KitDB.save_kit_details(new Kit_Details { kit_id = kit, item_id = sundries[i], item_unit = pieces[i], qty = 1, is_active = true });
+            }
+            Main main = TestDatabase.LogIn();
+            JobForm jobs = TestDatabase.Open<JobForm>(main, "jobs");
+            Import(jobs, JobsFile((1, 0, "T-101:0.25")));
+            FocusJob(jobs, 1);
+
+            List<string> saved = null;
+            TestDatabase.Dialog<Add_Sundry_To_Job>(add =>
+            {
+                DataTable lines = (DataTable)TestDatabase.Field<DevExpress.XtraGrid.GridControl>(add, "gridControl_sundry_kit").DataSource;
+                for (int i = 0; i < 10; i++)
+                    lines.Rows.Add(null, 1, sundries[i], pieces[i], 1);
+                lines.Rows.Add(null, 2, kit, null, 1);
+                saved = Boxes(() => TestDatabase.Click(add, "barButtonItem_save_close"), null, DialogResult.OK);
+            }, () => TestDatabase.Click(jobs, "barButtonItem1"));
+
+            Assert.Equal(new[] { "Success: The sundries were added to the job successfully." }, saved);
+            Assert.All(sundries, s => Assert.Equal(98m, Stock(s).amount_in_piece));
+
+            // Reversing the booking's header for one line puts that line back and records the
+            // stock before and after it; the header is then inactive, so a second line is refused.
+            OBJECT.Configuration_DB.DatabaseContext db = new OBJECT.Configuration_DB.DatabaseContext();
+            long header = db.transaction_item_stock_header.Single(h => h.transaction_type == 16).ID;
+            long[] job_lines = db.Add_Sundries_To_Job.Where(l => l.Type_Add_Sundry == 1).OrderBy(l => l.ID).Select(l => l.ID).ToArray();
+            Assert.Equal(1, Add_Sundry_JobDB.delete_trasnacction(header, db, true, job_lines[0]));
+            Assert.Equal(-1, Add_Sundry_JobDB.delete_trasnacction(header, new OBJECT.Configuration_DB.DatabaseContext(), true, job_lines[1]));
+
+            long line0 = job_lines[0], line1 = job_lines[1];
+            long s0 = db.Add_Sundries_To_Job.Single(l => l.ID == line0).sundry_kit_ID;
+            Assert.Equal(99m, Stock(s0).amount_in_piece);
+            Assert.Equal(98m, Stock(db.Add_Sundries_To_Job.Single(l => l.ID == line1).sundry_kit_ID).amount_in_piece);
+            item_stock_history reversal = new OBJECT.Configuration_DB.DatabaseContext().item_stock_history.Where(h => h.item_id == s0).OrderByDescending(h => h.ID).First();
+            Assert.Equal(new[] { 98m, 99m }, new[] { reversal.previous_amount_in_piece, reversal.current_amount_in_piece });
+        }
+
+        [Fact]
         public void A_customer_picked_for_a_job_is_saved_on_it_and_none_picked_is_refused()
         {
             Item("T-101", 1);
