@@ -327,10 +327,9 @@ namespace WELTETOR.GUI
                             pricelist_item_details details = new pricelist_item_details();
                             details.pricelist_item_id = id;
                             details.item_id = Convert.ToInt64(gridView_price_list.GetRowCellValue(i, "item_id"));
-                            // item_code comes from list_sundry, which holds only sundries that are
-                            // not obsolete; an item no longer in it throws here and the catch ends
-                            // the save partway, returning the header id.
-                            details.item_code = list_sundry.Find(x => x.ID == details.item_id).code;
+                            // item_code comes from all items, so a sundry marked obsolete since
+                            // the list was saved keeps its line.
+                            details.item_code = GlobalData.list_global_item.Find(x => x.ID == details.item_id).code;
                             details.price = Convert.ToDecimal(gridView_price_list.GetRowCellValue(i, "price"));
                             details.date_added = DateTime.Now.ToString("dd/MM/yyyy");
                             details.added_by = GlobalData.user.ID;
@@ -546,9 +545,6 @@ namespace WELTETOR.GUI
             try
             {
                 DataRowView row = (DataRowView)gridView_price_list.GetFocusedRow();
-                // A row still being added is not checked, so a duplicate can be entered in the
-                // new-item row and is only caught when edited again.
-                if (row.IsNew) { return; }
 
                 DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
                 DevExpress.XtraGrid.Columns.GridColumn gridColumn_item_id = view.Columns["item_id"];
@@ -651,9 +647,10 @@ namespace WELTETOR.GUI
                             List<Unit_Sundry> list2 = new List<Unit_Sundry>();
                             list2 = UnitSundryDB.get_all_unit_sundry();
                             Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
-                            Microsoft.Office.Interop.Excel.Workbook wb = xlApp.Workbooks.Open(openFileDialog1.FileName);
+                            Microsoft.Office.Interop.Excel.Workbook wb = null;
                             try
                             {
+                                wb = xlApp.Workbooks.Open(openFileDialog1.FileName);
                                 Microsoft.Office.Interop.Excel._Worksheet ws = wb.Sheets[1];
                                 Microsoft.Office.Interop.Excel.Range xlRange = ws.UsedRange;
                                 int rowCount = xlRange.Rows.Count;
@@ -748,9 +745,9 @@ namespace WELTETOR.GUI
                                 xlApp.Quit();
                             }
                             catch (Exception) {
-                                // On failure the workbook is closed and Excel quit here too, so no
-                                // Excel process is left running in the background.
-                                wb.Close();
+                                // On failure the workbook, if it opened, is closed and Excel quit
+                                // here too, so no Excel process is left running in the background.
+                                wb?.Close();
                                 xlApp.Quit();
                                 SplashScreenManager.CloseForm(false);
                             }

@@ -229,7 +229,7 @@ namespace WELTETOR.GUI
                     pricelist_item_details details = new pricelist_item_details();
                     details.pricelist_item_id = id;
                     details.item_id = Convert.ToInt64(gridView_price_list.GetRowCellValue(i, "item_id"));
-                    details.item_code = list_toner.Find(x => x.ID == details.item_id).code;
+                    details.item_code = GlobalData.list_global_item.Find(x => x.ID == details.item_id).code;
                     details.unit_id = Convert.ToInt64(gridView_price_list.GetRowCellValue(i, "unit_id").ToString() == "" ? 0 : gridView_price_list.GetRowCellValue(i, "unit_id"));
                     details.price = Convert.ToDecimal(gridView_price_list.GetRowCellValue(i, "price").ToString() == "" ? 0 : gridView_price_list.GetRowCellValue(i, "price"));
                     details.ID = Convert.ToInt64(gridView_price_list.GetRowCellValue(i, "ID").ToString() == "" ? 0 : gridView_price_list.GetRowCellValue(i, "ID"));

@@ -587,7 +587,8 @@ namespace WELTETOR.Tests
             item paper = AddItem("PP-1", 2, tape.ID, "Sheet");
             long paints = AddSupplier("Paints", 2);
             long other = AddSupplier("Other", 2);
-            EntryPricelistForm prices = Open<EntryPricelistForm>(LogIn(), "sundry_pricelist");
+            Main main = LogIn();
+            EntryPricelistForm prices = Open<EntryPricelistForm>(main, "sundry_pricelist");
             GridView grid = Field<GridView>(prices, "gridView_price_list");
 
             List<string> texts = new List<string>();
@@ -611,6 +612,25 @@ namespace WELTETOR.Tests
             ChooseSupplier(prices, paints);
             Assert.Equal("MT-1/22 PP-1/3.3", Grid(grid, "item_code", "price"));
             Assert.Equal(new DateTime(2026, 3, 25), Field<DateEdit>(prices, "dateEdit_date").EditValue);
+
+            // A sundry marked obsolete since keeps its line, and a new line for a sundry and unit
+            // that the list holds is refused.
+            DatabaseContext db = new DatabaseContext();
+            db.item.Single(x => x.ID == masking.ID).obsolete = true;
+            db.SaveChanges();
+            GlobalData.list_global_item = item_DB.get_all_items(-1);
+            prices.Close();
+            prices = Open<EntryPricelistForm>(main, "sundry_pricelist");
+            grid = Field<GridView>(prices, "gridView_price_list");
+            ChooseSupplier(prices, paints);
+            grid.SetRowCellValue(1, "price", 4m);
+            AddPrice(grid, masking, Unit(masking, "Box").ID, 30);
+            texts.Clear();
+            Modals(() => Click(prices, "barButtonItem_save"), Box(DialogResult.OK, texts), Box(DialogResult.OK, texts));
+
+            Assert.Equal(new[] { "This sundry and unit are already in the list.", "The price list was saved successfully." }, texts);
+            // The lists leave obsolete sundries out.
+            Assert.Equal("PP-1/" + Unit(paper, "Sheet").ID + "/4", Prices(paints, 2));
         }
 
         [Fact]
@@ -651,6 +671,11 @@ namespace WELTETOR.Tests
 
             Assert.Equal(new[] { "Please select a supplier first.", "Some sundries were already in the list. Their prices were updated.", "The price list was saved successfully." }, texts);
             Assert.Equal("MT-1/" + Unit(masking, "Piece").ID + "/2.5 MT-1/" + Unit(masking, "Box").ID + "/26 PP-1/" + Unit(paper, "Sheet").ID + "/4", Prices(paints, 2));
+
+            // A workbook that can't be opened ends the import: the wait form closes.
+            File.WriteAllText(file, "PK, a broken workbook");
+            Modals(() => Click(prices, "barButtonItem_import"), OpenFile(file));
+            Assert.Empty(Application.OpenForms.OfType<WaitFormLoading>());
         }
 
         [Fact]
