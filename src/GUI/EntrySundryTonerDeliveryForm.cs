@@ -509,10 +509,9 @@ namespace WELTETOR.GUI
                         sd.qty = Convert.ToDecimal((gridView_delivery.GetRowCellValue(i, "qty")).ToString() == "" ? "0" : gridView_delivery.GetRowCellValue(i, "qty").ToString());
                         sd.item_unit = Convert.ToInt64(gridView_delivery.GetRowCellValue(i, "unit_id"));
                         sd.date_added = d.date;
-                        // The item type comes from the non-obsolete item list. An item_id that is
-                        // not in that list makes Find return null, which throws and turns the
-                        // whole save into -1.
-                        sd.type = list_item.Find(x => x.ID == sd.item_id).type;
+                        // The item type comes from all items, so an item marked obsolete since
+                        // it was ordered is still delivered.
+                        sd.type = GlobalData.list_global_item.Find(x => x.ID == sd.item_id).type;
                         sd.added_by = GlobalData.user.ID;
                         // Links the stock line to the order detail row it came from. Rows with an
                         // empty ID store 0.

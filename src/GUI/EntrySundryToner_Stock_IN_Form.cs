@@ -465,9 +465,9 @@ namespace WELTETOR.GUI
                         details.item_unit = Convert.ToInt64(this.gridView_stock_in.GetRowCellValue(i, "item_unit"));
                         details.date_added = header.date;
                         details.added_by = GlobalData.user.ID;
-                        // Find returns null when the item is not in list_item; reading .type on
-                        // null then throws, and the whole save returns -2.
-                        details.type = this.list_item.Find(x => x.ID == details.item_id).type;
+                        // The type comes from all items, so an item marked obsolete since the
+                        // stock-in was saved keeps its line.
+                        details.type = GlobalData.list_global_item.Find(x => x.ID == details.item_id).type;
                         // An empty ID cell, as on a newly entered row, becomes 0.
                         details.related_transaction_body = Convert.ToInt64(this.gridView_stock_in.GetRowCellValue(i, "ID").ToString() == "" ? "0" : this.gridView_stock_in.GetRowCellValue(i, "ID").ToString());
                         details.stock_processed = false;

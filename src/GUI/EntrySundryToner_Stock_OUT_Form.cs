@@ -457,9 +457,10 @@ namespace WELTETOR.GUI
                         transaction_stock_details.item_unit = Convert.ToInt64(gridView_stock_out.GetRowCellValue(item, "item_unit"));
                         transaction_stock_details.date_added = h.date;
                         transaction_stock_details.added_by = GlobalData.user.ID;
-                        // The row type comes from the cached item list. The supplier check below
-                        // compares this value against the supplier's type.
-                        transaction_stock_details.type = list_item.Find(x => x.ID == transaction_stock_details.item_id).type;
+                        // The row type comes from all items, so an item marked obsolete since the
+                        // stock-out was saved keeps its line. The supplier check below compares
+                        // this value against the supplier's type.
+                        transaction_stock_details.type = GlobalData.list_global_item.Find(x => x.ID == transaction_stock_details.item_id).type;
                         // A blank ID means a newly typed row and is stored as 0. Loaded rows keep
                         // a link to their earlier detail id.
                         transaction_stock_details.related_transaction_body = Convert.ToInt64(gridView_stock_out.GetRowCellValue(item, "ID").ToString() == "" ? "0" : gridView_stock_out.GetRowCellValue(item, "ID").ToString());

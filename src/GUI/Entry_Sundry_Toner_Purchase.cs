@@ -485,9 +485,9 @@ namespace WELTETOR.GUI
 
                         item_purchase_details details = new item_purchase_details();
                         details.item_id = Convert.ToInt64(gridView_purchase.GetRowCellValue(i, "item_id"));
-                        // Find returns null for an item that is not in list_item. The exception
-                        // that follows is caught, and the check returns false.
-                        details.type = list_item.Find(x => x.ID == details.item_id).type;
+                        // The type comes from all items, so an item marked obsolete since the
+                        // order was saved still counts.
+                        details.type = GlobalData.list_global_item.Find(x => x.ID == details.item_id).type;
                         if (details.type == 1)
                         {
                             return false;
@@ -538,7 +538,7 @@ namespace WELTETOR.GUI
                                 details.price = Convert.ToDecimal(gridView_purchase.GetRowCellValue(i, "price"));
                                 details.date_added = Utilities.ConvertToTimestamp(Convert.ToDateTime(dateEdit_date.EditValue));
                                 details.is_active = true;
-                                details.type = list_item.Find(x => x.ID == details.item_id).type;
+                                details.type = GlobalData.list_global_item.Find(x => x.ID == details.item_id).type;
                                 details.added_by = GlobalData.user.ID;
                                 details.status = Convert.ToInt64((gridView_purchase.GetRowCellValue(i, "status").ToString() == "") ? 1 : gridView_purchase.GetRowCellValue(i, "status"));
                                 details.initial_qty = Convert.ToDecimal(gridView_purchase.GetRowCellValue(i, "initial_qty"));
@@ -648,7 +648,7 @@ namespace WELTETOR.GUI
                                 details.price = Convert.ToDecimal(gridView_purchase.GetRowCellValue(i, "price"));
                                 details.date_added = obj.date;
                                 details.is_active = true;
-                                details.type = list_item.Find(x => x.ID == details.item_id).type;
+                                details.type = GlobalData.list_global_item.Find(x => x.ID == details.item_id).type;
                                 details.added_by = GlobalData.user.ID;
                                 details.status = Convert.ToInt64((gridView_purchase.GetRowCellValue(i, "status").ToString() == "") ? 1 : gridView_purchase.GetRowCellValue(i, "status"));
                                 details.initial_qty = Convert.ToDecimal(gridView_purchase.GetRowCellValue(i, "initial_qty"));
