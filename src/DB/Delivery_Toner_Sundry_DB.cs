@@ -17,7 +17,7 @@ namespace WELTETOR.DB
         /// <returns>-1 if error occur, other wise return >-1</returns>
         public static long save_delivery(WELTETOR.OBJECT.transaction_item_stock_header transaction, WELTETOR.OBJECT.Configuration_DB.DatabaseContext db_context, bool is_save_change, long delivery_date, long purchase_id)
         {
-            // -1 means failure or no save; 1 means at least one stock pass completed.
+            // -1 means failure or no save; 1 means both stock passes completed.
             long outcome = -1;
             try
             {
@@ -37,9 +37,9 @@ namespace WELTETOR.DB
                     db_context.SaveChanges();
                     long x = calculate_stock_toner(transaction.ID, delivery_date, purchase_id);
                     long y = calculate_stock_sundry(transaction, delivery_date, purchase_id);
-                    // outcome becomes 1 when either the toner pass or the sundry pass returns
-                    // something other than -1, so one pass failing still reports success.
-                    if (x != -1 || y != -1)
+                    // outcome becomes 1 only when neither the toner pass nor the sundry pass
+                    // returns -1.
+                    if (x != -1 && y != -1)
                     {
                         outcome = 1;
                     }
