@@ -146,10 +146,13 @@ namespace WELTETOR.GUI
             if (validate)
             {
                 long hasil = save_currency();
-                label_currency_id.Text = hasil.ToString();
                 // Clearing resets the ID to "0" so the next entry is treated as new, not as an
-                // edit of the one just saved.
-                clear_data();
+                // edit of the one just saved; a refused save keeps the input and the ID.
+                if (hasil != 0)
+                {
+                    label_currency_id.Text = hasil.ToString();
+                    clear_data();
+                }
             }
         }
 
