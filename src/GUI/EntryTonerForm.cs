@@ -331,6 +331,8 @@ namespace WELTETOR.GUI
             label_toner_id.Text = "0";
             textBox_description.Text = "";
             textEdit_code.Text = "";
+            // Opening an existing item disables the code; a new item needs it again.
+            textEdit_code.Enabled = true;
             textEdit_max_order_point.Text = "";
             textEdit_min_order_point.Text = "";
 
