@@ -589,7 +589,11 @@ namespace WELTETOR.GUI
 
                 }
             }
-            catch (Exception) { return_val = -1; }
+            catch (Exception ex)
+            {
+                return_val = -1;
+                XtraMessageBox.Show(ex.Message, Utilities.translate(OBJECT.Object_Json_File.Translate_List_Object.input.file, "message_error_header"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             return return_val;
         }
 
