@@ -335,7 +335,6 @@ namespace WELTETOR.DB
                         // is not skipped.
                         if (unit_sundry.Count > 0 && unit_sundry != null)
                         {
-                            var unit = unit_sundry.Find(r => r.ID.Equals(d.item_unit));
                             // The stored quantity is already in pieces, so it is added back to
                             // stock unchanged, as delete_sundry_job does.
                             decimal floor_amount_in_piece = d.qty;

@@ -544,8 +544,6 @@ namespace WELTETOR.GUI
         {
             try
             {
-                DataRowView row = (DataRowView)gridView_price_list.GetFocusedRow();
-
                 DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
                 DevExpress.XtraGrid.Columns.GridColumn gridColumn_item_id = view.Columns["item_id"];
                 long sundry_id = Convert.ToInt64(view.GetRowCellValue(view.FocusedRowHandle, gridColumn_item_id).ToString().Equals("") ? 0 : view.GetRowCellValue(view.FocusedRowHandle, gridColumn_item_id));
