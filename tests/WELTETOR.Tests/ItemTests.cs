@@ -615,10 +615,7 @@ namespace WELTETOR.Tests
 
             // A sundry marked obsolete since keeps its line, and a new line for a sundry and unit
             // that the list holds is refused.
-            DatabaseContext db = new DatabaseContext();
-            db.item.Single(x => x.ID == masking.ID).obsolete = true;
-            db.SaveChanges();
-            GlobalData.list_global_item = item_DB.get_all_items(-1);
+            MarkObsolete(masking.ID);
             prices.Close();
             prices = Open<EntryPricelistForm>(main, "sundry_pricelist");
             grid = Field<GridView>(prices, "gridView_price_list");

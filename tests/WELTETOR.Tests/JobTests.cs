@@ -149,6 +149,21 @@ namespace WELTETOR.Tests
             return view;
         }
 
+        /// <summary>
+        /// Opens Add Sundries on the focused job, lets fill write the lines into its grid and
+        /// saves; returns the messages shown.
+        /// </summary>
+        private static List<string> AddSundries(JobForm jobs, Action<DataTable> fill)
+        {
+            List<string> saved = null;
+            TestDatabase.Dialog<Add_Sundry_To_Job>(add =>
+            {
+                fill((DataTable)TestDatabase.Field<DevExpress.XtraGrid.GridControl>(add, "gridControl_sundry_kit").DataSource);
+                saved = Boxes(() => TestDatabase.Click(add, "barButtonItem_save_close"), null, DialogResult.OK);
+            }, () => TestDatabase.Click(jobs, "barButtonItem1"));
+            return saved;
+        }
+
         private static item_current_stock Stock(long item_id)
         {
             return new OBJECT.Configuration_DB.DatabaseContext().item_current_stock.FirstOrDefault(s => s.item_id == item_id);
@@ -235,14 +250,11 @@ namespace WELTETOR.Tests
             Import(jobs, JobsFile((1, 0, "T-101:0.25")));
             FocusJob(jobs, 1);
 
-            List<string> saved = null;
-            TestDatabase.Dialog<Add_Sundry_To_Job>(add =>
+            List<string> saved = AddSundries(jobs, lines =>
             {
-                DataTable lines = (DataTable)TestDatabase.Field<DevExpress.XtraGrid.GridControl>(add, "gridControl_sundry_kit").DataSource;
                 lines.Rows.Add(null, 1, s1, box1, 2);
                 lines.Rows.Add(null, 2, kit, null, 2);
-                saved = Boxes(() => TestDatabase.Click(add, "barButtonItem_save_close"), null, DialogResult.OK);
-            }, () => TestDatabase.Click(jobs, "barButtonItem1"));
+            });
 
             Assert.Equal(new[] { "Success: The sundries were added to the job successfully." }, saved);
             Assert.Equal(60m - 24 - 4, Stock(s1).amount_in_piece);
@@ -278,15 +290,12 @@ namespace WELTETOR.Tests
             Import(jobs, JobsFile((1, 0, "T-101:0.25")));
             FocusJob(jobs, 1);
 
-            List<string> saved = null;
-            TestDatabase.Dialog<Add_Sundry_To_Job>(add =>
+            List<string> saved = AddSundries(jobs, lines =>
             {
-                DataTable lines = (DataTable)TestDatabase.Field<DevExpress.XtraGrid.GridControl>(add, "gridControl_sundry_kit").DataSource;
                 for (int i = 0; i < 10; i++)
                     lines.Rows.Add(null, 1, sundries[i], pieces[i], 1);
                 lines.Rows.Add(null, 2, kit, null, 1);
-                saved = Boxes(() => TestDatabase.Click(add, "barButtonItem_save_close"), null, DialogResult.OK);
-            }, () => TestDatabase.Click(jobs, "barButtonItem1"));
+            });
 
             Assert.Equal(new[] { "Success: The sundries were added to the job successfully." }, saved);
             Assert.All(sundries, s => Assert.Equal(98m, Stock(s).amount_in_piece));
@@ -296,10 +305,10 @@ namespace WELTETOR.Tests
             OBJECT.Configuration_DB.DatabaseContext db = new OBJECT.Configuration_DB.DatabaseContext();
             long header = db.transaction_item_stock_header.Single(h => h.transaction_type == 16).ID;
             long[] job_lines = db.Add_Sundries_To_Job.Where(l => l.Type_Add_Sundry == 1).OrderBy(l => l.ID).Select(l => l.ID).ToArray();
-            Assert.Equal(1, Add_Sundry_JobDB.delete_trasnacction(header, db, true, job_lines[0]));
-            Assert.Equal(-1, Add_Sundry_JobDB.delete_trasnacction(header, new OBJECT.Configuration_DB.DatabaseContext(), true, job_lines[1]));
-
             long line0 = job_lines[0], line1 = job_lines[1];
+            Assert.Equal(1, Add_Sundry_JobDB.delete_trasnacction(header, db, true, line0));
+            Assert.Equal(-1, Add_Sundry_JobDB.delete_trasnacction(header, new OBJECT.Configuration_DB.DatabaseContext(), true, line1));
+
             long s0 = db.Add_Sundries_To_Job.Single(l => l.ID == line0).sundry_kit_ID;
             Assert.Equal(99m, Stock(s0).amount_in_piece);
             Assert.Equal(98m, Stock(db.Add_Sundries_To_Job.Single(l => l.ID == line1).sundry_kit_ID).amount_in_piece);

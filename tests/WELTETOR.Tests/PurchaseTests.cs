@@ -265,10 +265,7 @@ namespace WELTETOR.Tests
             Deliver<EntrySundryTonerDeliveryForm>(list, 3m, 1m);
             Assert.Equal(2, Status(order));
             // A sundry marked obsolete since it was ordered is still delivered.
-            OBJECT.Configuration_DB.DatabaseContext db = new OBJECT.Configuration_DB.DatabaseContext();
-            db.item.Single(x => x.ID == tape).obsolete = true;
-            db.SaveChanges();
-            GlobalData.list_global_item = item_DB.get_all_items(-1);
+            TestDatabase.MarkObsolete(tape);
             Deliver<EntrySundryTonerDeliveryForm>(list);
             Assert.Equal(3, Status(order));
             Assert.Equal(5m, Stock(red, s => s.amount_in_liter));

@@ -126,6 +126,18 @@ namespace WELTETOR.Tests
         private static long next_id = 1;
 
         /// <summary>
+        /// Marks the item obsolete, as the item screens do, and reloads the item list that the
+        /// screens read.
+        /// </summary>
+        public static void MarkObsolete(long item)
+        {
+            OBJECT.Configuration_DB.DatabaseContext db = new OBJECT.Configuration_DB.DatabaseContext();
+            db.item.Single(x => x.ID == item).obsolete = true;
+            db.SaveChanges();
+            GlobalData.list_global_item = item_DB.get_all_items(-1);
+        }
+
+        /// <summary>
         /// A stock in of one line through item_stock_in_DB, as the stock-in screens post it.
         /// </summary>
         public static void StockIn(long item, long unit, decimal qty, bool toner)
